@@ -1,0 +1,700 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class UIMultithreadingAdvancedSettingWindow : ManualBehaviour
+{
+	[SerializeField]
+	public UIOptionWindow optionWindow;
+
+	[SerializeField]
+	public UIAffinityMaskBlocksPanel affinityMaskBlocksPanel;
+
+	[SerializeField]
+	public CanvasGroup windowGroup;
+
+	[SerializeField]
+	public CanvasGroup threadSettingGroup;
+
+	[SerializeField]
+	public UIComboBox MT;
+
+	[SerializeField]
+	public UIComboBox WT;
+
+	[SerializeField]
+	public UIComboBox PW;
+
+	[SerializeField]
+	public UIComboBox FW;
+
+	[SerializeField]
+	public RectTransform windowTrans;
+
+	[SerializeField]
+	public RectTransform MTTrans;
+
+	[SerializeField]
+	public RectTransform WTTrans;
+
+	[SerializeField]
+	public RectTransform FWTrans;
+
+	[SerializeField]
+	public RectTransform PWTrans;
+
+	[SerializeField]
+	public RectTransform MTMaskTrans;
+
+	[SerializeField]
+	public RectTransform WTMaskTrans;
+
+	[SerializeField]
+	public RectTransform MTComboBoxTrans;
+
+	[SerializeField]
+	public RectTransform WTComboBoxTrans;
+
+	[SerializeField]
+	public RectTransform PWComboBoxTrans;
+
+	[SerializeField]
+	public RectTransform FWComboBoxTrans;
+
+	[SerializeField]
+	public RectTransform MTInputTrans;
+
+	[SerializeField]
+	public RectTransform WTInputTrans;
+
+	[SerializeField]
+	public RectTransform WTSmallIndexTrans;
+
+	[SerializeField]
+	public RectTransform WTBigIndexTrans;
+
+	[SerializeField]
+	public RectTransform MTMaskPanelBtnTrans;
+
+	[SerializeField]
+	public RectTransform WTMaskPanelBtnTrans;
+
+	[SerializeField]
+	public Text MTDesc;
+
+	[SerializeField]
+	public Text WTDesc;
+
+	[SerializeField]
+	public Text FWDesc;
+
+	[SerializeField]
+	public Text PWDesc;
+
+	[SerializeField]
+	public Text MTSmallMaskText;
+
+	[SerializeField]
+	public Text MTBigMaskText;
+
+	[SerializeField]
+	public Text WTSmallMaskText;
+
+	[SerializeField]
+	public Text WTBigMaskText;
+
+	[SerializeField]
+	public UIButton closeButton;
+
+	[SerializeField]
+	public UIButton MTMaskInput;
+
+	[SerializeField]
+	public UIButton WTMaskInput;
+
+	[SerializeField]
+	public UIButton WTBigIndexInput;
+
+	[SerializeField]
+	public UIButton WTSmallIndexInput;
+
+	[SerializeField]
+	public UIButton MTMaskPanelBtn;
+
+	[SerializeField]
+	public UIButton WTMaskPanelBtn;
+
+	[SerializeField]
+	public UIButton autoSettingBtn;
+
+	[SerializeField]
+	public UIButton customSettingBtn;
+
+	public Color warningColor;
+
+	public Color normalColor;
+
+	public Color errorColor;
+
+	public float direction;
+
+	public float fadeFactor;
+
+	public float fadeTime;
+
+	public int interval;
+
+	public int maxInputWidth;
+
+	public CpuTopology cpuTopology;
+
+	public int threadIndex;
+
+	public bool currBlockIsMainThread;
+
+	public string indexFormat;
+
+	public Array mainThreadStrategyArray;
+
+	public Array workerThreadStrategyArray;
+
+	public Array mainThreadStrategyHybridArray;
+
+	public Array workerThreadStrategyHybridArray;
+
+	public string[] mainThreadStrategyItems;
+
+	public string[] workerThreadStrategyItems;
+
+	public string[] mainThreadStrategyHybridItems;
+
+	public string[] workerThreadStrategyHybridItems;
+
+	public string[] frameWaitingItems;
+
+	public string[] phaseWaitingItems;
+
+	public bool event_lock;
+
+	public bool isHybrid;
+
+	[HideInInspector]
+	public int busyWaitRiskLevel;
+
+	public bool comboBoxSubmitThisFrame;
+
+	public bool mouseInPanel
+	{
+		get
+		{
+			if (!this.mouseInWindow && !this.mouseInMaskPanelBtn)
+			{
+				return this.affinityMaskBlocksPanel.inBlocksPanelZone;
+			}
+			return true;
+		}
+	}
+
+	public bool mouseInWindow
+	{
+		get
+		{
+			return UIRoot.RectContainsMouse((RectTransform)base.trans);
+		}
+	}
+
+	public bool mouseInMaskPanelBtn
+	{
+		get
+		{
+			if (!UIRoot.RectContainsMouse(this.MTMaskPanelBtnTrans))
+			{
+				return UIRoot.RectContainsMouse(this.WTMaskPanelBtnTrans);
+			}
+			return true;
+		}
+	}
+
+	public override void _OnCreate()
+	{
+		this.affinityMaskBlocksPanel._Create();
+	}
+
+	public override void _OnDestroy()
+	{
+		this.affinityMaskBlocksPanel._Destroy();
+	}
+
+	public override bool _OnInit()
+	{
+		this.affinityMaskBlocksPanel._Init();
+		return true;
+	}
+
+	public override void _OnFree()
+	{
+		this.affinityMaskBlocksPanel._Free();
+	}
+
+	public override void _OnOpen()
+	{
+		((Component)this).gameObject.SetActive(true);
+		this.affinityMaskBlocksPanel.OnOpen();
+		this.InitComboxBox();
+		this.InitComboBoxParameters();
+		this.cpuTopology = CpuTopology.GetCurrentSystemCpuTopology();
+		this.TempOptionToUI(ref GameOption.instance);
+		this.isHybrid = this.cpuTopology.isHybridArch;
+		((Component)this.MTSmallMaskText).gameObject.SetActive(this.isHybrid);
+		((Component)this.MTBigMaskText).gameObject.SetActive(this.isHybrid);
+		((Component)this.WTSmallMaskText).gameObject.SetActive(this.isHybrid);
+		((Component)this.WTBigMaskText).gameObject.SetActive(this.isHybrid);
+		this.RefreshLayout(ref GameOption.instance);
+		((Component)this.windowGroup).transform.localScale = Vector3.one * 0.96f;
+		this.windowGroup.alpha = 0f;
+		((Component)this.threadSettingGroup).transform.localScale = Vector3.one * 0.96f;
+		this.threadSettingGroup.alpha = 0f;
+		direction = 1f;
+		fadeTime = 0f;
+		OnSettingsChange();
+	}
+
+	public override void _OnClose()
+	{
+		((Component)this).gameObject.SetActive(false);
+		this.affinityMaskBlocksPanel.OnClose();
+	}
+
+	public override void _OnRegEvent()
+	{
+		this.optionWindow.cancelButton.onClick += OnCancelClick;
+		this.autoSettingBtn.onClick += OnAutoSettingBtnClick;
+		this.customSettingBtn.onClick += OnCustomSettingBtnClick;
+		this.MTMaskPanelBtn.onClick += OnMTMaskPanelBtnClick;
+		this.WTMaskPanelBtn.onClick += OnWTMaskPanelBtnClick;
+		this.WTMaskInput.onEndEdit += OnWorkerThreadMaskInputSubmit;
+		this.MTMaskInput.onEndEdit += OnMainThreadMaskInputSubmit;
+		this.WTSmallIndexInput.onEndEdit += OnWorkerThreadIndexInputSubmit;
+		this.WTBigIndexInput.onEndEdit += OnWorkerThreadIndexInputSubmit;
+		this.MT.onValueChanged += OnMTComboxItemChange;
+		this.WT.onValueChanged += OnWTComboxItemChange;
+		this.FW.onValueChanged += OnFWComboxItemChange;
+		this.PW.onValueChanged += OnPWComboxItemChange;
+		this.affinityMaskBlocksPanel._RegEvent();
+	}
+
+	public override void _OnUnregEvent()
+	{
+		this.optionWindow.cancelButton.onClick -= OnCancelClick;
+		this.autoSettingBtn.onClick -= OnAutoSettingBtnClick;
+		this.customSettingBtn.onClick -= OnCustomSettingBtnClick;
+		this.MTMaskPanelBtn.onClick -= OnMTMaskPanelBtnClick;
+		this.WTMaskPanelBtn.onClick -= OnWTMaskPanelBtnClick;
+		this.WTMaskInput.onEndEdit -= OnWorkerThreadMaskInputSubmit;
+		this.MTMaskInput.onEndEdit -= OnMainThreadMaskInputSubmit;
+		this.WTSmallIndexInput.onEndEdit -= OnWorkerThreadIndexInputSubmit;
+		this.WTBigIndexInput.onEndEdit -= OnWorkerThreadIndexInputSubmit;
+		this.MT.onValueChanged -= OnMTComboxItemChange;
+		this.WT.onValueChanged -= OnWTComboxItemChange;
+		this.FW.onValueChanged -= OnFWComboxItemChange;
+		this.PW.onValueChanged -= OnPWComboxItemChange;
+		this.affinityMaskBlocksPanel._UnregEvent();
+	}
+
+	public void OnSettingsChange()
+	{
+		GameOption.instance.MT_BlockAffinityMask = this.affinityMaskBlocksPanel.MThreadMask;
+		GameOption.instance.WT_BlockAffinityMask = this.affinityMaskBlocksPanel.WThreadMask;
+		((ManualBehaviour)this.affinityMaskBlocksPanel).UIFree();
+		this.optionWindow.OnApplyClick(0);
+	}
+
+	public void OnCancelClick(int obj)
+	{
+		GameOption.instance.MT_BlockAffinityMask = this.affinityMaskBlocksPanel.MThreadMask;
+		GameOption.instance.WT_BlockAffinityMask = this.affinityMaskBlocksPanel.WThreadMask;
+		((ManualBehaviour)this.affinityMaskBlocksPanel).UIFree();
+		this.mainThreadStrategyArray = null;
+		this.workerThreadStrategyArray = null;
+		this.mainThreadStrategyItems = null;
+		this.workerThreadStrategyItems = null;
+		this.frameWaitingItems = null;
+		this.phaseWaitingItems = null;
+		this.optionWindow.OnCancelClick(0);
+	}
+
+	public void OnAutoSettingBtnClick(int obj)
+	{
+		GameOption instance = GameOption.instance;
+		instance.AutoSetAffinityMask();
+		this.TempOptionToUI(ref instance);
+		this.RefreshLayout(ref instance);
+		this.OnSettingsChange();
+	}
+
+	public void OnCustomSettingBtnClick(int obj)
+	{
+		this.TempOptionToUI(ref GameOption.instance);
+		((ManualBehaviour)this.affinityMaskBlocksPanel).UIInit();
+		this.affinityMaskBlocksPanel.OnOpen();
+		this.RefreshLayout(ref GameOption.instance);
+	}
+
+	public void OnMTMaskPanelBtnClick(int obj)
+	{
+		this.currBlockIsMainThread = true;
+		this.SetAffinityMaskBlockTrans(isMainThread: true);
+		((ManualBehaviour)this.affinityMaskBlocksPanel).UIInit();
+		this.affinityMaskBlocksPanel.OnOpen();
+	}
+
+	public void OnWTMaskPanelBtnClick(int obj)
+	{
+		this.currBlockIsMainThread = false;
+		this.SetAffinityMaskBlockTrans(isMainThread: false);
+		((ManualBehaviour)this.affinityMaskBlocksPanel).UIInit();
+		this.affinityMaskBlocksPanel.OnOpen();
+	}
+
+	public void OnWorkerThreadIndexInputSubmit(string input)
+	{
+		if (input != null)
+		{
+			int num = input.ToInt();
+			if (num < 1)
+			{
+				num = 1;
+			}
+			if (num > UnityEngine.SystemInfo.processorCount)
+			{
+				num = UnityEngine.SystemInfo.processorCount;
+			}
+			this.WTSmallIndexInput.userInputText = num.ToString();
+			this.WTBigIndexInput.userInputText = num.ToString();
+		}
+	}
+
+	public void OnMainThreadMaskInputSubmit(string input)
+	{
+	}
+
+	public void OnWorkerThreadMaskInputSubmit(string input)
+	{
+	}
+
+	public void OnMTComboxItemChange()
+	{
+		this.StrategyDescUpdate(ref GameOption.instance);
+		this.RefreshLayout(ref GameOption.instance);
+	}
+
+	public void OnWTComboxItemChange()
+	{
+		this.StrategyDescUpdate(ref GameOption.instance);
+		this.RefreshLayout(ref GameOption.instance);
+	}
+
+	public void OnFWComboxItemChange()
+	{
+		this.StrategyDescUpdate(ref GameOption.instance);
+	}
+
+	public void OnPWComboxItemChange()
+	{
+		this.StrategyDescUpdate(ref GameOption.instance);
+	}
+
+	public void OnComboBoxSubmit(string val)
+	{
+		this.InputUpdate();
+	}
+
+	public void OnLanguageChanged()
+	{
+		this.mainThreadStrategyItems = new string[this.mainThreadStrategyArray.Length];
+		this.workerThreadStrategyItems = new string[this.workerThreadStrategyArray.Length];
+		this.mainThreadStrategyHybridItems = new string[this.mainThreadStrategyHybridArray.Length];
+		this.workerThreadStrategyHybridItems = new string[this.workerThreadStrategyHybridArray.Length];
+		this.frameWaitingItems = new string[3] { "FW-NONE".Translate(), "FW-AUTO".Translate(), "FW-ON".Translate() };
+		this.phaseWaitingItems = new string[3] { "PW-NONE".Translate(), "PW-AUTO".Translate(), "PW-ON".Translate() };
+		for (int i = 0; i < this.mainThreadStrategyArray.Length; i++)
+		{
+			this.mainThreadStrategyItems[i] = "MT-" + ((MThreadStrategy)this.mainThreadStrategyArray.GetValue(i)).ToString();
+			this.mainThreadStrategyItems[i] = this.mainThreadStrategyItems[i].Translate();
+		}
+		for (int j = 0; j < this.workerThreadStrategyArray.Length; j++)
+		{
+			this.workerThreadStrategyItems[j] = "WT-" + ((WThreadStrategy)this.workerThreadStrategyArray.GetValue(j)).ToString();
+			this.workerThreadStrategyItems[j] = this.workerThreadStrategyItems[j].Translate();
+		}
+		for (int k = 0; k < this.mainThreadStrategyHybridArray.Length; k++)
+		{
+			this.mainThreadStrategyHybridItems[k] = "MT-" + ((MThreadStrategyHybrid)this.mainThreadStrategyHybridArray.GetValue(k)).ToString();
+			this.mainThreadStrategyHybridItems[k] = this.mainThreadStrategyHybridItems[k].Translate();
+		}
+		for (int l = 0; l < this.workerThreadStrategyHybridArray.Length; l++)
+		{
+			this.workerThreadStrategyHybridItems[l] = "WT-" + ((WThreadStrategyHybrid)this.workerThreadStrategyHybridArray.GetValue(l)).ToString();
+			this.workerThreadStrategyHybridItems[l] = this.workerThreadStrategyHybridItems[l].Translate();
+		}
+		this.MT.Items = this.isHybrid ? this.mainThreadStrategyHybridItems : this.mainThreadStrategyItems;
+		this.WT.Items = this.isHybrid ? this.workerThreadStrategyHybridItems : this.workerThreadStrategyItems;
+		this.FW.Items = this.frameWaitingItems;
+		this.PW.Items = this.phaseWaitingItems;
+	}
+
+	public void ToggleBitMask(int bit)
+	{
+	}
+
+	public void StrategyDescUpdate(ref GameOption option)
+	{
+		string[] items = this.MT.Items;
+		int itemIndex = this.MT.itemIndex;
+		string text = items[itemIndex];
+		object mainThreadStrategy = (this.isHybrid ? this.mainThreadStrategyHybridArray : this.mainThreadStrategyArray).GetValue(itemIndex);
+		itemIndex = this.WT.itemIndex;
+		string text2 = this.WT.Items[itemIndex];
+		object workerThreadStrategy = (this.isHybrid ? this.workerThreadStrategyHybridArray : this.workerThreadStrategyArray).GetValue(itemIndex);
+		itemIndex = this.PW.itemIndex;
+		string text3 = this.PW.Items[itemIndex];
+		itemIndex = this.FW.itemIndex;
+		string text4 = this.FW.Items[itemIndex];
+		this.MTDesc.text = (text + ":" + ("MTS-SD-Desc" + mainThreadStrategy).Translate() + "\n");
+		this.WTDesc.text = (text2 + ":" + ("WTS-SD-Desc" + workerThreadStrategy).Translate() + "\n");
+		this.PWDesc.text = (text3 + ":" + ("PW-Desc" + GameMain.data.history.phaseWaiting).Translate());
+		this.FWDesc.text = (text4 + ":" + ("FW-Desc" + GameMain.data.history.frameWaiting).Translate());
+	}
+
+	public void RefreshLayout(ref GameOption option)
+	{
+		this.StrategyDescUpdate(ref option);
+		this.InputUpdate();
+		((ManualBehaviour)this.affinityMaskBlocksPanel).UIInit();
+	}
+
+	public void FadeUpdate()
+	{
+		float num = 2f;
+		if (direction > 0f)
+		{
+			if (fadeFactor < 1f)
+			{
+				fadeFactor += 3f * Time.deltaTime;
+			}
+			else
+			{
+				fadeFactor = 1f;
+			}
+			((Component)windowGroup).transform.localScale = Vector3.one * (0.96f + Elastic(fadeFactor, 1.15f, 0.8f) * (1f - 0.96f));
+			windowGroup.alpha = fadeFactor * num;
+			((Component)threadSettingGroup).transform.localScale = Vector3.one * (0.96f + Elastic(fadeFactor, 1.15f, 0.8f) * (1f - 0.96f));
+			threadSettingGroup.alpha = fadeFactor * num;
+		}
+		else if (direction < 0f)
+		{
+			if (fadeFactor > 0f)
+			{
+				fadeFactor -= 7f * Time.deltaTime;
+			}
+			else
+			{
+				fadeFactor = 0f;
+			}
+			((Component)windowGroup).transform.localScale = Vector3.one * (0.96f + Elastic(fadeFactor, 1.15f, 0.8f) * (1f - 0.96f));
+			windowGroup.alpha = fadeFactor * num;
+			((Component)threadSettingGroup).transform.localScale = Vector3.one * (0.96f + Elastic(fadeFactor, 1.15f, 0.8f) * (1f - 0.96f));
+			threadSettingGroup.alpha = fadeFactor * num;
+		}
+	}
+
+	public void InputUpdate()
+	{
+		this.WTSmallIndexTrans.sizeDelta = new Vector2((float)GetTextPreferWidth(this.WTSmallIndexInput.userInputText + "W", this.WTSmallIndexInput.textComponent, this.maxInputWidth), this.WTSmallIndexTrans.sizeDelta.y);
+		this.WTBigIndexTrans.sizeDelta = new Vector2((float)GetTextPreferWidth(this.WTBigIndexInput.userInputText + "W", this.WTBigIndexInput.textComponent, this.maxInputWidth), this.WTBigIndexTrans.sizeDelta.y);
+	}
+
+	public void TempOptionToUI(ref GameOption option)
+	{
+		base.enabled = true;
+		Array values = Enum.GetValues(typeof(MThreadStrategy));
+		this.mainThreadStrategyArray = values;
+		Array values2 = Enum.GetValues(typeof(WThreadStrategy));
+		this.workerThreadStrategyArray = values2;
+		Array values3 = Enum.GetValues(typeof(MThreadStrategyHybrid));
+		this.mainThreadStrategyHybridArray = values3;
+		Array values4 = Enum.GetValues(typeof(WThreadStrategyHybrid));
+		this.workerThreadStrategyHybridArray = values4;
+		this.mainThreadStrategyItems = new string[values.Length];
+		this.workerThreadStrategyItems = new string[values2.Length];
+		this.mainThreadStrategyHybridItems = new string[values3.Length];
+		this.workerThreadStrategyHybridItems = new string[values4.Length];
+		this.frameWaitingItems = new string[3] { "FW-NONE".Translate(), "FW-AUTO".Translate(), "FW-ON".Translate() };
+		this.phaseWaitingItems = new string[3] { "PW-NONE".Translate(), "PW-AUTO".Translate(), "PW-ON".Translate() };
+		for (int i = 0; i < values.Length; i++)
+		{
+			this.mainThreadStrategyItems[i] = "MT-" + ((MThreadStrategy)values.GetValue(i)).ToString();
+			this.mainThreadStrategyItems[i] = this.mainThreadStrategyItems[i].Translate();
+		}
+		for (int j = 0; j < values2.Length; j++)
+		{
+			this.workerThreadStrategyItems[j] = "WT-" + ((WThreadStrategy)values2.GetValue(j)).ToString();
+			this.workerThreadStrategyItems[j] = this.workerThreadStrategyItems[j].Translate();
+		}
+		for (int k = 0; k < values3.Length; k++)
+		{
+			this.mainThreadStrategyHybridItems[k] = "MT-" + ((MThreadStrategyHybrid)values3.GetValue(k)).ToString();
+			this.mainThreadStrategyHybridItems[k] = this.mainThreadStrategyHybridItems[k].Translate();
+		}
+		for (int l = 0; l < values4.Length; l++)
+		{
+			this.workerThreadStrategyHybridItems[l] = "WT-" + ((WThreadStrategyHybrid)values4.GetValue(l)).ToString();
+			this.workerThreadStrategyHybridItems[l] = this.workerThreadStrategyHybridItems[l].Translate();
+		}
+		this.MT.Items = (this.isHybrid ? this.mainThreadStrategyHybridItems : this.mainThreadStrategyItems);
+		this.WT.Items = (this.isHybrid ? this.workerThreadStrategyHybridItems : this.workerThreadStrategyItems);
+		this.FW.Items = this.frameWaitingItems;
+		this.PW.Items = this.phaseWaitingItems;
+		this.cpuTopology = CpuTopology.GetCurrentSystemCpuTopology();
+		this.affinityMaskBlocksPanel.UpdateCentralizedMask(option.MT_BlockAffinityMask);
+	}
+
+	public void InitComboxBox()
+	{
+		if (this.MT.init)
+		{
+			return;
+		}
+		RectTransform rectTransform = null;
+		float num2 = 0f;
+		Array values = Enum.GetValues(typeof(MThreadStrategy));
+		Array values2 = Enum.GetValues(typeof(WThreadStrategy));
+		Array values3 = Enum.GetValues(typeof(MThreadStrategyHybrid));
+		Array values4 = Enum.GetValues(typeof(WThreadStrategyHybrid));
+		this.mainThreadStrategyItems = new string[values.Length];
+		this.workerThreadStrategyItems = new string[values2.Length];
+		this.mainThreadStrategyHybridItems = new string[values3.Length];
+		this.workerThreadStrategyHybridItems = new string[values4.Length];
+		this.frameWaitingItems = new string[3] { "FW-NONE".Translate(), "FW-AUTO".Translate(), "FW-ON".Translate() };
+		this.phaseWaitingItems = new string[3] { "PW-NONE".Translate(), "PW-AUTO".Translate(), "PW-ON".Translate() };
+		for (int i = 0; i < values.Length; i++)
+		{
+			this.mainThreadStrategyItems[i] = "MT-" + ((MThreadStrategy)values.GetValue(i)).ToString();
+			this.mainThreadStrategyItems[i] = this.mainThreadStrategyItems[i].Translate();
+		}
+		for (int j = 0; j < values2.Length; j++)
+		{
+			this.workerThreadStrategyItems[j] = "WT-" + ((WThreadStrategy)values2.GetValue(j)).ToString();
+			this.workerThreadStrategyItems[j] = this.workerThreadStrategyItems[j].Translate();
+		}
+		for (int k = 0; k < values3.Length; k++)
+		{
+			this.mainThreadStrategyHybridItems[k] = "MT-" + ((MThreadStrategyHybrid)values3.GetValue(k)).ToString();
+			this.mainThreadStrategyHybridItems[k] = this.mainThreadStrategyHybridItems[k].Translate();
+		}
+		for (int l = 0; l < values4.Length; l++)
+		{
+			this.workerThreadStrategyHybridItems[l] = "WT-" + ((WThreadStrategyHybrid)values4.GetValue(l)).ToString();
+			this.workerThreadStrategyHybridItems[l] = this.workerThreadStrategyHybridItems[l].Translate();
+		}
+		for (int m = 0; m < 4; m++)
+		{
+			switch (m)
+			{
+			case 0:
+				this.MT.Items = (this.isHybrid ? this.mainThreadStrategyHybridItems : this.mainThreadStrategyItems);
+				rectTransform = this.MTComboBoxTrans;
+				break;
+			case 1:
+				this.WT.Items = (this.isHybrid ? this.workerThreadStrategyHybridItems : this.workerThreadStrategyItems);
+				rectTransform = this.WTComboBoxTrans;
+				break;
+			case 2:
+				this.FW.Items = this.frameWaitingItems;
+				rectTransform = this.FWComboBoxTrans;
+				break;
+			case 3:
+				this.PW.Items = this.phaseWaitingItems;
+				rectTransform = this.PWComboBoxTrans;
+				break;
+			}
+			string[] array = null;
+			if (m == 1)
+			{
+				array = ((!this.isHybrid) ? this.workerThreadStrategyItems : this.workerThreadStrategyHybridItems);
+			}
+			if (m == 0)
+			{
+				array = ((!this.isHybrid) ? this.mainThreadStrategyItems : this.mainThreadStrategyHybridItems);
+			}
+			if (m == 2)
+			{
+				array = this.frameWaitingItems;
+			}
+			if (m == 3)
+			{
+				array = this.phaseWaitingItems;
+			}
+			for (int n = 0; n < array.Length; n++)
+			{
+				num2 = this.GetTextPreferWidth(array[n], this.MT.textComponent, this.maxInputWidth) + 40f;
+				if (rectTransform.sizeDelta.x < num2)
+				{
+					rectTransform.sizeDelta = new Vector2(num2, rectTransform.sizeDelta.y);
+				}
+			}
+		}
+		this.MT.init = true;
+		this.WT.init = true;
+		this.FW.init = true;
+		this.PW.init = true;
+	}
+
+	public void InitComboBoxParameters()
+	{
+		this.warningColor = new Color(0.7254902f, 0.7764706f, 0.7921569f, 1f);
+		this.normalColor = new Color(1f, 1f, 1f, 1f);
+		this.errorColor = new Color(0.5529412f, 0.2f, 0.1686275f, 1f);
+		this.windowTrans.pivot = new Vector2(0.5f, 0.5f);
+		this.MTDesc.color = this.normalColor;
+		this.WTDesc.color = this.normalColor;
+		this.PWDesc.color = this.normalColor;
+		this.FWDesc.color = this.normalColor;
+		this.indexFormat = "D2".Translate();
+	}
+
+	public float Elastic(float t, float peakHeight = 1.1f, float peakPosition = 0.8f)
+	{
+		if (t < peakPosition)
+		{
+			float num = Mathf.Abs(t / peakPosition);
+			return Mathf.Sin(num * (float)Math.PI * (0.2f + 2.5f * num * num * num)) * peakHeight * num;
+		}
+		float num2 = (t - peakPosition) / (1f - peakPosition);
+		return (float)Math.Pow(peakHeight, 2.0) * (num2 * num2 - 1f) + 1f;
+	}
+
+	public void SetAffinityMaskBlockTrans(bool isMainThread)
+	{
+		if (isMainThread)
+		{
+			this.currBlockIsMainThread = true;
+			this.affinityMaskBlocksPanel.trans.SetParent(this.MTMaskTrans);
+			this.affinityMaskBlocksPanel.trans.anchorMin = Vector2.zero;
+			this.affinityMaskBlocksPanel.trans.anchorMax = Vector2.one;
+		}
+		else
+		{
+			this.affinityMaskBlocksPanel.trans.SetParent(this.WTMaskTrans);
+			this.affinityMaskBlocksPanel.trans.anchorMin = Vector2.zero;
+			this.affinityMaskBlocksPanel.trans.anchorMax = Vector2.one;
+		}
+		this.affinityMaskBlocksPanel.trans.sizeDelta = Vector3.zero;
+	}
+
+	private float GetTextPreferWidth(string text, Text textComponent, int maxWidth)
+	{
+		float width = textComponent.cachedTextGeneratorForLayout.GetPreferredWidth(text, textComponent.GetGenerationSettings(Vector2.zero)) / textComponent.pixelsPerUnit;
+		return Mathf.Min(width, maxWidth);
+	}
+}

@@ -1,0 +1,10 @@
+using System.Runtime.CompilerServices;
+using UnityEngine;
+
+public class TestBattleBase : MonoBehaviour
+{
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public void OnGUI()
+	{
+	}
+}

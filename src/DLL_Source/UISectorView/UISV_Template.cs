@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class UISV_Template : ManualBehaviour
+{
+    public RectTransform rectTrans;
+}

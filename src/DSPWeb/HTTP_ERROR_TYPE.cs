@@ -1,0 +1,10 @@
+namespace DSPWeb
+{
+	public enum HTTP_ERROR_TYPE
+	{
+		NETWORK_ERROR = 1,
+		HTTP_ERROR,
+		USER_ABORT,
+		UNEXPECTED_ERROR = 99
+	}
+}

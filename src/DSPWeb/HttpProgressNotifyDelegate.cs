@@ -1,0 +1,4 @@
+namespace DSPWeb
+{
+	public delegate void HttpProgressNotifyDelegate(float progress);
+}

@@ -1,0 +1,4 @@
+namespace DSPWeb
+{
+	public delegate void HttpRequestErrorDelegate(HTTP_ERROR_TYPE errorType, string errorInfo, int errorCode);
+}

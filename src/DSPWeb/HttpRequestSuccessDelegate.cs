@@ -1,0 +1,6 @@
+using UnityEngine.Networking;
+
+namespace DSPWeb
+{
+	public delegate void HttpRequestSuccessDelegate(DownloadHandler resHandler);
+}

@@ -1,0 +1,6 @@
+public enum PilerState
+{
+	None,
+	Pile,
+	Split
+}

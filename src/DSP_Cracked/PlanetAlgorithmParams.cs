@@ -1,0 +1,4 @@
+public struct PlanetAlgorithmParams
+{
+	public float param;
+}

@@ -1,0 +1,4 @@
+using System.Runtime.InteropServices;
+
+[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+public delegate void RailWarningMessageCallbackFunction(int level, string msg);

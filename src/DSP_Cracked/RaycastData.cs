@@ -1,0 +1,8 @@
+public struct RaycastData
+{
+	public EObjectType objType;
+
+	public int objId;
+
+	public RCHCPU rch;
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class SiloDesc : MonoBehaviour
+{
+	public int chargeFrame;
+
+	public int coldFrame;
+
+	public int bulletProtoId;
+}

@@ -1,0 +1,10 @@
+public struct SlotData
+{
+	public IODir dir;
+
+	public int beltId;
+
+	public int storageIdx;
+
+	public int counter;
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class SpraycoaterDesc : MonoBehaviour
+{
+	public int incCapacity;
+
+	public int[] incItemId;
+}

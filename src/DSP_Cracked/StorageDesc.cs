@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class StorageDesc : MonoBehaviour
+{
+	public int colCount;
+
+	public int rowCount;
+}

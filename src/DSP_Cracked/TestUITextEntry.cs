@@ -1,0 +1,9 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class TestUITextEntry : MonoBehaviour
+{
+	public RectTransform _rt;
+
+	public Text text;
+}

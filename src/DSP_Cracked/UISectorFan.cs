@@ -1,0 +1,9 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class UISectorFan : MonoBehaviour
+{
+	public UISectorGraph graph;
+
+	public Image fanImage;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class UpdateLog : ScriptableObject
+{
+	public UpdateLogEntry[] logs;
+}

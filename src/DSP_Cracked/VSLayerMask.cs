@@ -1,0 +1,25 @@
+public enum VSLayerMask : byte
+{
+	None = 0,
+	GroundLow = 1,
+	GroundNormal = 2,
+	GroundHigh = 3,
+	AirLow = 4,
+	AirNormal = 8,
+	AirHigh = 12,
+	OrbitLow = 16,
+	OrbitNormal = 32,
+	OrbitHigh = 48,
+	SpaceLow = 64,
+	SpaceNormal = 128,
+	SpaceHigh = 192,
+	GroundAndAir = 15,
+	GroundAndAirAndOrbit = 63,
+	GroundAndAirAndSpace = 207,
+	GroundAndOrbitAndSpace = 243,
+	OrbitAndSpace = 240,
+	AirAngOrbitAndSpace = 252,
+	CannonDefaultSetting = 11,
+	LocalPlasmaDefaultSetting = 11,
+	All = 255
+}

@@ -1,0 +1,9 @@
+namespace GALRIDOR
+{
+	public enum RotationOrientation
+	{
+		Free,
+		ForwardTangent,
+		BackTangent
+	}
+}

@@ -1,0 +1,8 @@
+namespace GALRIDOR
+{
+	public enum TimeMode
+	{
+		Normal,
+		Unscaled
+	}
+}

@@ -1,0 +1,9 @@
+namespace GALRIDOR
+{
+	public enum WrapMode
+	{
+		Clamp,
+		Loop,
+		PingPong
+	}
+}

@@ -1,0 +1,242 @@
+using System;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+public partial class UIColor256Picker : ManualBehaviour
+{
+	public const int colCount = 16;
+
+	public const int rowCount = 16;
+
+	public const int kGridSize = 20;
+
+	public const int kPadding = 2;
+
+	[SerializeField]
+	public RectTransform pickerTrans;
+
+	[SerializeField]
+	public Image selImage;
+
+	[SerializeField]
+	public RawImage iconImage;
+
+	public Material colorPanelMat;
+
+	public ComputeBuffer colorBuffer;
+
+	public EventTrigger eventTrigger;
+
+	public int selectedIndex;
+
+	public int hoveredIndex;
+
+	public Action<int> onReturn;
+
+	public bool mouseInBox;
+
+	public static void Popup(Vector2 pos, Action<int> _onReturn)
+	{
+		UIColor256Picker._instance.hoveredIndex = -2;
+		UIColor256Picker._instance.selectedIndex = -1;
+		UIColor256Picker._instance.onReturn = _onReturn;
+		UIColor256Picker._instance.Open();
+		RectTransform panelTrans = UIColor256Picker._instance.rectTrans;
+		Vector2 anchoredPos = (UIColor256Picker._instance.pickerTrans.anchoredPosition = pos);
+		panelTrans.anchoredPosition = anchoredPos;
+	}
+
+	public static void Close()
+	{
+		UIColor256Picker._instance._Close();
+	}
+
+	public static bool isOpened
+	{
+		get
+		{
+			if (!(UIColor256Picker._instance == null))
+			{
+				return UIColor256Picker._instance.active;
+			}
+			return false;
+		}
+	}
+
+	public override void _OnCreate()
+	{
+	}
+
+	public override void _OnDestroy()
+	{
+	}
+
+	public override bool _OnInit()
+	{
+		eventTrigger = selImage.GetComponent<EventTrigger>();
+		if (eventTrigger == null)
+		{
+			eventTrigger = selImage.gameObject.AddComponent<EventTrigger>();
+		}
+		EventTrigger.Entry downEntry = new EventTrigger.Entry
+		{
+			callback = new EventTrigger.TriggerEvent()
+		};
+		downEntry.callback.AddListener(OnBoxMouseDown);
+		downEntry.eventID = EventTriggerType.PointerDown;
+		EventTrigger.Entry enterEntry = new EventTrigger.Entry
+		{
+			callback = new EventTrigger.TriggerEvent()
+		};
+		enterEntry.callback.AddListener(OnBoxMouseEnter);
+		enterEntry.eventID = EventTriggerType.PointerEnter;
+		EventTrigger.Entry exitEntry = new EventTrigger.Entry
+		{
+			callback = new EventTrigger.TriggerEvent()
+		};
+		exitEntry.callback.AddListener(OnBoxMouseExit);
+		exitEntry.eventID = EventTriggerType.PointerExit;
+		eventTrigger.triggers.Clear();
+		eventTrigger.triggers.Add(downEntry);
+		eventTrigger.triggers.Add(enterEntry);
+		eventTrigger.triggers.Add(exitEntry);
+		selImage.material = (colorPanelMat = UnityEngine.Object.Instantiate(selImage.material));
+		SetMaterialProps();
+		return true;
+	}
+
+	public override void _OnFree()
+	{
+		onReturn = null;
+		if (colorPanelMat != null)
+		{
+			UnityEngine.Object.Destroy(colorPanelMat);
+			colorPanelMat = null;
+		}
+		if (colorBuffer != null)
+		{
+			colorBuffer.Release();
+			colorBuffer = null;
+		}
+	}
+
+	public override void _OnOpen()
+	{
+		hoveredIndex = -2;
+		selectedIndex = -1;
+		RefreshMatrial();
+		eventSystem.SetSelectedGameObject(base.gameObject);
+	}
+
+	public override void _OnClose()
+	{
+		eventSystem.SetSelectedGameObject(null);
+		if (selectedIndex < 0 && this.onReturn != null)
+		{
+			this.onReturn(-1);
+		}
+	}
+
+	public override void _OnUpdate()
+	{
+		if (eventSystem.currentSelectedGameObject == base.gameObject && VFInput.cancel)
+		{
+			Close();
+		}
+	}
+
+	public void SetMaterialProps()
+	{
+		int buffersId = Shader.PropertyToID("_ColorBuffers");
+		if (colorBuffer == null)
+		{
+			Vector4[] cellPositions = new Vector4[256];
+			for (int i = 0; i < 256; i++)
+			{
+				int column = i % 16;
+				int row = i / 16;
+				float x = (float)(column * 20f + 2.0);
+				float y = (float)(row * 20f + 2.0);
+				cellPositions[i] = new Vector4(x / 342f - 0.5f, (0f - y) / 342f + 0.5f, -10f, 0f);
+			}
+			colorBuffer = new ComputeBuffer(cellPositions.Length, 16);
+			colorBuffer.SetData(cellPositions);
+			colorPanelMat.SetBuffer(buffersId, colorBuffer);
+		}
+		RefreshMatrial();
+	}
+
+	public void RefreshMatrial()
+	{
+		if (colorPanelMat != null)
+		{
+			int selectedRow = 16 - selectedIndex / 16 - 1;
+			int selectedColumn = selectedIndex % 16;
+			if (selectedIndex < 0)
+			{
+				selectedRow = -1;
+				selectedColumn = -1;
+			}
+			colorPanelMat.SetInt(ShaderPropertyID._HighLightIDX, selectedColumn + 1);
+			colorPanelMat.SetInt(ShaderPropertyID._HighLightIDY, selectedRow + 1);
+			int hoveredRow = 16 - hoveredIndex / 16 - 1;
+			int hoveredColumn = hoveredIndex % 16;
+			if (hoveredIndex < 0)
+			{
+				hoveredRow = -1;
+				hoveredColumn = -1;
+			}
+			colorPanelMat.SetInt(ShaderPropertyID._HoveredIDX, hoveredColumn + 1);
+			colorPanelMat.SetInt(ShaderPropertyID._HoveredIDY, hoveredRow + 1);
+		}
+	}
+
+	public void TestMouseIndex()
+	{
+	}
+
+	public void OnBoxMouseDown(BaseEventData evtData)
+	{
+		if (hoveredIndex >= 0)
+		{
+			selectedIndex = hoveredIndex;
+			if (this.onReturn != null)
+			{
+				this.onReturn(selectedIndex);
+			}
+			Close();
+		}
+	}
+
+	public void OnBoxMouseEnter(BaseEventData evtData)
+	{
+		if (evtData != null)
+		{
+			PointerEventData pointerEventData = evtData as PointerEventData;
+			if (pointerEventData != null && pointerEventData.pointerEnter == selImage.gameObject)
+			{
+				Vector2 localPosition = pointerEventData.GetLocalPosition(selImage.rectTransform);
+				int column = (int)(localPosition.x / 20f);
+				int row = (int)((0f - localPosition.y) / 20f);
+				bool inColumns = column < 16 && column >= 0;
+				bool inRows = row < 16 && row >= 0;
+				if (inColumns && inRows)
+				{
+					hoveredIndex = column + row * 16;
+				}
+				else
+				{
+					hoveredIndex = -1;
+				}
+			}
+		}
+		mouseInBox = true;
+	}
+
+	public void OnBoxMouseExit(BaseEventData evtData)
+	{
+		hoveredIndex = -1;
+		mouseInBox = false;
+	}
+}
