@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+// The game's scene, built in code as the engine would load it: the event system, GameMain with the game data from
+// the game's own loader, and the UI root with the in-game UI and its windows. Frame() runs the player loop once.
+public partial class Scene
+{
+	public static Scene current;
+
+	// input lines that other game code's calls stand behind (a picker's Popup...): name -> action on the line's words
+	public static readonly Dictionary<string, Action<Scene, string[]>> commands = new Dictionary<string, Action<Scene, string[]>>();
+
+	public readonly List<GameObject> roots = new List<GameObject>();
+
+	public EventSystem eventSystem;
+
+	public GameMain gameMain;
+
+	public UIRoot uiRoot;
+
+	public UIGame uiGame;
+
+	public Scene(int seed = 1)
+	{
+		current?.Unload();
+		current = this;
+		eventSystem = Root("EventSystem").AddComponent<EventSystem>();
+		gameMain = Root("GameMain").AddComponent<GameMain>();
+		Loader.TryLoadGame(new GameDesc { galaxySeed = seed }, EGameDataType.Normal, null, out GameLoader loader);
+		Frame();
+		GameObject canvas = Root("UI Root");
+		RectTransform canvasTrans = canvas.AddComponent<RectTransform>();
+		canvasTrans.sizeDelta = new Vector2(Screen.width, Screen.height);
+		canvasTrans.position = new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
+		uiGame = Child<UIGame>(canvasTrans, "Game UI");
+		RectTransform gameTrans = (RectTransform)uiGame.transform;
+		gameTrans.anchorMin = Vector2.zero;
+		gameTrans.anchorMax = Vector2.one;
+		gameTrans.sizeDelta = Vector2.zero;
+		uiRoot = canvas.AddComponent<UIRoot>();
+		uiRoot.uiGame = uiGame;
+		// windows: each is built under uiGame by its own Build method (host/*Scene.cs)
+	}
+
+	public GameObject Root(string name)
+	{
+		GameObject go = new GameObject(name);
+		roots.Add(go);
+		return go;
+	}
+
+	// a UI object under parent with the component T
+	public static T Child<T>(Transform parent, string name) where T : Component
+	{
+		GameObject go = new GameObject(name, typeof(RectTransform));
+		go.transform.SetParent(parent, false);
+		return go.AddComponent<T>();
+	}
+
+	public void Unload()
+	{
+		foreach (GameObject go in roots)
+		{
+			UnityEngine.Object.Destroy(go);
+		}
+	}
+
+	public void Frame()
+	{
+		PlayerLoop.RunFrame(1f / 60f);
+	}
+
+	public void Frames(int count)
+	{
+		for (int i = 0; i < count; i++)
+		{
+			Frame();
+		}
+	}
+
+	// One input line: an event for the engine's input, then a frame (or `frames N`).
+	public void Run(string line)
+	{
+		string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		if (words.Length == 0 || words[0].StartsWith("#"))
+		{
+			return;
+		}
+		switch (words[0])
+		{
+			case "move":
+				Input.SetMousePosition(new Vector3(Number(words[1]), Number(words[2]), 0f));
+				break;
+			case "down":
+			case "up":
+				Input.SetMouseButton(words.Length > 1 ? (int)Number(words[1]) : 0, words[0] == "down");
+				break;
+			case "keydown":
+			case "keyup":
+				Input.SetKey(Enum.Parse<KeyCode>(words[1], true), words[0] == "keydown");
+				break;
+			case "key":
+				KeyCode key = Enum.Parse<KeyCode>(words[1], true);
+				Input.SetKey(key, true);
+				Frame();
+				Input.SetKey(key, false);
+				break;
+			case "wheel":
+				Input.SetScroll(Number(words[1]));
+				break;
+			case "text":
+				Input.AddInputString(line.Trim().Substring(5));
+				break;
+			case "frames":
+				Frames((int)Number(words[1]) - 1);
+				break;
+			default:
+				if (!commands.TryGetValue(words[0], out Action<Scene, string[]> command))
+				{
+					throw new ArgumentException("unknown input line: " + line);
+				}
+				command(this, words);
+				break;
+		}
+		Frame();
+	}
+
+	public static float Number(string word)
+	{
+		return float.Parse(word, CultureInfo.InvariantCulture);
+	}
+}

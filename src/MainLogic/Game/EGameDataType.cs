@@ -1,0 +1,5 @@
+public enum EGameDataType
+{
+	Normal,
+	Demo
+}

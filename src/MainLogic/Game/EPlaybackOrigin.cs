@@ -1,0 +1,4 @@
+public enum EPlaybackOrigin
+{
+	Begin
+}

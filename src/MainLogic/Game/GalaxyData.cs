@@ -1,0 +1,8 @@
+public class GalaxyData
+{
+	public int seed;
+
+	public int starCount;
+
+	public StarData[] stars;
+}

@@ -1,0 +1,10 @@
+public class PlanetData
+{
+	public StarData star;
+
+	public int index;
+
+	public int id;
+
+	public string name;
+}

@@ -1,0 +1,48 @@
+using System;
+using UnityEngine;
+
+// A double-precision vector for positions in the universe.
+[Serializable]
+public struct VectorLF3
+{
+	public double x;
+
+	public double y;
+
+	public double z;
+
+	public VectorLF3(double x, double y, double z)
+	{
+		this.x = x;
+		this.y = y;
+		this.z = z;
+	}
+
+	public double magnitude
+	{
+		get
+		{
+			return Math.Sqrt(x * x + y * y + z * z);
+		}
+	}
+
+	public static double Distance(VectorLF3 a, VectorLF3 b)
+	{
+		return (a - b).magnitude;
+	}
+
+	public static VectorLF3 operator -(VectorLF3 a, VectorLF3 b)
+	{
+		return new VectorLF3(a.x - b.x, a.y - b.y, a.z - b.z);
+	}
+
+	public static VectorLF3 operator *(VectorLF3 a, double d)
+	{
+		return new VectorLF3(a.x * d, a.y * d, a.z * d);
+	}
+
+	public static implicit operator VectorLF3(Vector3 v)
+	{
+		return new VectorLF3(v.x, v.y, v.z);
+	}
+}

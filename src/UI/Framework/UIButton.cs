@@ -1,0 +1,73 @@
+using System;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+// The game's button: its engine button's click calls onClick with the button's data.
+public class UIButton : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
+{
+	[Serializable]
+	public class TipSettings
+	{
+		public string tipTitle;
+
+		public string tipText;
+	}
+
+	public Button button;
+
+	public int data;
+
+	public TipSettings tips = new TipSettings();
+
+	public bool highlighted;
+
+	[NonSerialized]
+	public bool pressed;
+
+	[NonSerialized]
+	public bool selected;
+
+	public event Action<int> onClick;
+
+	public bool interactable
+	{
+		get
+		{
+			return button.interactable;
+		}
+		set
+		{
+			button.interactable = value;
+		}
+	}
+
+	private void Awake()
+	{
+		if (button == null)
+		{
+			button = GetComponent<Button>();
+		}
+		button.onClick.AddListener(OnButtonClick);
+	}
+
+	private void OnButtonClick()
+	{
+		onClick?.Invoke(data);
+	}
+
+	public void OnPointerDown(PointerEventData eventData)
+	{
+		pressed = true;
+	}
+
+	public void OnPointerUp(PointerEventData eventData)
+	{
+		pressed = false;
+	}
+
+	public void SetSelected(bool value)
+	{
+		selected = value;
+	}
+}

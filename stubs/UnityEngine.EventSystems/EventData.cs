@@ -1,0 +1,80 @@
+// Stand-in for the Unity engine (UnityEngine.EventSystems.BaseEventData, PointerEventData): what the event system tells the handlers.
+using System.Collections.Generic;
+
+namespace UnityEngine.EventSystems
+{
+    public class BaseEventData
+    {
+        public BaseEventData(EventSystem eventSystem)
+        {
+        }
+
+        public bool used { get; private set; }
+
+        public void Use()
+        {
+            used = true;
+        }
+
+        internal void Reset()
+        {
+            used = false;
+        }
+    }
+
+    public class PointerEventData : BaseEventData
+    {
+        public enum InputButton
+        {
+            Left = 0,
+            Right = 1,
+            Middle = 2
+        }
+
+        GameObject press;
+
+        // the object pressed before the current one, for counting double clicks
+        internal GameObject lastPress;
+
+        internal GameObject pointerDrag;
+
+        // the hovered object and its parents that were sent an enter
+        internal readonly List<GameObject> hovered = new List<GameObject>();
+
+        public PointerEventData(EventSystem eventSystem) : base(eventSystem)
+        {
+        }
+
+        public GameObject pointerEnter { get; set; }
+
+        public GameObject pointerPress
+        {
+            get { return press; }
+            set
+            {
+                if (press == value)
+                {
+                    return;
+                }
+                lastPress = press;
+                press = value;
+            }
+        }
+
+        public InputButton button { get; set; }
+
+        public Vector2 position { get; set; }
+
+        public Vector2 delta { get; set; }
+
+        public Vector2 pressPosition { get; set; }
+
+        public Vector2 scrollDelta { get; set; }
+
+        public int clickCount { get; set; }
+
+        public float clickTime { get; set; }
+
+        public bool eligibleForClick { get; set; }
+    }
+}

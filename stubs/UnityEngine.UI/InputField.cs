@@ -1,0 +1,193 @@
+// Stand-in for the Unity engine (UnityEngine.UI.InputField): editable text, focused by selecting it, typed into from Input.inputString.
+// Focusing selects all the text, as the engine does; '\b' or the Backspace key deletes; Return or Enter ends the edit (onEndEdit)
+// and drops the selection. Losing the selection ends the edit too.
+using System;
+using UnityEngine.Events;
+using UnityEngine.EventSystems;
+
+namespace UnityEngine.UI
+{
+    public class InputField : Selectable
+    {
+        [Serializable]
+        public class SubmitEvent : UnityEvent<string>
+        {
+        }
+
+        [Serializable]
+        public class OnChangeEvent : UnityEvent<string>
+        {
+        }
+
+        string value = "";
+
+        int limit;
+
+        [NonSerialized]
+        bool focused;
+
+        // the text is all selected since focusing: the next character typed replaces it
+        [NonSerialized]
+        bool allSelected;
+
+        public SubmitEvent onEndEdit { get; set; } = new SubmitEvent();
+
+        public OnChangeEvent onValueChanged { get; set; } = new OnChangeEvent();
+
+        public Text textComponent { get; set; }
+
+        public Graphic placeholder { get; set; }
+
+        // 0 means no limit
+        public int characterLimit
+        {
+            get { return limit; }
+            set { limit = Math.Max(0, value); }
+        }
+
+        public bool isFocused
+        {
+            get { return focused; }
+        }
+
+        public string text
+        {
+            get { return value; }
+            set { SetText(value, true); }
+        }
+
+        public void SetTextWithoutNotify(string input)
+        {
+            SetText(input, false);
+        }
+
+        void SetText(string input, bool notify)
+        {
+            input = input ?? "";
+            if (limit > 0 && input.Length > limit)
+            {
+                input = input.Substring(0, limit);
+            }
+            if (value == input)
+            {
+                return;
+            }
+            value = input;
+            UpdateLabel();
+            if (notify)
+            {
+                onValueChanged.Invoke(value);
+            }
+        }
+
+        // the label shows the text; the placeholder shows while it is empty
+        void UpdateLabel()
+        {
+            if (textComponent != null)
+            {
+                textComponent.text = value;
+            }
+            if (placeholder != null)
+            {
+                placeholder.enabled = value.Length == 0;
+            }
+        }
+
+        public void ActivateInputField()
+        {
+            if (focused || !isActiveAndEnabled || !IsInteractable())
+            {
+                return;
+            }
+            focused = true;
+            allSelected = value.Length > 0;
+        }
+
+        public void DeactivateInputField()
+        {
+            if (!focused)
+            {
+                return;
+            }
+            focused = false;
+            allSelected = false;
+            onEndEdit.Invoke(value);
+        }
+
+        internal override void OnSelected()
+        {
+            ActivateInputField();
+        }
+
+        internal override void OnDeselected()
+        {
+            DeactivateInputField();
+        }
+
+        protected override void OnEnable()
+        {
+            base.OnEnable();
+            UpdateLabel();
+        }
+
+        protected override void OnDisable()
+        {
+            DeactivateInputField();
+            base.OnDisable();
+        }
+
+        void Edit(string typed)
+        {
+            string edited = allSelected ? "" : value;
+            if (typed.Length == 0 && edited.Length > 0)
+            {
+                edited = edited.Substring(0, edited.Length - 1);
+            }
+            allSelected = false;
+            SetText(edited + typed, true);
+        }
+
+        void EndEdit()
+        {
+            DeactivateInputField();
+            EventSystem system = EventSystem.current;
+            if (system != null && system.currentSelectedGameObject == gameObject)
+            {
+                system.SetSelectedGameObject(null);
+            }
+        }
+
+        void Update()
+        {
+            if (!focused)
+            {
+                return;
+            }
+            string typed = Input.inputString ?? "";
+            foreach (char c in typed)
+            {
+                if (c == '\n' || c == '\r')
+                {
+                    EndEdit();
+                    return;
+                }
+                if (c == '\b')
+                {
+                    Edit("");
+                }
+                else if (!char.IsControl(c))
+                {
+                    Edit(c.ToString());
+                }
+            }
+            if (typed.IndexOf('\b') < 0 && Input.GetKeyDown(KeyCode.Backspace))
+            {
+                Edit("");
+            }
+            if (typed.IndexOfAny(new[] { '\n', '\r' }) < 0 && (Input.GetKeyDown(KeyCode.Return) || Input.GetKeyDown(KeyCode.KeypadEnter)))
+            {
+                EndEdit();
+            }
+        }
+    }
+}

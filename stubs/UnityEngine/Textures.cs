@@ -1,0 +1,206 @@
+// Stand-in for the Unity engine (UnityEngine.Texture, Texture2D, TextureFormat, RenderTexture, Sprite): textures keep their size and pixels; EncodeToPNG writes a real PNG.
+using System;
+using System.IO;
+using System.IO.Compression;
+
+namespace UnityEngine
+{
+    public enum TextureFormat
+    {
+        Alpha8 = 1,
+        RGB24 = 3,
+        RGBA32 = 4,
+        ARGB32 = 5,
+        RGBAHalf = 17,
+        RGBAFloat = 20,
+    }
+
+    public class Texture : Object
+    {
+        public int width { get; protected set; }
+        public int height { get; protected set; }
+    }
+
+    public class Texture2D : Texture
+    {
+        private Color[] pixels;
+
+        public Texture2D(int width, int height)
+            : this(width, height, TextureFormat.RGBA32, true)
+        {
+        }
+
+        public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain)
+        {
+            format = textureFormat;
+            this.width = width;
+            this.height = height;
+            pixels = new Color[width * height];
+        }
+
+        public TextureFormat format { get; }
+
+        protected override Object CloneAsset()
+        {
+            Texture2D copy = (Texture2D)base.CloneAsset();
+            copy.pixels = (Color[])pixels.Clone();
+            return copy;
+        }
+
+        // Coordinates clamp to the edge; y = 0 is the bottom row, as in Unity.
+        public Color GetPixel(int x, int y) => pixels[Index(x, y)];
+        public void SetPixel(int x, int y, Color color) => pixels[Index(x, y)] = color;
+
+        private int Index(int x, int y) => Math.Clamp(y, 0, height - 1) * width + Math.Clamp(x, 0, width - 1);
+
+        public Color[] GetPixels() => (Color[])pixels.Clone();
+
+        public void SetPixels(Color[] colors)
+        {
+            if (colors.Length != pixels.Length)
+            {
+                throw new ArgumentException("SetPixels needs width * height colors");
+            }
+            Array.Copy(colors, pixels, pixels.Length);
+        }
+
+        public void SetPixels32(Color32[] colors)
+        {
+            if (colors.Length != pixels.Length)
+            {
+                throw new ArgumentException("SetPixels32 needs width * height colors");
+            }
+            for (int i = 0; i < pixels.Length; i++)
+            {
+                pixels[i] = colors[i];
+            }
+        }
+
+        public Color32[] GetPixels32()
+        {
+            Color32[] c = new Color32[pixels.Length];
+            for (int i = 0; i < c.Length; i++)
+            {
+                c[i] = pixels[i];
+            }
+            return c;
+        }
+
+        // Nothing to upload: the pixels are already where GetPixel reads them.
+        public void Apply()
+        {
+        }
+
+        // An 8-bit RGBA PNG, rows written top first (Unity's row 0 is the bottom).
+        public byte[] EncodeToPNG()
+        {
+            int w = width;
+            int h = height;
+            byte[] raw = new byte[(w * 4 + 1) * h];
+            int o = 0;
+            for (int y = h - 1; y >= 0; y--)
+            {
+                raw[o++] = 0;
+                for (int x = 0; x < w; x++)
+                {
+                    Color32 c = pixels[y * w + x];
+                    raw[o++] = c.r;
+                    raw[o++] = c.g;
+                    raw[o++] = c.b;
+                    raw[o++] = c.a;
+                }
+            }
+            MemoryStream zipped = new MemoryStream();
+            using (ZLibStream z = new ZLibStream(zipped, CompressionLevel.Optimal, true))
+            {
+                z.Write(raw, 0, raw.Length);
+            }
+            MemoryStream png = new MemoryStream();
+            png.Write(new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A }, 0, 8);
+            byte[] ihdr = new byte[13];
+            WriteBE(ihdr, 0, (uint)w);
+            WriteBE(ihdr, 4, (uint)h);
+            ihdr[8] = 8;
+            ihdr[9] = 6;
+            WriteChunk(png, "IHDR", ihdr);
+            WriteChunk(png, "IDAT", zipped.ToArray());
+            WriteChunk(png, "IEND", Array.Empty<byte>());
+            return png.ToArray();
+        }
+
+        private static void WriteChunk(Stream s, string type, byte[] data)
+        {
+            byte[] head = new byte[8];
+            WriteBE(head, 0, (uint)data.Length);
+            for (int i = 0; i < 4; i++)
+            {
+                head[4 + i] = (byte)type[i];
+            }
+            s.Write(head, 0, 8);
+            s.Write(data, 0, data.Length);
+            uint crc = Crc32(Crc32(0xFFFFFFFFu, head, 4, 4), data, 0, data.Length) ^ 0xFFFFFFFFu;
+            byte[] tail = new byte[4];
+            WriteBE(tail, 0, crc);
+            s.Write(tail, 0, 4);
+        }
+
+        private static uint Crc32(uint crc, byte[] data, int start, int count)
+        {
+            for (int i = start; i < start + count; i++)
+            {
+                crc ^= data[i];
+                for (int k = 0; k < 8; k++)
+                {
+                    crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xEDB88320u : crc >> 1;
+                }
+            }
+            return crc;
+        }
+
+        private static void WriteBE(byte[] b, int at, uint v)
+        {
+            b[at] = (byte)(v >> 24);
+            b[at + 1] = (byte)(v >> 16);
+            b[at + 2] = (byte)(v >> 8);
+            b[at + 3] = (byte)v;
+        }
+    }
+
+    // Holds its size and depth; nothing is ever drawn into it.
+    public class RenderTexture : Texture
+    {
+        public RenderTexture(int width, int height, int depth)
+        {
+            this.width = width;
+            this.height = height;
+            this.depth = depth;
+        }
+
+        private bool created;
+
+        public static RenderTexture active { get; set; }
+        public int depth { get; set; }
+        public bool IsCreated() => created;
+
+        public bool Create()
+        {
+            created = true;
+            return true;
+        }
+
+        public void Release() => created = false;
+    }
+
+    public class Sprite : Object
+    {
+        public Texture2D texture { get; private set; }
+        public Rect rect { get; private set; }
+        public Vector2 pivot { get; private set; }
+
+        // pivot is in 0..1 of the rect, as the caller passes it to Unity.
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
+        {
+            return new Sprite { texture = texture, rect = rect, pivot = new Vector2(pivot.x * rect.width, pivot.y * rect.height) };
+        }
+    }
+}
