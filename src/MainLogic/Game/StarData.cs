@@ -10,6 +10,22 @@ public class StarData
 
 	public string name;
 
+	// the name the player gave the star, shown instead of its own
+	public string overrideName;
+
+	public string displayName
+	{
+		get
+		{
+			return string.IsNullOrEmpty(overrideName) ? name : overrideName;
+		}
+	}
+
+	public EStarType type;
+
+	// 0 (coolest) to 1 (hottest): what a star's colour follows
+	public float temperature;
+
 	public VectorLF3 uPosition;
 
 	public int planetCount;

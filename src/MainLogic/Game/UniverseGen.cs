@@ -26,6 +26,11 @@ public static class UniverseGen
 				uPosition = new VectorLF3(Math.Cos(angle) * distance, (random.NextDouble() - 0.5) * 2.0, Math.Sin(angle) * distance),
 				planetCount = random.Next(1, 5)
 			};
+			// the star's kind and colour from its own seed (the first star, where the game begins, is a main-sequence star)
+			Random starRandom = new Random(star.seed);
+			double kind = i == 0 ? 0.0 : starRandom.NextDouble();
+			star.type = kind < 0.6 ? EStarType.MainSeqStar : kind < 0.7 ? EStarType.GiantStar : kind < 0.8 ? EStarType.WhiteDwarf : kind < 0.9 ? EStarType.NeutronStar : EStarType.BlackHole;
+			star.temperature = (float)starRandom.NextDouble();
 			star.planets = new PlanetData[star.planetCount];
 			for (int j = 0; j < star.planetCount; j++)
 			{

@@ -3,8 +3,9 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
-// The game's button: its engine button's click calls onClick with the button's data.
-public class UIButton : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
+// The game's button: its engine button's click calls onClick with the button's data; a click of any mouse button
+// calls onClickWithButton with the data and that button.
+public class UIButton : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, IPointerClickHandler
 {
 	[Serializable]
 	public class TipSettings
@@ -29,6 +30,8 @@ public class UIButton : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
 	public bool selected;
 
 	public event Action<int> onClick;
+
+	public event Action<int, PointerEventData.InputButton> onClickWithButton;
 
 	public bool interactable
 	{
@@ -64,6 +67,14 @@ public class UIButton : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
 	public void OnPointerUp(PointerEventData eventData)
 	{
 		pressed = false;
+	}
+
+	public void OnPointerClick(PointerEventData eventData)
+	{
+		if (interactable)
+		{
+			onClickWithButton?.Invoke(data, eventData.button);
+		}
 	}
 
 	public void SetSelected(bool value)
