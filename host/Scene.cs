@@ -43,6 +43,7 @@ public partial class Scene
 		uiRoot = canvas.AddComponent<UIRoot>();
 		uiRoot.uiGame = uiGame;
 		// windows: each is built under uiGame by its own Build method (host/*Scene.cs)
+		BuildColorPickers();
 	}
 
 	public GameObject Root(string name)
@@ -62,9 +63,10 @@ public partial class Scene
 
 	public void Unload()
 	{
-		foreach (GameObject go in roots)
+		// the last built first: the UI closes its windows while the event system is still there
+		for (int i = roots.Count - 1; i >= 0; i--)
 		{
-			UnityEngine.Object.Destroy(go);
+			UnityEngine.Object.Destroy(roots[i]);
 		}
 	}
 

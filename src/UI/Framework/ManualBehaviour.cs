@@ -111,6 +111,11 @@ public abstract class ManualBehaviour : MonoBehaviour
 		_RegEvent();
 	}
 
+	public void Open()
+	{
+		_Open();
+	}
+
 	public void _Close()
 	{
 		if (!_active)
