@@ -14,4 +14,10 @@ public static class ShaderPropertyID
 	public static readonly int _HighLightID = Shader.PropertyToID("_HighLightID");
 
 	public static readonly int _HoveredID = Shader.PropertyToID("_HoveredID");
+
+	public static readonly int _R = Shader.PropertyToID("_R");
+
+	public static readonly int _G = Shader.PropertyToID("_G");
+
+	public static readonly int _B = Shader.PropertyToID("_B");
 }

@@ -419,9 +419,9 @@ public partial class UIColorPalettePanel : MonoBehaviour
 
 	public void SetUIColors()
 	{
-		Color.RGBToHSV(color, out UIHSVAColorPanelTest.h, out UIHSVAColorPanelTest.s, out UIHSVAColorPanelTest.v);
-		UIHSVAColorPanelTest.alpha = col_tmp.a;
-		RefreshHSVAImage();
+		Color hsvColor = Color.HSVToRGB(UIHSVAColorPanelTest.h / 360f, UIHSVAColorPanelTest.saturation / 100f, UIHSVAColorPanelTest.value / 100f);
+		color = new Color(hsvColor.r, hsvColor.g, hsvColor.b, UIHSVAColorPanelTest.alpha / 100f);
+		RefreshAll();
 	}
 
 	public void HueCircleBarChangeHSVA()
