@@ -45,6 +45,8 @@ public partial class Scene
 		// windows: each is built under uiGame by its own Build method (host/*Scene.cs)
 		BuildSignalPickers();
 		BuildStarmap();
+		BuildColorPickers();
+		BuildColorPalette();
 	}
 
 	public GameObject Root(string name)
@@ -64,9 +66,10 @@ public partial class Scene
 
 	public void Unload()
 	{
-		foreach (GameObject go in roots)
+		// the last built first: the UI closes its windows while the event system is still there
+		for (int i = roots.Count - 1; i >= 0; i--)
 		{
-			UnityEngine.Object.Destroy(go);
+			UnityEngine.Object.Destroy(roots[i]);
 		}
 	}
 
