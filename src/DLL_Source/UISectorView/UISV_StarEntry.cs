@@ -49,4 +49,70 @@ public class UISV_StarEntry : ManualBehaviour
     public int height { [MethodImpl(MethodImplOptions.NoInlining)] get => UISectorView.STAR_ENTRY_HEIGHT + UISectorView.PLANET_AREA_HEIGHT * this.planetEntriesHeight; }
     public int boundMin { [MethodImpl(MethodImplOptions.NoInlining)] get => this.position - this.height; }
     public int boundMax { [MethodImpl(MethodImplOptions.NoInlining)] get => this.position; }
+
+    // its place in the hierarchy's order, counted down from the top
+    public float hierarchyOrdinalOrder;
+    public Overall overall;
+
+    // the star's distances: from the player, and from the player's station
+    public struct Overall
+    {
+        public double distance;
+        public double ltdistance;
+    }
+
+    // shows the star: its name and its number of planets
+    public void Refresh()
+    {
+        this.nameText.text = this.star.name;
+        this.planetCountText.text = this.star.planetCount.ToString();
+    }
+
+    public void CalculatePosition()
+    {
+        this.position = -(int)this.hierarchyOrdinalOrder;
+    }
+
+    public void ApplyUIPosition()
+    {
+        this.rectTrans.anchoredPosition = new Vector2(0f, this.position);
+    }
+
+    // makes the entries of the star's planets in its layout style when it has none in that style yet
+    public void UpdatePlanetEntriesIfNecessary()
+    {
+        ref UISV_PlanetEntry[] entries = ref this.diskPlanetEntries;
+        UISV_PlanetEntry prefab = this.diskPlanetEntryPrefab;
+        RectTransform group = this.diskLayoutGroup;
+        if (this.layoutStyle == EUISVLayoutStyle.CardStyle)
+        {
+            entries = ref this.cardPlanetEntries;
+            prefab = this.cardPlanetEntryPrefab;
+            group = this.cardLayoutGroup;
+        }
+        else if (this.layoutStyle == EUISVLayoutStyle.ListStyle)
+        {
+            entries = ref this.listPlanetEntries;
+            prefab = this.listPlanetEntryPrefab;
+            group = this.listLayoutGroup;
+        }
+        if (entries != null)
+        {
+            return;
+        }
+        entries = new UISV_PlanetEntry[this.star.planetCount];
+        for (int i = 0; i < entries.Length; i++)
+        {
+            UISV_PlanetEntry entry = entries[i] = Instantiate(prefab, group);
+            entry.sectorView = this.sectorView;
+            entry.starEntry = this;
+            entry.planet = this.star.planets[i];
+            entry.layoutStyle = this.layoutStyle;
+            entry.ordinal = i;
+            entry.CalculatePosition();
+            entry.ApplyUIPosition();
+        }
+        int columns = this.layoutStyle == EUISVLayoutStyle.CardStyle ? this.sectorView.planetCardColumnCount : 1;
+        this.planetEntriesHeight = (entries.Length + columns - 1) / columns;
+    }
 }

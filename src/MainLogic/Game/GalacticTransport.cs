@@ -1,3 +1,4 @@
 public class GalacticTransport
 {
+	public StationComponent[] stationPool = new StationComponent[0];
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 public class PlanetData
 {
 	public StarData star;
@@ -7,4 +9,21 @@ public class PlanetData
 	public int id;
 
 	public string name;
+
+	public EPlanetType type;
+
+	// the amount of its veins, as estimated when the planet was made
+	public float estimatedVeinAmount;
+
+	// the vein types found on it, and their groups (ComputePlanetVeinGroups)
+	public List<int> veinTypes = new List<int>();
+
+	public VeinGroup[] veinGroups = new VeinGroup[0];
+
+	// its factory's index in the game's factory pools; -1 without a factory
+	public int factoryIndex = -1;
+
+	public string displayName => name;
+
+	public StarData starData => star;
 }

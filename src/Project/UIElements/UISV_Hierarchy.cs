@@ -30,7 +30,7 @@ public class UISV_Hierarchy : ManualBehaviour
 
 	public GalaxyData galaxy;
 
-	public UISV_FilterResult filterResult;
+	public UISV_FilterResult filterResult = new UISV_FilterResult();
 
 	public EUISVLayoutStyle layoutStyle;
 

@@ -38,7 +38,7 @@ public class UISV_PlanetStatEntry : MonoBehaviour
 	public Color textColor2;
 	public Color textColor3;
 
-	public static StringBuilder sb1;
+	public static StringBuilder sb1 = new StringBuilder();
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public void Refresh(GameData gameData, PlanetData planet)

@@ -11,6 +11,10 @@ using UnityEngine.EventSystems;
 
 public class UISectorView : ManualBehaviour
 {
+	// the default heights of a star entry and of a row of its planet area
+	public const int STAR_ENTRY_HEIGHT = 200;
+	public const int PLANET_AREA_HEIGHT = 250;
+
 	/// <summary>
 	/// 根部范围矩形变换
 	/// </summary>
@@ -124,6 +128,7 @@ public class UISectorView : ManualBehaviour
 			"hierarchy-view", new(0.5f, 0.5f), new(0.5f, 0.5f), new(0, 0));
 		var cabinet = view.cabinet = ResManager.Inst<UISV_Cabinet>("cabinet-view", viewGroup,
 			"cabinet-view", new(0.5f, 0.5f), new(0.5f, 0.5f), new(0, 0));
+		hierarchy.sectorView = cabinet.sectorView = view;
 
 		return view;
 	}
@@ -171,10 +176,10 @@ public class UISectorView : ManualBehaviour
 		gameData = GameMain.data;
 		player = gameData.mainPlayer;
 		playerUPos = player.uPosition;
-		RefreshPage();
 		tabLine._Open();
 		hierarchy._Open();
 		cabinet._Open();
+		RefreshPage();
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -189,7 +194,7 @@ public class UISectorView : ManualBehaviour
 	public override void _OnUpdate()
 	{
 		hierarchy._UpdateOnce();
-		if (hierarchy.starEntries == null)
+		if (hierarchy.starEntries == null || Array.Exists(hierarchy.starEntries, e => e == null))
 			hierarchy.EnsureListedEntries();
 		hierarchy.UpdateListedEntriesVisibilities(false);
 		cabinet._UpdateOnce();

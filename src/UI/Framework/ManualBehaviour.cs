@@ -5,7 +5,7 @@ using UnityEngine.EventSystems;
 
 // The game's UI base: a behaviour that its owner drives by hand (create, init, open, update, close, free, destroy)
 // instead of through the engine's messages.
-public abstract class ManualBehaviour : MonoBehaviour
+public abstract class ManualBehaviour : MonoBehaviour, IBehaviourInit
 {
 	static readonly Dictionary<Type, ManualBehaviour> singletons = new Dictionary<Type, ManualBehaviour>();
 
@@ -157,6 +157,12 @@ public abstract class ManualBehaviour : MonoBehaviour
 		{
 			_OnLateUpdate();
 		}
+	}
+
+	// initialised by a UI manager, as a behaviour built in code is
+	public void Init(UIManager manager)
+	{
+		_Init();
 	}
 
 	public void UIInit()

@@ -1,0 +1,9 @@
+public enum EPlanetType
+{
+	None,
+	Volcano,
+	Ocean,
+	Desert,
+	Ice,
+	Gas
+}

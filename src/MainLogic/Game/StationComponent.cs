@@ -1,0 +1,5 @@
+// A logistics station: its marker in the sector.
+public class StationComponent
+{
+	public StationMarker stationMarker;
+}

@@ -1,0 +1,5 @@
+// A group of veins of one type on a planet.
+public struct VeinGroup
+{
+	public int type;
+}

@@ -1,0 +1,5 @@
+// The statistic that a sector view planet stat entry shows.
+public enum EUISVPlanetStat
+{
+	EnergyInput
+}

@@ -1,0 +1,85 @@
+using UnityEngine;
+using Xunit;
+
+public class SectorViewTests
+{
+	static Scene OpenOnThreeStars()
+	{
+		Scene scene = new Scene();
+		scene.Run("galaxy 2 2 2");
+		scene.Run("sectorview open");
+		return scene;
+	}
+
+	[Fact]
+	public void OpeningListsAStarEntryPerStarAndTabsShowTheirPages()
+	{
+		Scene scene = OpenOnThreeStars();
+		UISectorView view = scene.sectorView;
+		Transform content = view.hierarchy.contentTrans;
+		Assert.Equal(3, content.childCount);
+		for (int i = 0; i < 3; i++)
+		{
+			UISV_StarEntry entry = content.GetChild(i).GetComponent<UISV_StarEntry>();
+			Assert.Same(GameMain.data.galaxy.stars[i], entry.star);
+			Assert.Equal("Star " + (i + 1), entry.nameText.text);
+		}
+		Assert.True(view.hierarchy.gameObject.activeSelf);
+		Assert.False(view.cabinet.gameObject.activeSelf);
+
+		scene.Run("sectorview tab 1");
+		Assert.False(view.hierarchy.gameObject.activeSelf);
+		Assert.True(view.cabinet.gameObject.activeSelf);
+		Assert.Equal(EUISVLayoutStyle.CardStyle, view.cabinet.layoutStyle);
+		Assert.True(view.cabinet.cardLayoutGroup.gameObject.activeSelf);
+		Assert.False(view.cabinet.listLayoutGroup.gameObject.activeSelf);
+
+		scene.Run("sectorview tab 2");
+		Assert.Equal(EUISVLayoutStyle.ListStyle, view.cabinet.layoutStyle);
+		Assert.False(view.cabinet.cardLayoutGroup.gameObject.activeSelf);
+		Assert.True(view.cabinet.listLayoutGroup.gameObject.activeSelf);
+
+		view.cabinet.cardLayoutGroup.gameObject.SetActive(true);
+		scene.Run("sectorview tab 2");
+		Assert.True(view.cabinet.cardLayoutGroup.gameObject.activeSelf);
+		scene.Run("sectorview tab 2 force");
+		Assert.False(view.cabinet.cardLayoutGroup.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void PlanetEntriesArePlacedByLayoutAndShowTheirPlanet()
+	{
+		Scene scene = OpenOnThreeStars();
+		UISV_Cabinet cabinet = scene.sectorView.cabinet;
+		scene.Run("sectorview tab 1");
+		scene.Run("sectorview planet 4 302");
+		UISV_PlanetEntry card = cabinet.cardPlanetEntryPrefab;
+		Assert.Equal(new Vector2(395f, -465f), card.rectTrans.anchoredPosition);
+		Assert.Equal("Star 3 2", card.nameText.text);
+		Assert.Equal("Ocean-3001-2种-开发程度 (targeting)", card.infoText.text);
+		Assert.EndsWith("604.0k", card.stat.valueText.text);
+		scene.Run("sectorview planet 2");
+		Assert.Equal(new Vector2(790f, 0f), card.rectTrans.anchoredPosition);
+
+		scene.Run("sectorview tab 2");
+		scene.Run("sectorview planet 3");
+		Assert.Equal(new Vector2(0f, -3 * 64 * 1.4f), cabinet.listPlanetEntryPrefab.rectTrans.anchoredPosition);
+	}
+
+	[Fact]
+	public void FilterStatesFallBackToTheUnifiedState()
+	{
+		Scene scene = OpenOnThreeStars();
+		UISV_FilterResult filter = scene.sectorView.hierarchy.filterResult;
+		StarData star = GameMain.data.galaxy.stars[1];
+		scene.Run("sectorview filter 202 2");
+		Assert.Equal(2, filter.GetPlanetState(star.planets[1]));
+		Assert.Equal(0, filter.GetStarState(star));
+		Assert.Equal(0, filter.GetPlanetState(star.planets[0]));
+		filter.SetUnifiedState(1);
+		Assert.Equal(1, filter.GetStarState(star));
+		Assert.Equal(2, filter.GetPlanetState(star.planets[1]));
+		filter.SetStarState(star, 0);
+		Assert.Equal(0, filter.GetStarState(star));
+	}
+}
