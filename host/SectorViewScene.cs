@@ -46,8 +46,9 @@ public partial class Scene
 		return entry;
 	}
 
-	// a new galaxy for the running game, a star for each count of planets; each planet has veins and a factory
-	// whose two generators make 1000 x its id each tick; the player stands on the first star's first planet
+	// a new galaxy for the running game, a star for each count of planets; planet j orbits at j+1 AU, has theme
+	// j%2+1, veins and a factory whose two generators make 1000 x its id each tick; the player is on star 1's first
+	// planet
 	public static void MakeGalaxy(int[] planetCounts)
 	{
 		GameData data = GameMain.data;
@@ -57,9 +58,16 @@ public partial class Scene
 		{
 			StarData star = galaxy.stars[i] = new StarData { galaxy = galaxy, index = i, id = i + 1, seed = 1000 + i, name = "Star " + (i + 1), uPosition = new VectorLF3(4.0 * i, 0.0, 0.0), planetCount = planetCounts[i] };
 			star.planets = new PlanetData[star.planetCount];
+			star.color = new Color(1f, 0.9f, 0.7f);
+			star.radius = 1.2f;
+			star.orbits = new double[star.planetCount];
 			for (int j = 0; j < star.planetCount; j++)
 			{
 				PlanetData planet = star.planets[j] = new PlanetData { star = star, index = j, id = star.id * 100 + j + 1, name = star.name + " " + (j + 1), type = (EPlanetType)(j % 5 + 1), estimatedVeinAmount = 1500.5f * (j + 1), factoryIndex = factories.Count };
+				star.orbits[j] = 40000.0 * (j + 1);
+				planet.uPosition = new VectorLF3(star.uPosition.x * 2400000.0 + Math.Cos(j) * star.orbits[j], 0.0, star.uPosition.z * 2400000.0 + Math.Sin(j) * star.orbits[j]);
+				planet.orbitalPeriod = 3600f * (j + 1);
+				planet.theme = j % 2 + 1;
 				for (int v = 1; v <= j + 1; v++)
 				{
 					planet.veinTypes.Add(v);

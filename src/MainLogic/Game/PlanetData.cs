@@ -26,4 +26,11 @@ public class PlanetData
 	public string displayName => name;
 
 	public StarData starData => star;
+
+	public VectorLF3 uPosition;
+
+	public float orbitalPeriod;
+
+	// the id of its look (its colours on the star map)
+	public int theme;
 }

@@ -7,13 +7,17 @@ public class Player
 
 	public VectorLF3 uPosition;
 
+	// the star whose system the player is in
+	public StarData starData;
+
 	public static Player Create(GameData data, PlanetData planet)
 	{
 		return new Player
 		{
 			gameData = data,
 			planetId = planet.id,
-			uPosition = planet.star.uPosition
+			uPosition = planet.star.uPosition,
+			starData = planet.star
 		};
 	}
 }

@@ -1,3 +1,5 @@
+using UnityEngine;
+
 public class StarData
 {
 	public GalaxyData galaxy;
@@ -15,4 +17,16 @@ public class StarData
 	public int planetCount;
 
 	public PlanetData[] planets;
+
+	public EStarType type;
+
+	public Color color;
+
+	public float radius;
+
+	// the radius of each of its planets' orbits; null without orbit data
+	public double[] orbits;
+
+	// its place in the galaxy
+	public VectorLF3 position => uPosition;
 }

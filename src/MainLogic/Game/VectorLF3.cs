@@ -26,6 +26,20 @@ public struct VectorLF3
 		}
 	}
 
+	public VectorLF3 normalized
+	{
+		get
+		{
+			double m = magnitude;
+			return m > 0.0 ? this / m : new VectorLF3(0.0, 0.0, 0.0);
+		}
+	}
+
+	public Vector3 ToVector3()
+	{
+		return new Vector3((float)x, (float)y, (float)z);
+	}
+
 	public static double Distance(VectorLF3 a, VectorLF3 b)
 	{
 		return (a - b).magnitude;
@@ -39,6 +53,21 @@ public struct VectorLF3
 	public static VectorLF3 operator *(VectorLF3 a, double d)
 	{
 		return new VectorLF3(a.x * d, a.y * d, a.z * d);
+	}
+
+	public static VectorLF3 operator /(VectorLF3 a, double d)
+	{
+		return new VectorLF3(a.x / d, a.y / d, a.z / d);
+	}
+
+	public static VectorLF3 operator -(VectorLF3 a)
+	{
+		return new VectorLF3(-a.x, -a.y, -a.z);
+	}
+
+	public static implicit operator Vector3(VectorLF3 v)
+	{
+		return v.ToVector3();
 	}
 
 	public static implicit operator VectorLF3(Vector3 v)

@@ -133,6 +133,8 @@ public class UIRadarMap3DControl : ManualBehaviour
 			null;
 		if (dt != EStarType.BlackHole)
 			starmat = starBodyRenderer.sharedMaterial = UnityEngine.Object.Instantiate(starBodyRenderer.sharedMaterial);
+		else
+			starmat = starBodyRenderer.sharedMaterial;
 		var lDelta = StarmapConfig.gs_system_local_delta;
 		starBodyRenderer.transform.localPosition = lDelta*2.36f;
 		var pdataf = star.planets[0];

@@ -1,0 +1,8 @@
+public enum EStarType
+{
+	MainSeqStar,
+	GiantStar,
+	WhiteDwarf,
+	NeutronStar,
+	BlackHole
+}
