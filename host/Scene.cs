@@ -47,6 +47,8 @@ public partial class Scene
 		BuildStarmap();
 		BuildColorPickers();
 		BuildColorPalette();
+		BuildSectorView();
+		BuildRadarMap();
 	}
 
 	public GameObject Root(string name)
