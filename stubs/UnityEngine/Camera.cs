@@ -34,6 +34,11 @@ namespace UnityEngine
 
         public void ResetAspect() => aspectOverride = null;
 
+        // Draws nothing: the target keeps what it held.
+        public void Render()
+        {
+        }
+
         private float HalfHeightAt(float z) => orthographic ? orthographicSize : z * MathF.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
 
         public Vector3 WorldToViewportPoint(Vector3 position)

@@ -9,6 +9,11 @@ public class GameMain : MonoBehaviour
 
 	public static bool demoDataReady;
 
+	// a full-screen tool (the screenshot tool) holds the game
+	public static bool isFullscreenPaused;
+
+	public bool autoPauseBlurEffect;
+
 	public static Player mainPlayer
 	{
 		get

@@ -46,4 +46,35 @@ public static class VFInput
 			return selected != null && selected.GetComponent<InputField>() != null;
 		}
 	}
+
+	private static int reverseFrame = -1;
+
+	private static float reverse;
+
+	// the mouse wheel's turn this frame, as it was when first read in the frame
+	public static float reverseDelta
+	{
+		get
+		{
+			if (reverseFrame != Time.frameCount)
+			{
+				reverseFrame = Time.frameCount;
+				reverse = Input.mouseScrollDelta.y;
+			}
+			return reverse;
+		}
+	}
+
+	// a function key (Ctrl, Alt) is held
+	public static bool _functionOn(EFunctionKey key)
+	{
+		switch (key)
+		{
+			case EFunctionKey.FUNCTION_KEY_CTRL:
+				return Input.GetKey(KeyCode.LeftControl) || Input.GetKey(KeyCode.RightControl);
+			case EFunctionKey.FUNCTION_KEY_ALT:
+				return Input.GetKey(KeyCode.LeftAlt) || Input.GetKey(KeyCode.RightAlt);
+		}
+		return false;
+	}
 }

@@ -7,6 +7,9 @@ public class UIRoot : MonoBehaviour
 
 	public UIGame uiGame;
 
+	// the canvas of the UI over the game view, hidden while the UI is hidden
+	public GameObject overlayCanvas;
+
 	private void Awake()
 	{
 		instance = this;

@@ -68,6 +68,7 @@ public class UIScreenshotTool : ManualBehaviour
     public Transform cameraOffsetTrans { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => VFPreload.cameraOffsetTrans; }
     public bool screenshotCapturing { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => hideUI; }
     public bool screenshotCondition { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => isOpened ? false : hideUI; }
+    public bool isOpened { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => active; }
 
     public override void _OnCreate()
     {
@@ -211,7 +212,7 @@ public class UIScreenshotTool : ManualBehaviour
     public override void _OnUpdate()
     {
         Determine();
-        if(!isOpened)
+        if(isOpened)
         {
             _determine_close();
         }
@@ -363,7 +364,7 @@ public class UIScreenshotTool : ManualBehaviour
 
         var bindex = resolutionComboBox.itemIndex;
         var index = VFScreenshot.selectReso == VFScreenshot.Resolution.Custom ?
-            resolutions.Count - 1 : (int)VFScreenshot.selectReso;
+            resolutions.Count - 1 : bindex;
         if(bindex != index)
         {
             resolutionComboBox.itemIndex = index;
@@ -585,5 +586,13 @@ public class UIScreenshotTool : ManualBehaviour
                 }
             }
         }
+        cameraYawSlider.value = VFScreenshot.selectYaw;
+        cameraPitchSlider.value = VFScreenshot.selectPitch;
+    }
+
+    // the main camera renders to the screen again
+    public void _this2screenRT()
+    {
+        if (Camera.main != null) Camera.main.targetTexture = null;
     }
 }
