@@ -7,7 +7,7 @@ using Xunit;
 public class ScreenshotToolTests
 {
 	// the screen pixel at the centre of a UI object, or at a fraction of its width
-	static string At(Component c, float fx = 0.5f)
+	internal static string At(Component c, float fx = 0.5f)
 	{
 		RectTransform rt = (RectTransform)c.transform;
 		Rect r = rt.rect;
@@ -15,7 +15,7 @@ public class ScreenshotToolTests
 		return "move " + p.x + " " + p.y;
 	}
 
-	static void Click(Scene scene, Component c)
+	internal static void Click(Scene scene, Component c)
 	{
 		scene.Run(At(c));
 		scene.Run("down 0");

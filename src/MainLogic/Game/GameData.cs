@@ -7,6 +7,8 @@ public class GameData
 
 	public Player mainPlayer;
 
+	public GameHistoryData history;
+
 	public int starCount
 	{
 		get
@@ -20,5 +22,6 @@ public class GameData
 		gameDesc = desc;
 		galaxy = UniverseGen.CreateGalaxy(desc);
 		mainPlayer = Player.Create(this, galaxy.stars[0].planets[0]);
+		history = new GameHistoryData();
 	}
 }

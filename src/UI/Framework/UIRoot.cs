@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 // The root of the game's UI: each frame it drives the game UI, which drives its windows.
 public class UIRoot : MonoBehaviour
@@ -9,6 +10,12 @@ public class UIRoot : MonoBehaviour
 
 	// the canvas of the UI over the game view, hidden while the UI is hidden
 	public GameObject overlayCanvas;
+
+	// the pointer is over the rect (screen pixels)
+	public static bool RectContainsMouse(RectTransform rect)
+	{
+		return RectTransformUtility.RectangleContainsScreenPoint(rect, Input.mousePosition, null);
+	}
 
 	private void Awake()
 	{

@@ -260,4 +260,25 @@ public class UIOptionWindow : ManualBehaviour
     public const float CAMERA_MAX_SENSITIVE = 2.7f;
 
     public int busyWaitRiskLevel;
+
+    // the options as the window opened, for cancel
+    public override void _OnOpen()
+    {
+        tempOption = GameOption.instance;
+    }
+
+    // apply: the options as they now stand take effect and stay
+    public void OnApplyClick(int obj)
+    {
+        GameOption.instance.Apply();
+    }
+
+    // cancel: the options go back to what they were when the window opened, and the window closes with what it holds
+    public void OnCancelClick(int obj)
+    {
+        GameOption.instance = tempOption;
+        GameOption.instance.Apply();
+        multithreadingAdvancedSettingWindow._Close();
+        _Close();
+    }
 }

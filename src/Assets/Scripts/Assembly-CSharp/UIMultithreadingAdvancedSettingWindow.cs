@@ -107,16 +107,16 @@ public class UIMultithreadingAdvancedSettingWindow : ManualBehaviour
 	public UIButton closeButton;
 
 	[SerializeField]
-	public UIButton MTMaskInput;
+	public UIInputField MTMaskInput;
 
 	[SerializeField]
-	public UIButton WTMaskInput;
+	public UIInputField WTMaskInput;
 
 	[SerializeField]
-	public UIButton WTBigIndexInput;
+	public UIInputField WTBigIndexInput;
 
 	[SerializeField]
-	public UIButton WTSmallIndexInput;
+	public UIInputField WTSmallIndexInput;
 
 	[SerializeField]
 	public UIButton MTMaskPanelBtn;

@@ -1,0 +1,6 @@
+namespace GALRIDOR
+{
+	public class Tweener
+	{
+	}
+}
