@@ -49,6 +49,8 @@ public partial class Scene
 		BuildColorPalette();
 		BuildSectorView();
 		BuildRadarMap();
+		BuildScreenshotTool();
+		BuildMultithreadingSettings();
 	}
 
 	public GameObject Root(string name)

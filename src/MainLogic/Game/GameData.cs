@@ -10,6 +10,7 @@ public class GameData
 	public GameStatData statistics = new GameStatData();
 
 	public GalacticTransport galacticTransport = new GalacticTransport();
+	public GameHistoryData history;
 
 	public int starCount
 	{
@@ -24,6 +25,7 @@ public class GameData
 		gameDesc = desc;
 		galaxy = UniverseGen.CreateGalaxy(desc);
 		mainPlayer = Player.Create(this, galaxy.stars[0].planets[0]);
+		history = new GameHistoryData();
 	}
 
 	// groups the veins of the planet (by id): a group for each vein type found on it
