@@ -64,7 +64,24 @@ public class UIMechaLab : ManualBehaviour
         }
     }
 
-    public void OnSupplyButtonClick()
+    public override bool _OnInit()
+    {
+        gameData = GameMain.data;
+        lab = gameData.mainPlayer.mecha.lab;
+        return true;
+    }
+
+    public override void _OnRegEvent()
+    {
+        supplyButton.onClick += OnSupplyButtonClick;
+    }
+
+    public override void _OnUnregEvent()
+    {
+        supplyButton.onClick -= OnSupplyButtonClick;
+    }
+
+    public void OnSupplyButtonClick(int obj)
     {
         lab.itemFeedPriority = !lab.itemFeedPriority;
     }

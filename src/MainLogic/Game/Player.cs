@@ -7,6 +7,8 @@ public class Player
 
 	public VectorLF3 uPosition;
 
+	public Mecha mecha = new Mecha();
+
 	public static Player Create(GameData data, PlanetData planet)
 	{
 		return new Player

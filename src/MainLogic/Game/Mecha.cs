@@ -1,0 +1,5 @@
+// The player's mecha: its lab.
+public class Mecha
+{
+	public MechaLab lab = new MechaLab();
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// A node of the tech tree's view.
+public class UITechNode : MonoBehaviour
+{
+}
