@@ -44,6 +44,7 @@ public partial class Scene
 		uiRoot.uiGame = uiGame;
 		// windows: each is built under uiGame by its own Build method (host/*Scene.cs)
 		BuildMechaLab();
+		BuildCommunicatorIndicator();
 	}
 
 	public GameObject Root(string name)

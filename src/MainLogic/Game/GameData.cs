@@ -1,3 +1,5 @@
+using UnityEngine;
+
 // The data of one game: its galaxy and its main player.
 public class GameData
 {
@@ -6,6 +8,15 @@ public class GameData
 	public GalaxyData galaxy;
 
 	public Player mainPlayer;
+
+	public GameHistoryData history = new GameHistoryData();
+
+	// the relative frame: the universe place and turn of the local planet, which the scene is drawn about
+	public VectorLF3 relativePos;
+
+	public Quaternion relativeRot = Quaternion.identity;
+
+	public Quaternion relativeRotInverse = Quaternion.identity;
 
 	public int starCount
 	{
@@ -20,5 +31,18 @@ public class GameData
 		gameDesc = desc;
 		galaxy = UniverseGen.CreateGalaxy(desc);
 		mainPlayer = Player.Create(this, galaxy.stars[0].planets[0]);
+		relativePos = galaxy.stars[0].uPosition;
+	}
+
+	// the universe pose of a pose local to planet at a game time (a planet of this galaxy keeps its place and turn)
+	public static (VectorLF3, Quaternion) GetUPoseAndRotation(Pose lpose, PlanetData planet, double time)
+	{
+		return (planet.star.uPosition + (VectorLF3)lpose.position, lpose.rotation);
+	}
+
+	// the history's flag that the player has arrived at a star: kept among the tech ids, in a range of its own
+	public static uint ARRIVE_FLAG(int starId)
+	{
+		return 0x40000000u + (uint)starId;
 	}
 }

@@ -7,4 +7,12 @@ public class PlanetData
 	public int id;
 
 	public string name;
+
+	public PlanetSail Sail
+	{
+		get
+		{
+			return new PlanetSail { planet = this };
+		}
+	}
 }

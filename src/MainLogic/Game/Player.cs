@@ -1,3 +1,5 @@
+using UnityEngine;
+
 // The player of a game, standing on a planet.
 public class Player
 {
@@ -7,6 +9,17 @@ public class Player
 
 	public VectorLF3 uPosition;
 
+	public Quaternion uRotation = Quaternion.identity;
+
+	// the place and turn on the local planet
+	public VectorLF3 position;
+
+	public Quaternion rotation = Quaternion.identity;
+
+	public PlanetPath planetPath;
+
+	public PlayerController controller = new PlayerController();
+
 	public Mecha mecha = new Mecha();
 
 	public static Player Create(GameData data, PlanetData planet)
@@ -15,7 +28,9 @@ public class Player
 		{
 			gameData = data,
 			planetId = planet.id,
-			uPosition = planet.star.uPosition
+			uPosition = planet.star.uPosition,
+			planetPath = new PlanetPath { startPlanet = planet, endPlanet = planet },
+			controller = { actionInspect = { initialPlanet = planet } }
 		};
 	}
 }

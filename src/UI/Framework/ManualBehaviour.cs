@@ -27,6 +27,43 @@ public abstract class ManualBehaviour : MonoBehaviour
 	[NonSerialized]
 	public RectTransform rectTrans;
 
+	// the running game's data
+	public static GameData d_gameData
+	{
+		get
+		{
+			return GameMain.data;
+		}
+	}
+
+	// the camera that draws the UI canvas (the scene sets it)
+	public static Camera canvasCamera;
+
+	public static int screenWidth
+	{
+		get
+		{
+			return Screen.width;
+		}
+	}
+
+	public static int screenHeight
+	{
+		get
+		{
+			return Screen.height;
+		}
+	}
+
+	// screen pixels to a unit of the UI canvas that this window is on
+	public float stabilizedScale
+	{
+		get
+		{
+			return Screen.height / ((RectTransform)transform.root).rect.height;
+		}
+	}
+
 	public bool active
 	{
 		get

@@ -28,7 +28,7 @@ public class UICommunicatorIndicator : ManualBehaviour
 
 	public Quaternion relRot;
 
-	public bool IndicatorActive => hintRect.gameObject.activeSelf;
+	public bool IndicatorActive => rect.gameObject.activeSelf;
 
 	public override bool _OnInit()
 	{
@@ -114,11 +114,11 @@ public class UICommunicatorIndicator : ManualBehaviour
 		else
 		{
 			hintRect.gameObject.SetActive(value: true);
-			scrPos[0].x -= (vert[0] - vert[3]).magnitude * (float)canvasCamera.scaledPixelWidth / gameData.mainPlayer.controller.cmd.cameraState.fov * offSetMulti;
+			scrPos[0].x -= (float)(vert[0] - vert[3]).magnitude * (float)canvasCamera.scaledPixelWidth / gameData.mainPlayer.controller.cmd.cameraState.fov * offSetMulti;
 			scrPos[1] = canvasCamera.WorldToScreenPoint(vert[1]);
-			scrPos[1].x -= (vert[1] - vert[4]).magnitude * (float)canvasCamera.scaledPixelWidth / gameData.mainPlayer.controller.cmd.cameraState.fov * offSetMulti;
+			scrPos[1].x -= (float)(vert[1] - vert[4]).magnitude * (float)canvasCamera.scaledPixelWidth / gameData.mainPlayer.controller.cmd.cameraState.fov * offSetMulti;
 			scrPos[2] = canvasCamera.WorldToScreenPoint(vert[2]);
-			scrPos[2].x -= (vert[2] - vert[5]).magnitude * (float)canvasCamera.scaledPixelWidth / gameData.mainPlayer.controller.cmd.cameraState.fov * offSetMulti;
+			scrPos[2].x -= (float)(vert[2] - vert[5]).magnitude * (float)canvasCamera.scaledPixelWidth / gameData.mainPlayer.controller.cmd.cameraState.fov * offSetMulti;
 			if (indicatorActive && player.planetPath.notDoneYet && (player.controller.movementState == EMovementState.Run || player.controller.movementState == EMovementState.Sail))
 			{
 				hintRect.gameObject.SetActive(value: false);
