@@ -45,6 +45,7 @@ public partial class Scene
 		// windows: each is built under uiGame by its own Build method (host/*Scene.cs)
 		BuildMechaLab();
 		BuildCommunicatorIndicator();
+		BuildCombatCutscene();
 	}
 
 	public GameObject Root(string name)

@@ -12,7 +12,14 @@ namespace UnityEngine
         public bool blocksRaycasts { get; set; } = true;
     }
 
+    // Plays nothing: keeps its clip, its place in the clip and whether it plays.
     public class AudioSource : Behaviour
     {
+        public AudioClip clip { get; set; }
+        public float time { get; set; }
+        public bool isPlaying { get; private set; }
+
+        public void Play() => isPlaying = true;
+        public void Stop() => isPlaying = false;
     }
 }

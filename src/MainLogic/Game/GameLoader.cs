@@ -19,5 +19,6 @@ public class GameLoader : MonoBehaviour
 		GameMain.demoDataReady = dataType == EGameDataType.Demo;
 		Destroy(gameObject);
 		onComplete?.Invoke();
+		GameMain.statistics.onLoadComplete?.Invoke();
 	}
 }

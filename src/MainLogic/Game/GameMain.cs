@@ -9,6 +9,8 @@ public class GameMain : MonoBehaviour
 
 	public static bool demoDataReady;
 
+	public static GameStatData statistics = new GameStatData();
+
 	public static Player mainPlayer
 	{
 		get

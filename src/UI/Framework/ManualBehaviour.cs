@@ -21,6 +21,10 @@ public abstract class ManualBehaviour : MonoBehaviour
 	[NonSerialized]
 	public int lastUpdateFrame = -1;
 
+	// frames updated since the window opened, this one included
+	[NonSerialized]
+	public int localLogicFrameCount;
+
 	[NonSerialized]
 	public Transform trans;
 
@@ -143,6 +147,7 @@ public abstract class ManualBehaviour : MonoBehaviour
 			return;
 		}
 		_active = true;
+		localLogicFrameCount = 0;
 		gameObject.SetActive(true);
 		_OnOpen();
 		_RegEvent();
@@ -175,6 +180,7 @@ public abstract class ManualBehaviour : MonoBehaviour
 		if (_active)
 		{
 			lastUpdateFrame = Time.frameCount;
+			localLogicFrameCount++;
 			_OnUpdate();
 		}
 	}

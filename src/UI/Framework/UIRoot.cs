@@ -18,14 +18,21 @@ public class UIRoot : MonoBehaviour
 		uiGame._Open();
 	}
 
+	// the in-game UI runs while a game is loaded
 	private void Update()
 	{
-		uiGame._Update();
+		if (GameMain.data != null)
+		{
+			uiGame._Update();
+		}
 	}
 
 	private void LateUpdate()
 	{
-		uiGame._LateUpdate();
+		if (GameMain.data != null)
+		{
+			uiGame._LateUpdate();
+		}
 	}
 
 	private void OnDestroy()
