@@ -51,6 +51,9 @@ public partial class Scene
 		BuildRadarMap();
 		BuildScreenshotTool();
 		BuildMultithreadingSettings();
+		BuildMechaLab();
+		BuildCommunicatorIndicator();
+		BuildCombatCutscene();
 	}
 
 	public GameObject Root(string name)

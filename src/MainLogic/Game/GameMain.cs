@@ -13,6 +13,7 @@ public class GameMain : MonoBehaviour
 	public static bool isFullscreenPaused;
 
 	public bool autoPauseBlurEffect;
+	public static GameStatData statistics = new GameStatData();
 
 	public static Player mainPlayer
 	{

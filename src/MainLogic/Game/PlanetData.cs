@@ -51,4 +51,11 @@ public class PlanetData
 
 	// the id of its look (its colours on the star map)
 	public int theme;
+	public PlanetSail Sail
+	{
+		get
+		{
+			return new PlanetSail { planet = this };
+		}
+	}
 }

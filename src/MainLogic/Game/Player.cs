@@ -1,3 +1,5 @@
+using UnityEngine;
+
 // The player of a game, standing on a planet.
 public class Player
 {
@@ -10,6 +12,19 @@ public class Player
 	// the star whose system the player is in
 	public StarData starData;
 
+	public Quaternion uRotation = Quaternion.identity;
+
+	// the place and turn on the local planet
+	public VectorLF3 position;
+
+	public Quaternion rotation = Quaternion.identity;
+
+	public PlanetPath planetPath;
+
+	public PlayerController controller = new PlayerController();
+
+	public Mecha mecha = new Mecha();
+
 	public static Player Create(GameData data, PlanetData planet)
 	{
 		return new Player
@@ -17,7 +32,9 @@ public class Player
 			gameData = data,
 			planetId = planet.id,
 			uPosition = planet.star.uPosition,
-			starData = planet.star
+			starData = planet.star,
+			planetPath = new PlanetPath { startPlanet = planet, endPlanet = planet },
+			controller = { actionInspect = { initialPlanet = planet } }
 		};
 	}
 }

@@ -21,11 +21,52 @@ public abstract class ManualBehaviour : MonoBehaviour, IBehaviourInit
 	[NonSerialized]
 	public int lastUpdateFrame = -1;
 
+	// frames updated since the window opened, this one included
+	[NonSerialized]
+	public int localLogicFrameCount;
+
 	[NonSerialized]
 	public Transform trans;
 
 	[NonSerialized]
 	public RectTransform rectTrans;
+
+	// the running game's data
+	public static GameData d_gameData
+	{
+		get
+		{
+			return GameMain.data;
+		}
+	}
+
+	// the camera that draws the UI canvas (the scene sets it)
+	public static Camera canvasCamera;
+
+	public static int screenWidth
+	{
+		get
+		{
+			return Screen.width;
+		}
+	}
+
+	public static int screenHeight
+	{
+		get
+		{
+			return Screen.height;
+		}
+	}
+
+	// screen pixels to a unit of the UI canvas that this window is on
+	public float stabilizedScale
+	{
+		get
+		{
+			return Screen.height / ((RectTransform)transform.root).rect.height;
+		}
+	}
 
 	public bool active
 	{
@@ -106,6 +147,7 @@ public abstract class ManualBehaviour : MonoBehaviour, IBehaviourInit
 			return;
 		}
 		_active = true;
+		localLogicFrameCount = 0;
 		gameObject.SetActive(true);
 		_OnOpen();
 		_RegEvent();
@@ -143,6 +185,7 @@ public abstract class ManualBehaviour : MonoBehaviour, IBehaviourInit
 		if (_active)
 		{
 			lastUpdateFrame = Time.frameCount;
+			localLogicFrameCount++;
 			_OnUpdate();
 		}
 	}
