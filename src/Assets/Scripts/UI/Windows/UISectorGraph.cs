@@ -43,6 +43,8 @@ public class UISectorGraph : ManualBehaviour, IPointerEnterHandler, IPointerExit
     public override void _OnCreate()
     {
         hoverTipTrans.gameObject.SetActive(false);
+        for (int i = 0; i < fans.Length; i++)
+            fans[i] = Instantiate(fanPrefab, rectTrans);
     }
 
     public override void _OnDestroy()
@@ -123,7 +125,7 @@ public class UISectorGraph : ManualBehaviour, IPointerEnterHandler, IPointerExit
             fans[i].SetColor(colors[info.level]);
             fans[i].SetSprite(levelSprites[info.level]);
             fans[i].fillAmount = (float)(info.fill*360 / 1 % 360) / 360;
-            fans[i].rotation = (info.offset*360 / 1 % 360) / 360;
+            fans[i].rotation = (float)(info.offset*360 / 1 % 360) / 360;
             fans[i].trans.localEulerAngles = new Vector3(0f, 0f, -90f - fans[i].rotation * 360f);
             fans[i].rawTrans.localEulerAngles = new Vector3(0f, 0f, fans[i].rotation * 360f);
             fans[i].iconTrans.localEulerAngles = new Vector3(0f, 0f, fans[i].rotation * 360f - fans[i].trans.localEulerAngles.z);
