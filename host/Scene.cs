@@ -44,6 +44,7 @@ public partial class Scene
 		uiRoot.uiGame = uiGame;
 		// windows: each is built under uiGame by its own Build method (host/*Scene.cs)
 		BuildSectorGraph();
+		BuildCredits();
 	}
 
 	public GameObject Root(string name)
@@ -61,11 +62,12 @@ public partial class Scene
 		return go.AddComponent<T>();
 	}
 
+	// last built first: windows closing on the way out still find the event system
 	public void Unload()
 	{
-		foreach (GameObject go in roots)
+		for (int i = roots.Count - 1; i >= 0; i--)
 		{
-			UnityEngine.Object.Destroy(go);
+			UnityEngine.Object.Destroy(roots[i]);
 		}
 	}
 
