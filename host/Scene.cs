@@ -54,6 +54,8 @@ public partial class Scene
 		BuildMechaLab();
 		BuildCommunicatorIndicator();
 		BuildCombatCutscene();
+		BuildSectorGraph();
+		BuildCredits();
 	}
 
 	public GameObject Root(string name)
@@ -71,9 +73,9 @@ public partial class Scene
 		return go.AddComponent<T>();
 	}
 
+	// last built first: windows closing on the way out still find the event system
 	public void Unload()
 	{
-		// the last built first: the UI closes its windows while the event system is still there
 		for (int i = roots.Count - 1; i >= 0; i--)
 		{
 			UnityEngine.Object.Destroy(roots[i]);

@@ -20,4 +20,6 @@ public static class ShaderPropertyID
 	public static readonly int _G = Shader.PropertyToID("_G");
 
 	public static readonly int _B = Shader.PropertyToID("_B");
+
+	public static readonly int _Glow = Shader.PropertyToID("_Glow");
 }
