@@ -43,6 +43,7 @@ public partial class Scene
 		uiRoot = canvas.AddComponent<UIRoot>();
 		uiRoot.uiGame = uiGame;
 		// windows: each is built under uiGame by its own Build method (host/*Scene.cs)
+		BuildBlueprintWindows();
 	}
 
 	public GameObject Root(string name)

@@ -9,6 +9,8 @@ public class UIGame : ManualBehaviour
 
 	public ManualBehaviour[] windows;
 
+	public UIBlueprintBrowser blueprintBrowser;
+
 	public override void _OnCreate()
 	{
 		instance = this;

@@ -90,11 +90,13 @@ public class UIBlueprintFileItem : ManualBehaviour
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override void _OnRegEvent()
     {
+        button.onClick.AddListener(OnThisClick);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override void _OnUnregEvent()
     {
+        button.onClick.RemoveListener(OnThisClick);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

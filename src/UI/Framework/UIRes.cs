@@ -1,0 +1,20 @@
+using UnityEngine;
+
+// The game's UI resources: the sprite sets that the UI draws with. The game loads them from its assets; here each is a
+// blank placeholder sprite (nothing is drawn), named after its set and index.
+public class UIRes
+{
+	public static UIRes instance = new UIRes();
+
+	public Sprite[] frameworkSprites = Blank("framework", 64);
+
+	static Sprite[] Blank(string set, int count)
+	{
+		Sprite[] sprites = new Sprite[count];
+		for (int i = 0; i < count; i++)
+		{
+			sprites[i] = new Sprite { name = set + " " + i };
+		}
+		return sprites;
+	}
+}
