@@ -3,8 +3,9 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
-// The blueprint browser as the game's scene holds it (its tile prefab inside it), and the input lines that stand for
-// the game opening it (`blueprints [FOLDER]`) and for looking at it (`bpshow`).
+// The blueprint browser and inspector as the game's scene holds them (the prefabs inside them), and the input lines
+// that stand for the game opening the browser (`blueprints [FOLDER]`), for pasting text into an inspector field
+// (`bpedit`), for items reaching the player's package (`bpgive`), and for looking at them (`bpshow`).
 public partial class Scene
 {
 	void BuildBlueprintWindows()
@@ -33,6 +34,7 @@ public partial class Scene
 		browser.fileItemPrefab = item;
 		browser.gameObject.SetActive(false);
 		uiGame.blueprintBrowser = browser;
+		browser.inspector = BuildBlueprintInspector(browser);
 
 		commands["blueprints"] = (scene, words) =>
 		{
@@ -44,6 +46,141 @@ public partial class Scene
 			PrintBlueprints(scene);
 		};
 		commands["bpshow"] = (scene, words) => PrintBlueprints(scene);
+		commands["bpgive"] = (scene, words) => GameMain.mainPlayer.package.AddItem((int)Number(words[1]), (int)Number(words[2]));
+		commands["bpedit"] = (scene, words) =>
+		{
+			UIBlueprintInspector inspector = scene.uiGame.blueprintBrowser.inspector;
+			InputField input = words[1] == "short" ? inspector.shortTextInput : words[1] == "desc" ? inspector.descTextInput
+				: words[1] == "author" ? inspector.authorTextInput : inspector.savePathInput;
+			input.text = string.Join(" ", words.Skip(2)).Replace("\\t", "\t").Replace("\\n", "\n");
+			input.onEndEdit.Invoke(input.text);
+		};
+	}
+
+	UIBlueprintInspector BuildBlueprintInspector(UIBlueprintBrowser browser)
+	{
+		UIBlueprintInspector inspector = Child<UIBlueprintInspector>(uiGame.transform, "Blueprint Inspector");
+		Transform t = inspector.transform;
+		inspector.rectTrans = Place(t, new Vector2(0.5f, 0.5f), new Vector2(500f, 0f), new Vector2(460f, 1000f));
+		(inspector.uiGame, inspector.browser) = (uiGame, browser);
+		inspector.thumbImage = Part<Image>(t, "Thumb", 10f, 10f, 128f, 128f);
+		inspector.thumbShortText = Label(t, "Thumb Text", 10f, 140f, 128f);
+		Image[] icons = new Image[5];
+		for (int i = 0; i < 5; i++)
+		{
+			icons[i] = Part<Image>(t, "Thumb Icon " + i, 10f + i * 26f, 165f, 24f, 24f);
+		}
+		(inspector.thumbIconImage0, inspector.thumbIconImage1, inspector.thumbIconImage2, inspector.thumbIconImage3, inspector.thumbIconImage4) = (icons[0], icons[1], icons[2], icons[3], icons[4]);
+		UIComboBox combo = Part<UIComboBox>(t, "Layout Combo", 300f, 10f, 150f, 30f);
+		combo.rectTrans = (RectTransform)combo.transform;
+		combo.m_DropDownList = Part<RectTransform>(combo.transform, "Drop Down List", 0f, 30f, 150f, 200f);
+		combo.m_DropDownList.gameObject.SetActive(false);
+		inspector.thumbLayoutCombo = combo;
+		inspector.savePathInput = PartInput(t, "Save Path", 150f, 50f, 300f, out _);
+		inspector.shortTextInput = PartInput(t, "Short Text", 150f, 90f, 300f, out inspector.shortUIInput);
+		inspector.authorTextInput = PartInput(t, "Author", 150f, 130f, 300f, out inspector.authorUIInput);
+		inspector.customVersionTextInput = PartInput(t, "Custom Version", 150f, 170f, 300f, out inspector.customVersionUIInput);
+		inspector.descTextInput = PartInput(t, "Description", 10f, 210f, 440f, out inspector.descUIInput);
+		inspector.savePathStateText = Label(t, "Save Path State", 10f, 250f, 440f);
+		inspector.savePathErrorTip = Part<RectTransform>(t, "Save Path Error", 10f, 250f, 440f, 24f).gameObject;
+		inspector.savePathErrorText = Label(inspector.savePathErrorTip.transform, "Text", 0f, 0f, 440f);
+		inspector.shortTextErrorTip = Part<RectTransform>(t, "Short Text Error", 150f, 115f, 300f, 24f).gameObject;
+		inspector.shortTextErrorText = Label(inspector.shortTextErrorTip.transform, "Text", 0f, 0f, 300f);
+		inspector.descTextErrorTip = Part<RectTransform>(t, "Description Error", 10f, 235f, 440f, 24f).gameObject;
+		inspector.savePathErrorTip.SetActive(false);
+		inspector.shortTextErrorTip.SetActive(false);
+		inspector.descTextErrorTip.SetActive(false);
+		inspector.creationVersionText = Label(t, "Creation Version", 10f, 280f, 440f);
+		inspector.creationTimeText = Label(t, "Creation Time", 10f, 305f, 440f);
+		inspector.shareCodeText = Label(t, "Share Code", 10f, 330f, 440f);
+		inspector.shareLengthText = Label(t, "Share Length", 10f, 355f, 440f);
+		inspector.buildingCountText = Label(t, "Building Count", 10f, 380f, 200f);
+		inspector.tipButton2 = PartUIButton(t, "Tip", 230f, 380f, out _);
+		inspector.addFieldBtn = PartUIButton(t, "Add Field", 340f, 380f, out _);
+		inspector.fieldLimitTipText = Label(t, "Field Limit Tip", 10f, 830f, 440f);
+		inspector.contentTrans = Part<RectTransform>(t, "Components", 10f, 410f, 440f, 380f);
+		UIBlueprintComponentItem component = Part<UIBlueprintComponentItem>(inspector.contentTrans, "Component", 0f, 0f, 440f, UIBlueprintComponentItem.kHeight);
+		component.rectTrans = (RectTransform)component.transform;
+		component.small = Part<Image>(component.transform, "Small", 0f, 0f, 40f, 40f);
+		component.big = Part<Image>(component.transform, "Big", 0f, 0f, 48f, 48f);
+		component.countText = Label(component.transform, "Count", 60f, 10f, 100f);
+		component.descTrans = Part<RectTransform>(component.transform, "Description", 170f, 10f, 200f, 24f);
+		component.oldBar = Part<Slider>(component.transform, "Bar", 380f, 10f, 60f, 10f);
+		component.gameObject.SetActive(false);
+		inspector.componentPrefab = component;
+		inspector.decalReform = BuildReformItem(inspector, "Decal Reform", 10f);
+		inspector.undecalReform = BuildReformItem(inspector, "Undecal Reform", 60f);
+		inspector.reformCountText = Label(t, "Reform Count", 120f, 805f, 300f);
+		inspector.externalFieldEntry = Part<UIBpFieldEntry>(t, "Field Entry", 10f, 830f, 430f, UIBlueprintInspector.kFieldItemHeight);
+		inspector.externalFieldEntry.rectTrans = (RectTransform)inspector.externalFieldEntry.transform;
+		inspector.externalFieldEntry.text = Label(inspector.externalFieldEntry.transform, "Text", 0f, 0f, 430f);
+		inspector.externalFieldEntry.gameObject.SetActive(false);
+		RectTransform copyGroup = Part<RectTransform>(t, "Copy Group", 10f, 860f, 100f, 30f);
+		inspector.copyButton = PartButton(copyGroup, "Copy", 0f, 0f, out inspector.copyBtnText);
+		inspector.copyBtnTrans = (RectTransform)inspector.copyButton.transform;
+		inspector.pasteButton = PartButton(t, "Paste", 120f, 860f, out inspector.pasteBtnText);
+		inspector.pasteOnlyFacilityButton = PartButton(t, "Only Facility", 230f, 860f, out inspector.pasteOnlyFacilityBtnText);
+		inspector.saveButton = PartButton(t, "Save", 340f, 860f, out _);
+		inspector.saveChangesButton = PartButton(t, "Save Changes", 10f, 910f, out inspector.saveBtnText);
+		inspector.deleteButton = PartButton(t, "Delete", 120f, 910f, out inspector.deleteBtnText);
+		inspector.resetButton = PartButton(t, "Reset", 230f, 910f, out _);
+		inspector.quitButton = PartButton(t, "Quit", 340f, 910f, out _);
+		inspector.useButton = PartButton(t, "Use", 10f, 955f, out _);
+		(inspector.pasteBtnTrans, inspector.pasteOnlyFacilityBtnTrans) = ((RectTransform)inspector.pasteButton.transform, (RectTransform)inspector.pasteOnlyFacilityButton.transform);
+		(inspector.saveBtnTrans, inspector.deleteBtnTrans) = ((RectTransform)inspector.saveChangesButton.transform, (RectTransform)inspector.deleteButton.transform);
+		(inspector.buildingCountNormalColor, inspector.buildingCountExceedColor) = (Color.white, Color.red);
+		(inspector.buildingPathNormalColor, inspector.buildingPathWarningColor) = (Color.white, Color.yellow);
+		inspector.settingPanel = Part<UIBlueprintSettingPanel>(t, "Layout Settings", 0f, 0f, 460f, 400f);
+		inspector.settingPanel.titleText = Label(inspector.settingPanel.transform, "Title", 10f, 10f, 300f);
+		inspector.settingPanel.gameObject.SetActive(false);
+		UIItemup.signalResPrefab = Part<UIResCountIcon>(t, "Signal Icon", 0f, 0f, 40f, 40f);
+		UIItemup.signalResPrefab.gameObject.SetActive(false);
+		inspector.gameObject.SetActive(false);
+		return inspector;
+	}
+
+	static UIBlueprintReformItem BuildReformItem(UIBlueprintInspector inspector, string name, float x)
+	{
+		UIBlueprintReformItem item = PartUIButton(inspector.transform, name, x, 795f, out Text count).gameObject.AddComponent<UIBlueprintReformItem>();
+		((RectTransform)item.transform).sizeDelta = new Vector2(UIBlueprintReformItem.kWidth, UIBlueprintReformItem.kHeight);
+		(item.inspector, item.rectTrans, item.button, item.countText) = (inspector, (RectTransform)item.transform, item.GetComponent<UIButton>(), count);
+		return item;
+	}
+
+	// a UI part with T, its top-left at (x, -y) from its parent's top-left
+	static T Part<T>(Transform parent, string name, float x, float y, float width, float height) where T : Component
+	{
+		T part = Child<T>(parent, name);
+		Place(part.transform, new Vector2(0f, 1f), new Vector2(x, -y), new Vector2(width, height));
+		return part;
+	}
+
+	static Text Label(Transform parent, string name, float x, float y, float width)
+	{
+		Text text = Part<Text>(parent, name, x, y, width, 24f);
+		text.raycastTarget = false;
+		return text;
+	}
+
+	static Button PartButton(Transform parent, string name, float x, float y, out Text label)
+	{
+		Image image = Part<Image>(parent, name, x, y, 100f, 30f);
+		label = Label(image.transform, "Text", 0f, 0f, 100f);
+		return image.gameObject.AddComponent<Button>();
+	}
+
+	static UIButton PartUIButton(Transform parent, string name, float x, float y, out Text label)
+	{
+		return PartButton(parent, name, x, y, out label).gameObject.AddComponent<UIButton>();
+	}
+
+	static InputField PartInput(Transform parent, string name, float x, float y, float width, out UIInputField uiInput)
+	{
+		Image image = Part<Image>(parent, name, x, y, width, 30f);
+		InputField input = image.gameObject.AddComponent<InputField>();
+		input.textComponent = Label(image.transform, "Text", 0f, 0f, width);
+		uiInput = image.gameObject.AddComponent<UIInputField>();
+		return input;
 	}
 
 	// a UI object's rect: anchored (and pivoted) at anchor of its parent
@@ -72,5 +209,21 @@ public partial class Scene
 		{
 			Console.WriteLine("  blueprint " + browser.currentPath);
 		}
+		UIBlueprintInspector inspector = browser.inspector;
+		if (inspector.active)
+		{
+			Console.WriteLine("inspector \"" + inspector.shortTextInput.text + "\" at \"" + inspector.savePathInput.text + "\" (" + inspector.savePathStateText.text + ")");
+			Console.WriteLine("  author \"" + inspector.authorTextInput.text + "\", desc \"" + inspector.descTextInput.textComponent.text + "\", "
+				+ inspector.blueprint.customFields.Count + " custom fields" + (inspector.addFieldBtn.gameObject.activeSelf ? "" : " (full)"));
+			Console.WriteLine("  " + inspector.creationVersionText.text + ", " + inspector.creationTimeText.text);
+			Console.WriteLine("  buildings " + inspector.buildingCountText.text + ", reforms " + inspector.reformCountText.text
+				+ ", decal reform " + (inspector.decalReform._index < 0 ? "none" : inspector.decalReform.countText.text));
+			Console.WriteLine("  components" + string.Concat(inspector.componentItems.Where(c => c.gameObject.activeSelf).Select(c => " " + LDB.ItemName(c.itemId) + " " + c.countText.text)));
+		}
+		if (scene.uiGame.messageBoxTitle != null)
+		{
+			Console.WriteLine("message box \"" + scene.uiGame.messageBoxTitle + "\": " + scene.uiGame.messageBoxText);
+		}
+		Console.WriteLine("pasting " + (scene.uiGame.blueprintCopyTool.active ? "on" : "off"));
 	}
 }

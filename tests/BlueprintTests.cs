@@ -73,4 +73,77 @@ public class BlueprintTests
 		Assert.Equal(3, browser.fileItemCount);
 		Directory.Delete(root, true);
 	}
+
+	static UIBlueprintInspector Inspect(Scene scene, string name)
+	{
+		scene.Run("blueprints");
+		scene.Run("frames 10");
+		Click(scene, Tile(scene, name));
+		return scene.uiGame.blueprintBrowser.inspector;
+	}
+
+	[Fact]
+	public void TheInspectorShowsEditsSavesAndDeletesABlueprint()
+	{
+		string root = NewLibrary();
+		Scene scene = new Scene();
+		UIBlueprintInspector inspector = Inspect(scene, "Smelter");
+		Assert.Equal("3/3000", inspector.buildingCountText.text);
+		Assert.Equal((2005, 3, true), (inspector.componentItems[0].itemId, inspector.componentItems[0].needCount, inspector.componentItems[0].gameObject.activeSelf));
+
+		scene.Run("bpedit short Iron\\tline");
+		Assert.Equal("Iron line", inspector.shortTextInput.text);
+		scene.Run("bpedit path Smelter 2");
+		Click(scene, inspector.saveChangesButton);
+		string saved = Path.Combine(root, "Smelter 2.txt");
+		Assert.False(File.Exists(Path.Combine(root, "Smelter.txt")));
+		Assert.Equal("Iron line", BlueprintData.CreateFromFile(saved).shortDesc);
+		Assert.Equal("Smelter 2", inspector.savePathInput.text);
+
+		Click(scene, inspector.deleteButton);
+		Assert.False(File.Exists(saved));
+		Assert.False(inspector.active);
+		Directory.Delete(root, true);
+	}
+
+	[Fact]
+	public void PastingIsRefusedForAMissingItemAndBegunWithEnough()
+	{
+		string root = NewLibrary();
+		Scene scene = new Scene();
+		UIBlueprintInspector inspector = Inspect(scene, "Smelter");
+		scene.Run("frames 30");
+		Click(scene, Tile(scene, "Smelter"), 2);
+		Assert.False(scene.uiGame.blueprintBrowser.isShowing);
+		Assert.Same(inspector.blueprint, GameMain.mainPlayer.controller.currentBlueprintPaste);
+
+		scene.Run("bpgive 2005 2");
+		Click(scene, inspector.pasteButton);
+		Assert.Equal("Not enough Smelter x1", scene.uiGame.messageBoxText);
+		Assert.False(scene.uiGame.blueprintCopyTool.active);
+
+		scene.Run("bpgive 2005 1");
+		Click(scene, inspector.pasteButton);
+		Assert.True(scene.uiGame.blueprintCopyTool.active);
+		Assert.Same(inspector.blueprint, GameMain.mainPlayer.controller.blueprintPasteTool.blueprint);
+		Click(scene, inspector.pasteButton);
+		Assert.False(scene.uiGame.blueprintCopyTool.active);
+		Directory.Delete(root, true);
+	}
+
+	[Fact]
+	public void TheDescriptionStaysOnOneLineAndWithin600Characters()
+	{
+		string root = NewLibrary();
+		Scene scene = new Scene();
+		UIBlueprintInspector inspector = Inspect(scene, "Smelter");
+		scene.Run("bpedit desc two\\nlines");
+		Assert.Equal("two\\nlines", inspector.blueprint.desc);
+		scene.Run("bpedit desc " + new string('a', 601));
+		Assert.Equal("two\\nlines", inspector.blueprint.desc);
+		Assert.Equal("two\\nlines", inspector.descTextInput.textComponent.text);
+		scene.Run("bpedit desc " + new string('a', 600));
+		Assert.Equal(600, inspector.blueprint.desc.Length);
+		Directory.Delete(root, true);
+	}
 }

@@ -7,4 +7,7 @@ public struct VersionInfo
 	public bool isMajor;
 
 	public DateTime date;
+
+	// the running game's version
+	public const string CURRENT_VERSION_STR = "0.1.0";
 }

@@ -42,9 +42,48 @@ public class BlueprintData
 
 	public int cursorTargetArea;
 
+	public const int kMaxBuildCount = 3000;
+
+	public const int kReformTypeCount = 32;
+
+	// the back materials (the blueprint's backing of foundations) and how many of them are used (-1: none)
+	public bool hasBackMats;
+
+	public int usedBackMats = -1;
+
+	// the reforms (decals and the like) that the blueprint makes, a count for each reform type
+	public int[] bricks = new int[kReformTypeCount];
+
+	// the custom fields, and the values of the fields written with it
+	public List<UICustomDescEntryData> customFields = new List<UICustomDescEntryData>();
+
+	public int[] fields = new int[0];
+
+	// what the inspector worked out: the build cost (BlueprintCost) and the building count
+	public int[] components = new int[0];
+
+	public int buildingCount;
+
+	public int maxBuildCount
+	{
+		get { return kMaxBuildCount; }
+	}
+
 	public static BlueprintData CreateInstance()
 	{
 		return new BlueprintData();
+	}
+
+	public UICustomDescEntryData AddField(int fieldIndex)
+	{
+		UICustomDescEntryData field = new UICustomDescEntryData(fieldIndex);
+		customFields.Add(field);
+		return field;
+	}
+
+	public void RemoveField(int fieldIndex)
+	{
+		customFields.RemoveAll(field => field.targetId == fieldIndex);
 	}
 
 	public static BlueprintData CreateFromFile(string path)
@@ -94,6 +133,9 @@ public class BlueprintData
 				case "creatingTime": creatingTime = long.Parse(value); break;
 				case "cursorTargetArea": cursorTargetArea = ints[0]; break;
 				case "building": buildings.AddRange(ints.Take(3)); areas.Add(ints[3]); break;
+				case "backMats": hasBackMats = ints[0] != 0; usedBackMats = ints[1]; break;
+				case "bricks": bricks = ints; break;
+				case "field": AddField(ints[0]).texts[0] = value.Substring(value.IndexOf(' ') + 1); break;
 			}
 		}
 		if (areas.Count > 0)
@@ -115,11 +157,16 @@ public class BlueprintData
 		text.Append("desc3\t").Append(desc3).Append('\n');
 		text.Append("creatingTime\t").Append(creatingTime).Append("\n\n");
 		text.Append("cursorTargetArea\t").Append(cursorTargetArea).Append('\n');
+		text.Append("backMats\t").Append(hasBackMats ? 1 : 0).Append(' ').Append(usedBackMats).Append('\n');
+		text.Append("bricks\t").Append(string.Join(" ", bricks)).Append('\n');
+		foreach (UICustomDescEntryData field in customFields)
+		{
+			text.Append("field\t").Append(field.targetId).Append(' ').Append(field.texts[0]).Append('\n');
+		}
 		for (int i = 0; i < groups.Length; i++)
 		{
 			text.Append("building\t").Append(data[i * 3]).Append(' ').Append(data[i * 3 + 1]).Append(' ').Append(data[i * 3 + 2]).Append(' ').Append(groups[i]).Append('\n');
 		}
 		File.WriteAllText(path, text.ToString());
-		filePath = path;
 	}
 }

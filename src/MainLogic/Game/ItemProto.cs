@@ -24,6 +24,9 @@ public class ItemProto
 		new ItemProto(2009, "Research Lab")
 	};
 
+	// the items that factory buildings are built from
+	public static int[] factoryBuildMats = System.Array.ConvertAll(items, item => item.ID);
+
 	ItemProto(int id, string name)
 	{
 		ID = id;

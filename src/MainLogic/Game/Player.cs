@@ -1,7 +1,31 @@
 // The player of a game, standing on a planet.
 public class Player
 {
+	public const int kPackageSize = 180;
+
 	public GameData gameData;
+
+	public StorageComponent package = new StorageComponent(kPackageSize);
+
+	public PlayerController controller = new PlayerController();
+
+	public PlanetData planetData
+	{
+		get
+		{
+			foreach (StarData star in gameData.galaxy.stars)
+			{
+				foreach (PlanetData planet in star.planets)
+				{
+					if (planet.id == planetId)
+					{
+						return planet;
+					}
+				}
+			}
+			return null;
+		}
+	}
 
 	public int planetId;
 

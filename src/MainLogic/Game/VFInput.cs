@@ -7,6 +7,9 @@ public static class VFInput
 {
 	private static int escUsedFrame = -1;
 
+	// the pointer is over the blueprint copy tool's edit area on the planet (kept by the build tools)
+	public static bool inEditorArea;
+
 	public static bool escape
 	{
 		get

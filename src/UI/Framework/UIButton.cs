@@ -4,7 +4,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 // The game's button: its engine button's click calls onClick with the button's data.
-public class UIButton : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
+public class UIButton : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, IPointerClickHandler
 {
 	[Serializable]
 	public class TipSettings
@@ -29,6 +29,8 @@ public class UIButton : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
 	public bool selected;
 
 	public event Action<int> onClick;
+
+	public event Action<int> onRightClick;
 
 	public bool interactable
 	{
@@ -64,6 +66,14 @@ public class UIButton : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
 	public void OnPointerUp(PointerEventData eventData)
 	{
 		pressed = false;
+	}
+
+	public void OnPointerClick(PointerEventData eventData)
+	{
+		if (eventData.button == PointerEventData.InputButton.Right)
+		{
+			onRightClick?.Invoke(data);
+		}
 	}
 
 	public void SetSelected(bool value)

@@ -11,6 +11,41 @@ public class UIGame : ManualBehaviour
 
 	public UIBlueprintBrowser blueprintBrowser;
 
+	// the last message box shown, and whether the build menu was called up
+	public string messageBoxTitle;
+
+	public string messageBoxText;
+
+	public bool buildMenuShown;
+
+	public GameData gameData
+	{
+		get
+		{
+			return GameMain.data;
+		}
+	}
+
+	public BuildTool_BlueprintCopy blueprintCopyTool
+	{
+		get
+		{
+			return gameData.mainPlayer.controller.blueprintCopyTool;
+		}
+	}
+
+	// button1/button2: the texts of the box's buttons (null: just an OK)
+	public void ShowMessageBox(string title, string message, string button1, string button2)
+	{
+		messageBoxTitle = title;
+		messageBoxText = message;
+	}
+
+	public void ShowBuildMenu()
+	{
+		buildMenuShown = true;
+	}
+
 	public override void _OnCreate()
 	{
 		instance = this;

@@ -8,6 +8,8 @@ public class UIRes
 
 	public Sprite[] frameworkSprites = Blank("framework", 64);
 
+	public Sprite[] iconSpecialSprites = Blank("icon special", 8);
+
 	static Sprite[] Blank(string set, int count)
 	{
 		Sprite[] sprites = new Sprite[count];

@@ -7,6 +7,8 @@ public class UIRoot : MonoBehaviour
 
 	public UIGame uiGame;
 
+	public UIBlueprintCopyMode blueprintCopy = new UIBlueprintCopyMode();
+
 	private void Awake()
 	{
 		instance = this;

@@ -6,7 +6,8 @@ using UnityEngine;
 
 // The blueprint browser (UIBlueprintBrowser.cs holds its tile, UIBlueprintFileItem): one folder of the blueprint
 // library at a time as tiles (`..` below the library's root, the sub-folders, the blueprint files); a click selects
-// a tile, a double click opens it.
+// a tile (a blueprint file selected shows in the inspector), a double click opens it. It saves, deletes and hands on
+// the blueprint inspected.
 public class UIBlueprintBrowser : ManualBehaviour
 {
 	[SerializeField]
@@ -15,6 +16,8 @@ public class UIBlueprintBrowser : ManualBehaviour
 	public RectTransform contentTrans;
 	[SerializeField]
 	public UIBlueprintFileItem fileItemPrefab;
+	[SerializeField]
+	public UIBlueprintInspector inspector;
 
 	// the library: this setting, else the environment's PROGRAM_BLUEPRINT_FOLDER, else Blueprint in the game's data folder
 	public static string libraryFolder;
@@ -33,6 +36,14 @@ public class UIBlueprintBrowser : ManualBehaviour
 	public BlueprintData currentBlueprint;
 	[NonSerialized]
 	public string currentPath;
+	[NonSerialized]
+	public List<UICustomDescEntryData> currentExternalFields;
+
+	// the file the blueprint is kept in while it is saved to its new path
+	public static string temporaryPath
+	{
+		get { return Path.Combine(rootDir, "~temporary.tmp"); }
+	}
 
 	public static string rootDir
 	{
@@ -47,6 +58,11 @@ public class UIBlueprintBrowser : ManualBehaviour
 	public bool isShowing
 	{
 		get { return active; }
+	}
+
+	public bool isLayoutSettingOpen
+	{
+		get { return inspector.settingPanel.active; }
 	}
 
 	public override void _OnOpen()
@@ -121,6 +137,8 @@ public class UIBlueprintBrowser : ManualBehaviour
 		if (!item.isDirectory)
 		{
 			SetSelectedBlueprint(BlueprintData.CreateFromFile(item.fullPath), item.fullPath);
+			inspector._Open();
+			inspector.SetBlueprint(currentBlueprint, currentPath);
 		}
 	}
 
@@ -137,11 +155,14 @@ public class UIBlueprintBrowser : ManualBehaviour
 		}
 	}
 
-	// opens a blueprint: takes it for use and leaves the browser
+	// opens a blueprint (its first click mostly selected it already): it is taken for use
 	public void OnFileItemDoubleSelect(string fullPath)
 	{
-		SetSelectedBlueprint(BlueprintData.CreateFromFile(fullPath), fullPath);
-		_Close();
+		if (fullPath != currentPath)
+		{
+			SetSelectedBlueprint(BlueprintData.CreateFromFile(fullPath), fullPath);
+		}
+		UseCurrentBlueprint();
 	}
 
 	public void SetSelectedBlueprint(BlueprintData blueprint, string fullPath)
@@ -150,10 +171,79 @@ public class UIBlueprintBrowser : ManualBehaviour
 		currentPath = fullPath;
 	}
 
+	// the player's controller pastes the current blueprint; the browser closes
+	public void UseCurrentBlueprint()
+	{
+		uiGame.gameData.mainPlayer.controller.currentBlueprintPaste = currentBlueprint;
+		_Close();
+	}
+
+	public void OnCopyClick()
+	{
+		UseCurrentBlueprint();
+	}
+
+	public void UnInspectCurrent()
+	{
+		inspector._Close();
+		SetSelectedBlueprint(null, null);
+	}
+
+	public void RefreshAll()
+	{
+		SetCurrentDirectory(currentDir ?? rootDir);
+	}
+
+	// a blueprint's extension (its custom fields) onto another
+	public void PreprocessLoadExtension(BlueprintData target, BlueprintData source)
+	{
+		target.customFields = new List<UICustomDescEntryData>(source.customFields);
+	}
+
+	public void SaveCurrentBluePrintToTemporaryFile()
+	{
+		currentBlueprint.SaveToFile(temporaryPath);
+	}
+
+	public string SaveCurrentBluePrintInternal(ref List<string> outFiles, string fullPath)
+	{
+		currentBlueprint.SaveToFile(fullPath);
+		currentBlueprint.filePath = currentPath = fullPath;
+		outFiles.Add(fullPath);
+		File.Delete(temporaryPath);
+		RefreshAll();
+		return fullPath;
+	}
+
+	public void SaveCurrentBluePrint(List<string> outFiles)
+	{
+		SaveCurrentBluePrintInternal(ref outFiles, currentPath);
+	}
+
+	public void DeleteCurrBlueprint(bool showDialog, bool quitInspect, bool refreshBrowser = true)
+	{
+		File.Delete(currentPath);
+		if (showDialog)
+		{
+			uiGame.ShowMessageBox("Blueprint Deleted".Translate(), Path.GetFileNameWithoutExtension(currentPath), null, null);
+		}
+		if (quitInspect)
+		{
+			UnInspectCurrent();
+		}
+		if (refreshBrowser)
+		{
+			RefreshAll();
+		}
+	}
+
+	static Texture2D thumbnailTexture;
+
 	// the thumbnail of a blueprint's layout: a blank picture (nothing is drawn), named after the layout
 	public static Sprite CreateThumbnail(BlueprintData blueprint)
 	{
-		Sprite sprite = Sprite.Create(new Texture2D(kThumbnailSize, kThumbnailSize), new Rect(0f, 0f, kThumbnailSize, kThumbnailSize), new Vector2(0.5f, 0.5f));
+		thumbnailTexture = thumbnailTexture ?? new Texture2D(kThumbnailSize, kThumbnailSize);
+		Sprite sprite = Sprite.Create(thumbnailTexture, new Rect(0f, 0f, kThumbnailSize, kThumbnailSize), new Vector2(0.5f, 0.5f));
 		sprite.name = "Blueprint Layout " + blueprint.layout;
 		return sprite;
 	}

@@ -269,21 +269,47 @@ public partial class UIBlueprintInspector : ManualBehaviour
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override void _OnRegEvent()
     {
+        saveChangesButton.onClick.AddListener(OnSaveChangesClick);
+        deleteButton.onClick.AddListener(OnDeleteClick);
+        resetButton.onClick.AddListener(OnResetClick);
+        quitButton.onClick.AddListener(OnQuitClick);
+        copyButton.onClick.AddListener(OnCopyClick);
+        pasteOnlyFacilityButton.onClick.AddListener(OnPasteOnlyFacilityClick);
+        saveButton.onClick.AddListener(OnSaveClick);
+        useButton.onClick.AddListener(OnUseClick);
+        savePathInput.onEndEdit.AddListener(OnSavePathEndEdit);
+        shortUIInput.onEndEdit += OnShortTextEndEdit;
+        descUIInput.onEndEdit += OnDescTextEndEdit;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override void _OnUnregEvent()
     {
+        saveChangesButton.onClick.RemoveListener(OnSaveChangesClick);
+        deleteButton.onClick.RemoveListener(OnDeleteClick);
+        resetButton.onClick.RemoveListener(OnResetClick);
+        quitButton.onClick.RemoveListener(OnQuitClick);
+        copyButton.onClick.RemoveListener(OnCopyClick);
+        pasteOnlyFacilityButton.onClick.RemoveListener(OnPasteOnlyFacilityClick);
+        saveButton.onClick.RemoveListener(OnSaveClick);
+        useButton.onClick.RemoveListener(OnUseClick);
+        savePathInput.onEndEdit.RemoveListener(OnSavePathEndEdit);
+        shortUIInput.onEndEdit -= OnShortTextEndEdit;
+        descUIInput.onEndEdit -= OnDescTextEndEdit;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override void _OnOpen()
     {
+        decalReform._Open();
+        undecalReform._Open();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override void _OnClose()
     {
+        decalReform._Close();
+        undecalReform._Close();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -534,7 +560,10 @@ public partial class UIBlueprintInspector : ManualBehaviour
                 }
             }
         }
-        componentItems[componentItems.Count - ((num + num2 > 0f) ? 1 : 2)].expHeight += 45f;
+        if (componentItems.Count > 0)
+        {
+            componentItems[Math.Max(0, componentItems.Count - ((num + num2 > 0f) ? 1 : 2))].expHeight += 45f;
+        }
 
         int num5 = BlueprintUtils.CalculateBuildingCount(blueprint.data) - ((blueprint.hasBackMats && blueprint.usedBackMats >= 0) ? 2 : 0);
         blueprint.buildingCount = num5;
@@ -719,7 +748,7 @@ public partial class UIBlueprintInspector : ManualBehaviour
         str = str.Replace("\t", " ");
         if (str.Length > 600)
         {
-            str = descTextInput.textComponent.text;
+            str = blueprint.desc;
         }
         blueprint.desc = str;
         descTextInput.textComponent.text = str;

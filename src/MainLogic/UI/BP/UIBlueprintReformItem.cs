@@ -52,11 +52,13 @@ public partial class UIBlueprintReformItem : ManualBehaviour
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override void _OnRegEvent()
     {
+        button.onRightClick += OnRightClick;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override void _OnUnregEvent()
     {
+        button.onRightClick -= OnRightClick;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,0 +1,25 @@
+// Stands in for the game's blueprint copy tool (the build tool that selects a planet's buildings into a blueprint and
+// switches to pasting): it keeps the layout it is handed and turns pasting on and off through the paste tool.
+public class BuildTool_BlueprintCopy
+{
+	public int currentLayout;
+
+	public BuildTool_BlueprintPaste pasteTool;
+
+	// pasting is on
+	public bool active
+	{
+		get { return pasteTool.active; }
+	}
+
+	public bool BeginPaste()
+	{
+		pasteTool.active = pasteTool.blueprint != null;
+		return pasteTool.active;
+	}
+
+	public void EndPaste()
+	{
+		pasteTool.active = false;
+	}
+}

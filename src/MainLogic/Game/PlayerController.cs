@@ -1,0 +1,17 @@
+// The player's controller: the blueprint it pastes, its blueprint build tools, and the package those tools draw
+// from (fakePackage, a copy of the player's package as last handed to them).
+public class PlayerController
+{
+	public StorageComponent fakePackage = new StorageComponent(Player.kPackageSize);
+
+	public BlueprintData currentBlueprintPaste;
+
+	public BuildTool_BlueprintPaste blueprintPasteTool = new BuildTool_BlueprintPaste();
+
+	public BuildTool_BlueprintCopy blueprintCopyTool;
+
+	public PlayerController()
+	{
+		blueprintCopyTool = new BuildTool_BlueprintCopy { pasteTool = blueprintPasteTool };
+	}
+}
