@@ -56,6 +56,7 @@ public partial class Scene
 		BuildCombatCutscene();
 		BuildSectorGraph();
 		BuildCredits();
+		BuildBlueprintWindows();
 	}
 
 	public GameObject Root(string name)

@@ -50,7 +50,7 @@ public class SectorGraphTests
 		scene.Frame();
 		UISectorGraph graph = scene.sectorGraph;
 		graph.shareHoverGraph = null;
-		bool cursor = Cursor.visible;
+		bool cursor = UICursor.visible;
 		scene.Run(Fans);
 		scene.Run("move 960 540");
 		Assert.True(graph.hoverTipTrans.gameObject.activeSelf);
@@ -65,7 +65,7 @@ public class SectorGraphTests
 		Assert.Equal(5f, graph.fans[2].offsetX);
 		scene.Run("move 10 10");
 		Assert.Equal(("", ""), (graph.mainText.text, graph.subText.text));
-		Cursor.visible = cursor;
+		UICursor.visible = cursor;
 	}
 
 	class Near : System.Collections.Generic.IEqualityComparer<(float, float)>

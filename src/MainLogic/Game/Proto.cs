@@ -8,6 +8,8 @@ public class Proto
 {
 	public int ID;
 
+	public string Name;
+
 	// the set of one table, in the file's order; fill reads a row's other columns into its proto
 	protected static T[] LoadSet<T>(string table, Action<T, string[]> fill) where T : Proto, new()
 	{
@@ -25,7 +27,7 @@ public class Proto
 				else if (inTable && line.Length > 0 && !line.StartsWith("#"))
 				{
 					string[] values = line.Split('\t');
-					T proto = new T { ID = int.Parse(values[0]) };
+					T proto = new T { ID = int.Parse(values[0]), Name = values[values.Length - 1] };
 					fill(proto, values);
 					set.Add(proto);
 				}

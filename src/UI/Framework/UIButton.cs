@@ -4,7 +4,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 // The game's button: its engine button's click calls onClick with the button's data; a click of any mouse button
-// calls onClickWithButton with the data and that button.
+// calls onClickWithButton with the data and that button, a right click onRightClick.
 public class UIButton : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, IPointerClickHandler
 {
 	[Serializable]
@@ -32,6 +32,8 @@ public class UIButton : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, I
 	public event Action<int> onClick;
 
 	public event Action<int, PointerEventData.InputButton> onClickWithButton;
+
+	public event Action<int> onRightClick;
 
 	public bool interactable
 	{
@@ -74,6 +76,10 @@ public class UIButton : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, I
 		if (interactable)
 		{
 			onClickWithButton?.Invoke(data, eventData.button);
+		}
+		if (eventData.button == PointerEventData.InputButton.Right)
+		{
+			onRightClick?.Invoke(data);
 		}
 	}
 

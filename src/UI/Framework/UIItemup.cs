@@ -21,4 +21,7 @@ public class UIItemup
 	public static readonly UIItemup Sys = new UIItemup();
 
 	public PopupStack popupStack = new PopupStack();
+
+	// the prefab of a signal's count icon (the scene sets it)
+	public static UIResCountIcon signalResPrefab;
 }
