@@ -23,6 +23,8 @@ public class MultithreadingSettingsTests
 		Assert.Equal(("MT-" + strategies.GetValue(1)).Translate(), w.MT.Items[1]);
 		Assert.Equal(w.MT.Items[0] + ":" + ("MTS-SD-Desc" + strategies.GetValue(0)).Translate() + "\n", w.MTDesc.text);
 		Assert.False(w.MTSmallMaskText.gameObject.activeSelf);
+		scene.Run("frames 12");
+		Assert.Equal((1f, 1f), (w.windowGroup.alpha, w.threadSettingGroup.alpha));
 		float longest = w.PW.textComponent.cachedTextGeneratorForLayout.GetPreferredWidth("PW-AUTO".Translate(), w.PW.textComponent.GetGenerationSettings(Vector2.zero));
 		Assert.Equal(longest + 40f, w.PWComboBoxTrans.sizeDelta.x);
 

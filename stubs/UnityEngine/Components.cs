@@ -7,7 +7,14 @@ namespace UnityEngine
 
     public class CanvasGroup : Behaviour
     {
-        public float alpha { get; set; } = 1f;
+        float alphaValue = 1f;
+
+        public float alpha
+        {
+            get { return alphaValue; }
+            set { alphaValue = Mathf.Clamp01(value); }
+        }
+
         public bool interactable { get; set; } = true;
         public bool blocksRaycasts { get; set; } = true;
     }

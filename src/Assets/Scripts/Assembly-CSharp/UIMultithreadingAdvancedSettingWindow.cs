@@ -265,6 +265,11 @@ public class UIMultithreadingAdvancedSettingWindow : ManualBehaviour
 		this.affinityMaskBlocksPanel.OnClose();
 	}
 
+	public override void _OnUpdate()
+	{
+		this.FadeUpdate();
+	}
+
 	public override void _OnRegEvent()
 	{
 		this.optionWindow.cancelButton.onClick += OnCancelClick;
