@@ -230,7 +230,7 @@ public partial class UIColor249Picker : ManualBehaviour
 			}
 			if (selectingIndex != recentColors[0].r && (recentColors[1].r != selectingIndex || selectingIndex == -1))
 			{
-				for (int i = 77; i >= 0; i--)
+				for (int i = 78; i >= 0; i--)
 				{
 					recentColors[i + 1] = recentColors[i];
 				}
