@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 // The sector view (J17), loaded in code under the game UI; the objects its prefabs would hold are set as the scene
-// would. Input lines: `galaxy N1 N2 ...` makes a galaxy with a star of Ni planets for each number, `sectorview ...`
+// would. Input lines: `factory ID POWER...` starts a factory on planet ID (the game's factory system), `sectorview ...`
 // opens the view, sets its tab, places and refreshes a planet entry, sets a filter state.
 public partial class Scene
 {
@@ -27,7 +27,7 @@ public partial class Scene
 		cabinet.listLayoutGroup = Child<RectTransform>(cabinet.transform, "List Group");
 		cabinet.cardPlanetEntryPrefab = PlanetEntry(cabinet.cardLayoutGroup, EUISVLayoutStyle.CardStyle);
 		cabinet.listPlanetEntryPrefab = PlanetEntry(cabinet.listLayoutGroup, EUISVLayoutStyle.ListStyle);
-		commands["galaxy"] = (s, w) => MakeGalaxy(Array.ConvertAll(w[1..], int.Parse));
+		commands["factory"] = (s, w) => AddFactory(int.Parse(w[1]), Array.ConvertAll(w[2..], long.Parse));
 		commands["sectorview"] = (s, w) => s.SectorViewLine(w);
 	}
 
@@ -46,43 +46,22 @@ public partial class Scene
 		return entry;
 	}
 
-	// a new galaxy for the running game, a star for each count of planets; planet j orbits at j+1 AU, has theme
-	// j%2+1, veins and a factory whose two generators make 1000 x its id each tick; the player is on star 1's first
-	// planet
-	public static void MakeGalaxy(int[] planetCounts)
+	// the game's factory system starting a factory on planet ID: its production statistics get the factory's entry,
+	// with a generator making each given power per tick, and the planet gets the entry's index
+	public static void AddFactory(int planetId, long[] powers)
 	{
-		GameData data = GameMain.data;
-		GalaxyData galaxy = new GalaxyData { seed = data.galaxy.seed, starCount = planetCounts.Length, stars = new StarData[planetCounts.Length] };
-		List<FactoryProductionStat> factories = new List<FactoryProductionStat>();
-		for (int i = 0; i < galaxy.starCount; i++)
+		PlanetData planet = GameMain.data.galaxy.stars[planetId / 100 - 1].planets[planetId % 100 - 1];
+		ProductionStatistics production = GameMain.data.statistics.production;
+		FactoryProductionStat factory = new FactoryProductionStat();
+		factory.powerGenStat.machCursor = powers.Length + 1;
+		factory.powerGenStat.machPool = new PowerMachineStat[powers.Length + 1];
+		for (int i = 0; i < powers.Length; i++)
 		{
-			StarData star = galaxy.stars[i] = new StarData { galaxy = galaxy, index = i, id = i + 1, seed = 1000 + i, name = "Star " + (i + 1), uPosition = new VectorLF3(4.0 * i, 0.0, 0.0), planetCount = planetCounts[i] };
-			star.planets = new PlanetData[star.planetCount];
-			star.color = new Color(1f, 0.9f, 0.7f);
-			star.radius = 1.2f;
-			star.orbits = new double[star.planetCount];
-			for (int j = 0; j < star.planetCount; j++)
-			{
-				PlanetData planet = star.planets[j] = new PlanetData { star = star, index = j, id = star.id * 100 + j + 1, name = star.name + " " + (j + 1), type = (EPlanetType)(j % 5 + 1), estimatedVeinAmount = 1500.5f * (j + 1), factoryIndex = factories.Count };
-				star.orbits[j] = 40000.0 * (j + 1);
-				planet.uPosition = new VectorLF3(star.uPosition.x * 2400000.0 + Math.Cos(j) * star.orbits[j], 0.0, star.uPosition.z * 2400000.0 + Math.Sin(j) * star.orbits[j]);
-				planet.orbitalPeriod = 3600f * (j + 1);
-				planet.theme = j % 2 + 1;
-				for (int v = 1; v <= j + 1; v++)
-				{
-					planet.veinTypes.Add(v);
-				}
-				FactoryProductionStat factory = new FactoryProductionStat();
-				factory.powerGenStat.machCursor = 3;
-				factory.powerGenStat.machPool = new PowerMachineStat[3];
-				factory.powerGenStat.machPool[1].genGlobalPowerPerTick = factory.powerGenStat.machPool[2].genGlobalPowerPerTick = planet.id * 1000L;
-				factories.Add(factory);
-			}
+			factory.powerGenStat.machPool[i + 1].genGlobalPowerPerTick = powers[i];
 		}
-		data.galaxy = galaxy;
-		data.statistics.production.factoryStatPool = factories.ToArray();
-		data.mainPlayer = Player.Create(data, galaxy.stars[0].planets[0]);
-		Console.WriteLine($"galaxy: {galaxy.starCount} stars, {factories.Count} planets");
+		planet.factoryIndex = production.factoryStatPool.Length;
+		production.factoryStatPool = [.. production.factoryStatPool, factory];
+		Console.WriteLine($"factory {planet.factoryIndex} on {planet.displayName} ({planetId}): {powers.Length} generators");
 	}
 
 	void SectorViewLine(string[] w)

@@ -18,20 +18,25 @@ public class RadarMapTests
 		return orbits;
 	}
 
+	// seed 1's galaxy: star 1 has planets of both themes, star 4 is a black hole, star 7 a neutron star
 	[Fact]
 	public void OpeningFormsThePlayersPlanetarySystem()
 	{
-		Scene scene = new Scene();
-		scene.Run("galaxy 3 0");
+		Scene scene = new Scene(1);
+		scene.Frame();
 		Material globe = scene.radarMap.globeBodyRenderer.sharedMaterial;
 		scene.Run("radarmap");
 		UIRadarMap3DControl map = scene.radarMap;
+		PlanetData[] planets = GameMain.data.galaxy.stars[0].planets;
 		List<UIRadarMapPlanetOrbit> orbits = Orbits(scene);
-		Assert.Equal(3, orbits.Count);
-		Assert.Same(orbits[0].planetMat, orbits[2].planetMat);
-		Assert.NotSame(orbits[0].planetMat, orbits[1].planetMat);
-		Assert.Same(orbits[1].planetMat, orbits[1].planetBodyRenderer.sharedMaterial);
-		Assert.Equal(StarmapConfig.planetColors[1].color0, orbits[1].planetMat.GetColor(StarmapConfig.propColorTint));
+		Assert.Equal(planets.Length, orbits.Count);
+		Assert.Contains(planets, p => p.theme != planets[0].theme);
+		for (int i = 0; i < orbits.Count; i++)
+		{
+			Assert.Equal(planets[i].theme == planets[0].theme, orbits[i].planetMat == orbits[0].planetMat);
+			Assert.Same(orbits[i].planetMat, orbits[i].planetBodyRenderer.sharedMaterial);
+			Assert.Equal(StarmapConfig.planetColors[planets[i].theme - 1].color0, orbits[i].planetMat.GetColor(StarmapConfig.propColorTint));
+		}
 		Assert.True(map.starBodyRenderer.gameObject.activeSelf);
 		Assert.NotSame(globe, map.globeBodyRenderer.sharedMaterial);
 		Assert.Equal(45f, map.updatedCameraFov);
@@ -44,6 +49,8 @@ public class RadarMapTests
 		Object.Destroy(orbits[0].gameObject);
 		Assert.True(shared == null);
 
+		// a system without planets (none is made: star 2's are taken) shows no star body
+		GameMain.data.galaxy.stars[1].planets = new PlanetData[0];
 		scene.Run("radarmap 2");
 		Assert.False(map.starBodyRenderer.gameObject.activeSelf);
 	}
@@ -51,22 +58,24 @@ public class RadarMapTests
 	[Fact]
 	public void TheStarsKindSizesAndTintsItsBody()
 	{
-		Scene scene = new Scene();
-		scene.Run("galaxy 3 0");
-		StarData star = GameMain.data.galaxy.stars[0];
+		Scene scene = new Scene(1);
+		scene.Frame();
+		StarData star = GameMain.data.galaxy.stars[3];
+		Assert.Equal(EStarType.BlackHole, star.type);
 		Renderer body = scene.radarMap.starBodyRenderer;
 		Material kept = body.sharedMaterial;
-		star.type = EStarType.BlackHole;
-		scene.Run("radarmap");
+		scene.Run("radarmap 4");
 		// a black hole keeps its material, tinted with its colour, and its orbits get no size
 		Assert.Same(kept, body.sharedMaterial);
 		Assert.Equal(star.color, kept.GetColor("_PhotonColor"));
 		Assert.All(Orbits(scene), o => Assert.Equal(Vector3.zero, o.transform.localScale));
+		Assert.Equal(star.planetCount, Orbits(scene).Count);
 
-		star.type = EStarType.NeutronStar;
-		scene.Run("radarmap");
+		star = GameMain.data.galaxy.stars[6];
+		Assert.Equal(EStarType.NeutronStar, star.type);
+		scene.Run("radarmap 7");
 		Assert.NotSame(kept, body.sharedMaterial);
-		Assert.Equal(StarmapConfig.NStar.area.size, body.transform.localScale.x, 5);
+		Assert.Equal(StarmapConfig.NStar.area.size * (float)scene.radarMap.scaleRatio, body.transform.localScale.x, 5);
 		Assert.Equal(star.color * (2f * 1.6f - 0.6f), body.sharedMaterial.GetColor("_TintColor"));
 	}
 

@@ -3,10 +3,11 @@ using Xunit;
 
 public class SectorViewTests
 {
-	static Scene OpenOnThreeStars()
+	// seed 1's galaxy (8 stars, star 3 has 4 planets); the player's planet 101 has a factory
+	static Scene Open()
 	{
-		Scene scene = new Scene();
-		scene.Run("galaxy 2 2 2");
+		Scene scene = new Scene(1);
+		scene.Run("factory 101 5000");
 		scene.Run("sectorview open");
 		return scene;
 	}
@@ -14,11 +15,11 @@ public class SectorViewTests
 	[Fact]
 	public void OpeningListsAStarEntryPerStarAndTabsShowTheirPages()
 	{
-		Scene scene = OpenOnThreeStars();
+		Scene scene = Open();
 		UISectorView view = scene.sectorView;
 		Transform content = view.hierarchy.contentTrans;
-		Assert.Equal(3, content.childCount);
-		for (int i = 0; i < 3; i++)
+		Assert.Equal(8, content.childCount);
+		for (int i = 0; i < 8; i++)
 		{
 			UISV_StarEntry entry = content.GetChild(i).GetComponent<UISV_StarEntry>();
 			Assert.Same(GameMain.data.galaxy.stars[i], entry.star);
@@ -49,14 +50,16 @@ public class SectorViewTests
 	[Fact]
 	public void PlanetEntriesArePlacedByLayoutAndShowTheirPlanet()
 	{
-		Scene scene = OpenOnThreeStars();
+		Scene scene = Open();
 		UISV_Cabinet cabinet = scene.sectorView.cabinet;
+		PlanetData planet = GameMain.data.galaxy.stars[2].planets[2];
+		scene.Run("factory 303 302000 302000");
 		scene.Run("sectorview tab 1");
-		scene.Run("sectorview planet 4 302");
+		scene.Run("sectorview planet 4 303");
 		UISV_PlanetEntry card = cabinet.cardPlanetEntryPrefab;
 		Assert.Equal(new Vector2(395f, -465f), card.rectTrans.anchoredPosition);
-		Assert.Equal("Star 3 2", card.nameText.text);
-		Assert.Equal("Ocean-3001-2种-开发程度 (targeting)", card.infoText.text);
+		Assert.Equal("Star 3 3", card.nameText.text);
+		Assert.Equal($"{planet.type}-{planet.estimatedVeinAmount}-{planet.veinTypes.Count}种-开发程度 (targeting)", card.infoText.text);
 		Assert.EndsWith("604.0k", card.stat.valueText.text);
 		scene.Run("sectorview planet 2");
 		Assert.Equal(new Vector2(790f, 0f), card.rectTrans.anchoredPosition);
@@ -69,10 +72,10 @@ public class SectorViewTests
 	[Fact]
 	public void FilterStatesFallBackToTheUnifiedState()
 	{
-		Scene scene = OpenOnThreeStars();
+		Scene scene = Open();
 		UISV_FilterResult filter = scene.sectorView.hierarchy.filterResult;
-		StarData star = GameMain.data.galaxy.stars[1];
-		scene.Run("sectorview filter 202 2");
+		StarData star = GameMain.data.galaxy.stars[2];
+		scene.Run("sectorview filter 302 2");
 		Assert.Equal(2, filter.GetPlanetState(star.planets[1]));
 		Assert.Equal(0, filter.GetStarState(star));
 		Assert.Equal(0, filter.GetPlanetState(star.planets[0]));
