@@ -16,6 +16,7 @@ public class UIRoot : MonoBehaviour
 	{
 		return RectTransformUtility.RectangleContainsScreenPoint(rect, Input.mousePosition, null);
 	}
+
 	public UIBlueprintCopyMode blueprintCopy = new UIBlueprintCopyMode();
 
 	private void Awake()
