@@ -129,6 +129,9 @@ public partial class Scene
 			case "text":
 				Input.AddInputString(line.Trim().Substring(5));
 				break;
+			case "newgame":
+				Loader.TryLoadGame(new GameDesc { galaxySeed = (int)Number(words[1]), starCount = words.Length > 2 ? (int)Number(words[2]) : 8 }, EGameDataType.Normal, null, out GameLoader loader);
+				break;
 			case "frames":
 				Frames((int)Number(words[1]) - 1);
 				break;
