@@ -8,18 +8,6 @@ namespace UnityEngine.EventSystems
         public BaseEventData(EventSystem eventSystem)
         {
         }
-
-        public bool used { get; private set; }
-
-        public void Use()
-        {
-            used = true;
-        }
-
-        internal void Reset()
-        {
-            used = false;
-        }
     }
 
     public class PointerEventData : BaseEventData
@@ -64,10 +52,6 @@ namespace UnityEngine.EventSystems
         public InputButton button { get; set; }
 
         public Vector2 position { get; set; }
-
-        public Vector2 delta { get; set; }
-
-        public Vector2 pressPosition { get; set; }
 
         public Vector2 scrollDelta { get; set; }
 

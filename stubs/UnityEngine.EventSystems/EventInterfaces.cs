@@ -58,7 +58,6 @@ namespace UnityEngine.EventSystems
             {
                 if (handler as Object != null && Receives(handler))
                 {
-                    eventData.Reset();
                     call(handler);
                     handled = true;
                 }

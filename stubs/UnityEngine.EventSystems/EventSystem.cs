@@ -64,11 +64,6 @@ namespace UnityEngine.EventSystems
             selecting = false;
         }
 
-        public bool IsPointerOverGameObject()
-        {
-            return pointers != null && pointers[0].pointerEnter != null;
-        }
-
         void Update()
         {
             if (current != this)
@@ -90,7 +85,6 @@ namespace UnityEngine.EventSystems
             foreach (PointerEventData data in pointers)
             {
                 data.position = position;
-                data.delta = delta;
                 data.scrollDelta = Input.mouseScrollDelta;
             }
             HandleEnterExit(pointers[0], hit);
@@ -215,8 +209,6 @@ namespace UnityEngine.EventSystems
         void Press(PointerEventData data, GameObject hit)
         {
             data.eligibleForClick = true;
-            data.delta = Vector2.zero;
-            data.pressPosition = data.position;
             // a press outside the selected object's chain drops the selection; a Selectable pressed selects itself
             if (ExecuteEvents.GetEventHandler<Selectable>(hit) != selected)
             {

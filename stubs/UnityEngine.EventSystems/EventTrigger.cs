@@ -34,7 +34,6 @@ namespace UnityEngine.EventSystems
         public List<Entry> triggers
         {
             get { return entries ?? (entries = new List<Entry>()); }
-            set { entries = value; }
         }
 
         void Execute(EventTriggerType id, BaseEventData eventData)

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine.Events: UnityAction, UnityEventBase, UnityEvent and UnityEvent<T0>, <T0, T1>): runtime listeners only.
+// Stand-in for the Unity engine (UnityEngine.Events: UnityAction, UnityEventBase, UnityEvent and UnityEvent<T0>): runtime listeners only.
 using System;
 using System.Collections.Generic;
 
@@ -7,8 +7,6 @@ namespace UnityEngine.Events
     public delegate void UnityAction();
 
     public delegate void UnityAction<T0>(T0 arg0);
-
-    public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
 
     [Serializable]
     public abstract class UnityEventBase
@@ -77,28 +75,6 @@ namespace UnityEngine.Events
             foreach (Delegate call in Snapshot())
             {
                 ((UnityAction<T0>)call)(arg0);
-            }
-        }
-    }
-
-    [Serializable]
-    public class UnityEvent<T0, T1> : UnityEventBase
-    {
-        public void AddListener(UnityAction<T0, T1> call)
-        {
-            AddCall(call);
-        }
-
-        public void RemoveListener(UnityAction<T0, T1> call)
-        {
-            RemoveCall(call);
-        }
-
-        public void Invoke(T0 arg0, T1 arg1)
-        {
-            foreach (Delegate call in Snapshot())
-            {
-                ((UnityAction<T0, T1>)call)(arg0, arg1);
             }
         }
     }

@@ -26,8 +26,6 @@ namespace UnityEngine.UI
 
         public Type type { get; set; }
 
-        public bool preserveAspect { get; set; }
-
         public float fillAmount
         {
             get { return fill; }
@@ -38,7 +36,5 @@ namespace UnityEngine.UI
     public class RawImage : MaskableGraphic
     {
         public Texture texture { get; set; }
-
-        public Rect uvRect { get; set; } = new Rect(0f, 0f, 1f, 1f);
     }
 }

@@ -21,8 +21,6 @@ namespace UnityEngine.UI
 
         string value = "";
 
-        int limit;
-
         [NonSerialized]
         bool focused;
 
@@ -38,18 +36,6 @@ namespace UnityEngine.UI
 
         public Graphic placeholder { get; set; }
 
-        // 0 means no limit
-        public int characterLimit
-        {
-            get { return limit; }
-            set { limit = Math.Max(0, value); }
-        }
-
-        public bool isFocused
-        {
-            get { return focused; }
-        }
-
         public string text
         {
             get { return value; }
@@ -64,10 +50,6 @@ namespace UnityEngine.UI
         void SetText(string input, bool notify)
         {
             input = input ?? "";
-            if (limit > 0 && input.Length > limit)
-            {
-                input = input.Substring(0, limit);
-            }
             if (value == input)
             {
                 return;

@@ -17,30 +17,6 @@ namespace UnityEngine.UI
 
         public float scrollSensitivity { get; set; } = 1f;
 
-        public Vector2 normalizedPosition
-        {
-            get { return new Vector2(horizontalNormalizedPosition, verticalNormalizedPosition); }
-            set
-            {
-                SetNormalized(value.x, 0);
-                SetNormalized(value.y, 1);
-            }
-        }
-
-        // 0 when the content's left edge is at the viewport's, 1 when its right edge is
-        public float horizontalNormalizedPosition
-        {
-            get { return GetNormalized(0); }
-            set { SetNormalized(value, 0); }
-        }
-
-        // 0 when the content's bottom edge is at the viewport's, 1 when its top edge is
-        public float verticalNormalizedPosition
-        {
-            get { return GetNormalized(1); }
-            set { SetNormalized(value, 1); }
-        }
-
         RectTransform viewRect
         {
             get { return viewport != null ? viewport : uiRect; }
@@ -68,20 +44,6 @@ namespace UnityEngine.UI
             contentSize = hi - lo;
         }
 
-        float GetNormalized(int axis)
-        {
-            if (content == null)
-            {
-                return 0f;
-            }
-            Bounds(axis, out float contentMin, out float contentSize, out float viewMin, out float viewSize);
-            if (contentSize <= viewSize)
-            {
-                return viewMin > contentMin ? 1f : 0f;
-            }
-            return (viewMin - contentMin) / (contentSize - viewSize);
-        }
-
         // moves the content, which sits in the viewport's space, along the axis
         void Move(int axis, float by)
         {
@@ -95,20 +57,6 @@ namespace UnityEngine.UI
                 p.y += by;
             }
             content.localPosition = p;
-        }
-
-        void SetNormalized(float value, int axis)
-        {
-            if (content == null)
-            {
-                return;
-            }
-            Bounds(axis, out float contentMin, out float contentSize, out float viewMin, out float viewSize);
-            float target = viewMin - value * (contentSize - viewSize);
-            if (Mathf.Abs(target - contentMin) > 0.01f)
-            {
-                Move(axis, target - contentMin);
-            }
         }
 
         void IScrollHandler.OnScroll(PointerEventData eventData)

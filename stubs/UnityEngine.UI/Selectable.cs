@@ -9,8 +9,6 @@ namespace UnityEngine.UI
     {
         bool interactableValue = true;
 
-        public Graphic targetGraphic { get; set; }
-
         public bool interactable
         {
             get { return interactableValue; }

@@ -75,11 +75,6 @@ namespace UnityEngine.UI
             set { this.value = Mathf.Lerp(min, max, value); }
         }
 
-        public virtual void SetValueWithoutNotify(float input)
-        {
-            Set(input, false);
-        }
-
         void Set(float input, bool notify)
         {
             float v = Mathf.Clamp(input, min, max);

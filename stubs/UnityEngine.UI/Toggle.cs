@@ -22,11 +22,6 @@ namespace UnityEngine.UI
             set { Set(value, true); }
         }
 
-        public void SetIsOnWithoutNotify(bool value)
-        {
-            Set(value, false);
-        }
-
         void Set(bool value, bool notify)
         {
             if (on == value)

@@ -6,33 +6,23 @@ namespace UnityEngine
     // Screen x runs 0..pixelWidth left to right, y 0..pixelHeight bottom to top, z is the distance along the camera's forward axis.
     public class Camera : Behaviour
     {
-        private float? aspectOverride;
-
         // The host sets the main camera.
         public static Camera main { get; set; }
 
         public float fieldOfView { get; set; } = 60f;
         public float nearClipPlane { get; set; } = 0.3f;
-        public float farClipPlane { get; set; } = 1000f;
         public bool orthographic { get; set; }
         public float orthographicSize { get; set; } = 5f;
         public RenderTexture targetTexture { get; set; }
-        public int cullingMask { get; set; } = -1;
-        public float depth { get; set; }
-        public Color backgroundColor { get; set; } = new Color(0.19215687f, 0.3019608f, 0.4745098f, 0f);
 
         public int pixelWidth => targetTexture != null ? targetTexture.width : Screen.width;
         public int pixelHeight => targetTexture != null ? targetTexture.height : Screen.height;
         public int scaledPixelWidth => pixelWidth;
-        public int scaledPixelHeight => pixelHeight;
 
         public float aspect
         {
-            get { return aspectOverride ?? (float)pixelWidth / pixelHeight; }
-            set { aspectOverride = value; }
+            get { return (float)pixelWidth / pixelHeight; }
         }
-
-        public void ResetAspect() => aspectOverride = null;
 
         // Draws nothing: the target keeps what it held.
         public void Render()

@@ -32,33 +32,14 @@ namespace UnityEngine
 
         public AnimationCurve(params Keyframe[] keys)
         {
-            this.keys = keys;
+            m_Keys.AddRange(keys ?? Array.Empty<Keyframe>());
+            m_Keys.Sort((p, q) => p.time.CompareTo(q.time));
         }
-
-        public Keyframe[] keys
-        {
-            get { return m_Keys.ToArray(); }
-            set
-            {
-                m_Keys.Clear();
-                m_Keys.AddRange(value ?? Array.Empty<Keyframe>());
-                m_Keys.Sort((p, q) => p.time.CompareTo(q.time));
-            }
-        }
-
-        public int length => m_Keys.Count;
 
         public static AnimationCurve Linear(float timeStart, float valueStart, float timeEnd, float valueEnd)
         {
             float t = timeEnd != timeStart ? (valueEnd - valueStart) / (timeEnd - timeStart) : 0f;
             return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, t), new Keyframe(timeEnd, valueEnd, t, 0f));
-        }
-
-        public int AddKey(float time, float value)
-        {
-            m_Keys.Add(new Keyframe(time, value));
-            m_Keys.Sort((p, q) => p.time.CompareTo(q.time));
-            return m_Keys.FindIndex(k => k.time == time);
         }
 
         public float Evaluate(float time)

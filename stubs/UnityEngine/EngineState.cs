@@ -1,26 +1,20 @@
-// Stand-in for the Unity engine (UnityEngine.Time, Screen, Cursor, CursorLockMode, SystemInfo, Debug): engine state that the host sets and the game reads.
+// Stand-in for the Unity engine (UnityEngine.Time, Screen, Cursor, SystemInfo, Debug): engine state that the host sets and the game reads.
 using System;
-using System.Diagnostics;
 
 namespace UnityEngine
 {
     // Host side: Time.Advance(dt) once at the start of each frame.
     public static class Time
     {
-        private static readonly Stopwatch clock = Stopwatch.StartNew();
-
         public static float deltaTime { get; private set; }
-        public static float unscaledDeltaTime { get; private set; }
         public static float time { get; private set; }
         public static float unscaledTime { get; private set; }
         public static int frameCount { get; private set; }
         public static float timeScale { get; set; } = 1f;
         public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float realtimeSinceStartup => (float)clock.Elapsed.TotalSeconds;
 
         public static void Advance(float dt)
         {
-            unscaledDeltaTime = dt;
             deltaTime = dt * timeScale;
             unscaledTime += dt;
             time += deltaTime;
@@ -34,17 +28,9 @@ namespace UnityEngine
         public static int height { get; set; } = 1080;
     }
 
-    public enum CursorLockMode
-    {
-        None,
-        Locked,
-        Confined,
-    }
-
     public static class Cursor
     {
         public static bool visible { get; set; } = true;
-        public static CursorLockMode lockState { get; set; }
     }
 
     // Settable so that a test can stand in for another machine.

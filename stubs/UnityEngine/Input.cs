@@ -4,40 +4,22 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
     // Host side: SetMousePosition(pos), SetMouseButton(button, down), SetKey(key, down), SetScroll(delta) and AddInputString(typed) during a frame,
-    // then EndFrame() after the frame's scripts ran (clears the Down/Up edges, the wheel and the mouse delta).
+    // then EndFrame() after the frame's scripts ran (clears the Down/Up edges and the wheel).
     public static class Input
     {
         private static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
         private static readonly HashSet<KeyCode> pressed = new HashSet<KeyCode>();
         private static readonly HashSet<KeyCode> released = new HashSet<KeyCode>();
-        private static Vector2 mouseDelta;
 
         public static Vector3 mousePosition { get; private set; }
         public static Vector2 mouseScrollDelta { get; private set; }
         public static string inputString { get; private set; } = "";
-        public static bool anyKey => held.Count > 0;
-        public static bool anyKeyDown => pressed.Count > 0;
 
         public static bool GetKey(KeyCode key) => held.Contains(key);
         public static bool GetKeyDown(KeyCode key) => pressed.Contains(key);
-        public static bool GetKeyUp(KeyCode key) => released.Contains(key);
         public static bool GetMouseButton(int button) => held.Contains(KeyCode.Mouse0 + button);
         public static bool GetMouseButtonDown(int button) => pressed.Contains(KeyCode.Mouse0 + button);
         public static bool GetMouseButtonUp(int button) => released.Contains(KeyCode.Mouse0 + button);
-
-        // "Mouse ScrollWheel" is the wheel this frame; "Mouse X"/"Mouse Y" the pointer motion this frame, in pixels times 0.1.
-        public static float GetAxis(string axisName)
-        {
-            switch (axisName)
-            {
-                case "Mouse ScrollWheel": return mouseScrollDelta.y;
-                case "Mouse X": return mouseDelta.x * 0.1f;
-                case "Mouse Y": return mouseDelta.y * 0.1f;
-                default: return 0f;
-            }
-        }
-
-        public static float GetAxisRaw(string axisName) => GetAxis(axisName);
 
         // Forgets every held key and button until the host presses them again.
         public static void ResetInputAxes()
@@ -48,7 +30,6 @@ namespace UnityEngine
 
         public static void SetMousePosition(Vector3 position)
         {
-            mouseDelta += (Vector2)(position - mousePosition);
             mousePosition = position;
         }
 
@@ -77,7 +58,6 @@ namespace UnityEngine
             released.Clear();
             mouseScrollDelta = Vector2.zero;
             inputString = "";
-            mouseDelta = Vector2.zero;
         }
     }
 

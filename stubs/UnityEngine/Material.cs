@@ -68,51 +68,30 @@ namespace UnityEngine
         private void Set(int id, object value) => props = props.SetItem(id, value);
         private T Get<T>(int id) => props.TryGetValue(id, out object v) && v is T t ? t : default;
 
-        public bool HasProperty(int nameID) => props.ContainsKey(nameID);
-        public bool HasProperty(string name) => HasProperty(Shader.PropertyToID(name));
-
         public void SetFloat(int nameID, float value) => Set(nameID, value);
         public void SetFloat(string name, float value) => Set(Shader.PropertyToID(name), value);
         public float GetFloat(int nameID) => Get<float>(nameID);
-        public float GetFloat(string name) => GetFloat(Shader.PropertyToID(name));
 
         public void SetInt(int nameID, int value) => Set(nameID, (float)value);
         public void SetInt(string name, int value) => SetInt(Shader.PropertyToID(name), value);
-        public int GetInt(int nameID) => (int)Get<float>(nameID);
-        public int GetInt(string name) => GetInt(Shader.PropertyToID(name));
 
         public void SetVector(int nameID, Vector4 value) => Set(nameID, value);
         public void SetVector(string name, Vector4 value) => Set(Shader.PropertyToID(name), value);
-        public Vector4 GetVector(int nameID) => Get<Vector4>(nameID);
-        public Vector4 GetVector(string name) => GetVector(Shader.PropertyToID(name));
 
         public void SetColor(int nameID, Color value) => Set(nameID, (Vector4)value);
         public void SetColor(string name, Color value) => SetColor(Shader.PropertyToID(name), value);
         public Color GetColor(int nameID) => Get<Vector4>(nameID);
         public Color GetColor(string name) => GetColor(Shader.PropertyToID(name));
 
-        public void SetTexture(int nameID, Texture value) => Set(nameID, value);
         public void SetTexture(string name, Texture value) => Set(Shader.PropertyToID(name), value);
-        public Texture GetTexture(int nameID) => Get<Texture>(nameID);
-        public Texture GetTexture(string name) => GetTexture(Shader.PropertyToID(name));
 
         public void SetBuffer(int nameID, ComputeBuffer value) => Set(nameID, value);
         public void SetBuffer(string name, ComputeBuffer value) => Set(Shader.PropertyToID(name), value);
-        public ComputeBuffer GetBuffer(int nameID) => Get<ComputeBuffer>(nameID);
-        public ComputeBuffer GetBuffer(string name) => GetBuffer(Shader.PropertyToID(name));
 
         public void SetVectorArray(int nameID, Vector4[] values) => Set(nameID, values.Clone());
         public void SetVectorArray(string name, Vector4[] values) => SetVectorArray(Shader.PropertyToID(name), values);
-        public Vector4[] GetVectorArray(int nameID) => (Vector4[])Get<Vector4[]>(nameID)?.Clone();
-        public Vector4[] GetVectorArray(string name) => GetVectorArray(Shader.PropertyToID(name));
-
-        public void SetMatrix(int nameID, Matrix4x4 value) => Set(nameID, value);
-        public void SetMatrix(string name, Matrix4x4 value) => Set(Shader.PropertyToID(name), value);
-        public Matrix4x4 GetMatrix(int nameID) => Get<Matrix4x4>(nameID);
-        public Matrix4x4 GetMatrix(string name) => GetMatrix(Shader.PropertyToID(name));
 
         public void EnableKeyword(string keyword) => keywords = keywords.Add(keyword);
         public void DisableKeyword(string keyword) => keywords = keywords.Remove(keyword);
-        public bool IsKeywordEnabled(string keyword) => keywords.Contains(keyword);
     }
 }

@@ -11,7 +11,6 @@ namespace UnityEngine
         [NonSerialized]
         private bool owned;
 
-        public bool enabled { get; set; } = true;
         public uint renderingLayerMask { get; set; } = 1u;
 
         public Material sharedMaterial

@@ -7,12 +7,8 @@ namespace UnityEngine
 {
     public enum TextureFormat
     {
-        Alpha8 = 1,
         RGB24 = 3,
         RGBA32 = 4,
-        ARGB32 = 5,
-        RGBAHalf = 17,
-        RGBAFloat = 20,
     }
 
     public class Texture : Object
@@ -32,63 +28,16 @@ namespace UnityEngine
 
         public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain)
         {
-            format = textureFormat;
             this.width = width;
             this.height = height;
             pixels = new Color[width * height];
         }
-
-        public TextureFormat format { get; }
 
         protected override Object CloneAsset()
         {
             Texture2D copy = (Texture2D)base.CloneAsset();
             copy.pixels = (Color[])pixels.Clone();
             return copy;
-        }
-
-        // Coordinates clamp to the edge; y = 0 is the bottom row, as in Unity.
-        public Color GetPixel(int x, int y) => pixels[Index(x, y)];
-        public void SetPixel(int x, int y, Color color) => pixels[Index(x, y)] = color;
-
-        private int Index(int x, int y) => Math.Clamp(y, 0, height - 1) * width + Math.Clamp(x, 0, width - 1);
-
-        public Color[] GetPixels() => (Color[])pixels.Clone();
-
-        public void SetPixels(Color[] colors)
-        {
-            if (colors.Length != pixels.Length)
-            {
-                throw new ArgumentException("SetPixels needs width * height colors");
-            }
-            Array.Copy(colors, pixels, pixels.Length);
-        }
-
-        public void SetPixels32(Color32[] colors)
-        {
-            if (colors.Length != pixels.Length)
-            {
-                throw new ArgumentException("SetPixels32 needs width * height colors");
-            }
-            for (int i = 0; i < pixels.Length; i++)
-            {
-                pixels[i] = colors[i];
-            }
-        }
-
-        public Color32[] GetPixels32()
-        {
-            Color32[] c = new Color32[pixels.Length];
-            for (int i = 0; i < c.Length; i++)
-            {
-                c[i] = pixels[i];
-            }
-            return c;
-        }
-
-        // Nothing to upload: the pixels are already where GetPixel reads them.
-        public void Apply()
-        {
         }
 
         // An 8-bit RGBA PNG, rows written top first (Unity's row 0 is the bottom).
@@ -166,41 +115,21 @@ namespace UnityEngine
         }
     }
 
-    // Holds its size and depth; nothing is ever drawn into it.
+    // Holds its size; nothing is ever drawn into it.
     public class RenderTexture : Texture
     {
         public RenderTexture(int width, int height, int depth)
         {
             this.width = width;
             this.height = height;
-            this.depth = depth;
         }
-
-        private bool created;
-
-        public static RenderTexture active { get; set; }
-        public int depth { get; set; }
-        public bool IsCreated() => created;
-
-        public bool Create()
-        {
-            created = true;
-            return true;
-        }
-
-        public void Release() => created = false;
     }
 
     public class Sprite : Object
     {
-        public Texture2D texture { get; private set; }
-        public Rect rect { get; private set; }
-        public Vector2 pivot { get; private set; }
-
-        // pivot is in 0..1 of the rect, as the caller passes it to Unity.
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
         {
-            return new Sprite { texture = texture, rect = rect, pivot = new Vector2(pivot.x * rect.width, pivot.y * rect.height) };
+            return new Sprite();
         }
     }
 }

@@ -12,12 +12,6 @@ namespace UnityEngine
 
         public int layer;
 
-        public string tag = "Untagged";
-
-        public GameObject() : this("New Game Object")
-        {
-        }
-
         public GameObject(string name) : this(name, new Transform())
         {
         }
@@ -45,11 +39,6 @@ namespace UnityEngine
             get { return (Transform)components[0]; }
         }
 
-        public GameObject gameObject
-        {
-            get { return this; }
-        }
-
         public bool activeSelf
         {
             get { return active; }
@@ -72,11 +61,6 @@ namespace UnityEngine
             {
                 PlayerLoop.ActiveChanged(this, !was);
             }
-        }
-
-        public bool CompareTag(string value)
-        {
-            return tag == value;
         }
 
         public T AddComponent<T>() where T : Component
@@ -119,17 +103,6 @@ namespace UnityEngine
             return default(T);
         }
 
-        public Component GetComponent(Type type)
-        {
-            return components.Find(type.IsInstanceOfType);
-        }
-
-        public bool TryGetComponent<T>(out T component)
-        {
-            component = GetComponent<T>();
-            return component != null;
-        }
-
         public T[] GetComponents<T>()
         {
             List<T> found = new List<T>();
@@ -162,19 +135,6 @@ namespace UnityEngine
             return found.ToArray();
         }
 
-        public T GetComponentInParent<T>()
-        {
-            for (Transform t = transform; t != null; t = t.parent)
-            {
-                T found = t.gameObject.GetComponent<T>();
-                if (found != null)
-                {
-                    return found;
-                }
-            }
-            return default(T);
-        }
-
         // this object and every descendant, parents before children
         internal List<GameObject> Tree()
         {
@@ -196,7 +156,6 @@ namespace UnityEngine
             GameObject copy = new GameObject(name, trans);
             copy.active = active;
             copy.layer = layer;
-            copy.tag = tag;
             map[this] = copy;
             map[source] = trans;
             trans.CopyLocal(source);

@@ -86,16 +86,6 @@ namespace UnityEngine
             }
         }
 
-        public static void Destroy(Object obj, float t)
-        {
-            Destroy(obj);
-        }
-
-        public static void DestroyImmediate(Object obj)
-        {
-            Destroy(obj);
-        }
-
         // assets (materials, textures) copy themselves; a deriving asset copies what it owns
         protected virtual Object CloneAsset()
         {
@@ -139,20 +129,6 @@ namespace UnityEngine
             }
             root.Activate();
             return (T)map[original];
-        }
-
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-        {
-            return Instantiate(original, position, rotation, null);
-        }
-
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
-        {
-            T copy = Instantiate(original, parent, false);
-            Transform trans = copy is GameObject go ? go.transform : ((Component)(Object)copy).transform;
-            trans.position = position;
-            trans.rotation = rotation;
-            return copy;
         }
 
         // Copies a component's state as the engine's serializer would: the engine's own components whole, the game's

@@ -3,12 +3,6 @@ namespace UnityEngine
 {
     public sealed class RectTransform : Transform
     {
-        public enum Axis
-        {
-            Horizontal,
-            Vertical
-        }
-
         Vector2 anchorMinValue = new Vector2(0.5f, 0.5f);
 
         Vector2 anchorMaxValue = new Vector2(0.5f, 0.5f);
@@ -62,16 +56,6 @@ namespace UnityEngine
             set { anchoredPos = value; }
         }
 
-        public Vector3 anchoredPosition3D
-        {
-            get { return new Vector3(anchoredPos.x, anchoredPos.y, localPos.z); }
-            set
-            {
-                anchoredPos = value;
-                localPos.z = value.z;
-            }
-        }
-
         public Vector2 sizeDelta
         {
             get { return size; }
@@ -92,12 +76,6 @@ namespace UnityEngine
         public Vector2 offsetMax
         {
             get { return anchoredPos + Vector2.Scale(size, Vector2.one - pivotValue); }
-            set
-            {
-                Vector2 min = offsetMin;
-                size = value - min;
-                anchoredPos = min + Vector2.Scale(size, pivotValue);
-            }
         }
 
         Rect parentRect
@@ -137,19 +115,6 @@ namespace UnityEngine
             {
                 anchoredPos = (Vector2)value - anchorReference;
                 localPos.z = value.z;
-            }
-        }
-
-        public void SetSizeWithCurrentAnchors(Axis axis, float value)
-        {
-            Rect pr = parentRect;
-            if (axis == Axis.Horizontal)
-            {
-                size.x = value - pr.width * (anchorMaxValue.x - anchorMinValue.x);
-            }
-            else
-            {
-                size.y = value - pr.height * (anchorMaxValue.y - anchorMinValue.y);
             }
         }
 

@@ -42,7 +42,6 @@ namespace UnityEngine
         public Transform parent
         {
             get { return parentTrans; }
-            set { SetParent(value, true); }
         }
 
         public Transform root
@@ -89,12 +88,6 @@ namespace UnityEngine
         {
             get { return parentTrans == null ? localRot : parentTrans.rotation * localRot; }
             set { localRot = parentTrans == null ? value : Quaternion.Inverse(parentTrans.rotation) * value; }
-        }
-
-        public Vector3 eulerAngles
-        {
-            get { return rotation.eulerAngles; }
-            set { rotation = Quaternion.Euler(value); }
         }
 
         public Vector3 lossyScale
@@ -144,16 +137,6 @@ namespace UnityEngine
             return new Vector3(p.x / localScl.x, p.y / localScl.y, p.z / localScl.z);
         }
 
-        public Vector3 TransformDirection(Vector3 direction)
-        {
-            return rotation * direction;
-        }
-
-        public Vector3 InverseTransformDirection(Vector3 direction)
-        {
-            return Quaternion.Inverse(rotation) * direction;
-        }
-
         public void SetParent(Transform p)
         {
             SetParent(p, true);
@@ -190,20 +173,6 @@ namespace UnityEngine
             return children[index];
         }
 
-        public Transform Find(string path)
-        {
-            Transform current = this;
-            foreach (string part in path.Split('/'))
-            {
-                current = current.children.Find(c => c.name == part);
-                if (current == null)
-                {
-                    return null;
-                }
-            }
-            return current;
-        }
-
         public int GetSiblingIndex()
         {
             return parentTrans == null ? 0 : parentTrans.children.IndexOf(this);
@@ -216,11 +185,6 @@ namespace UnityEngine
                 parentTrans.children.Remove(this);
                 parentTrans.children.Insert(Mathf.Clamp(index, 0, parentTrans.children.Count), this);
             }
-        }
-
-        public void SetAsFirstSibling()
-        {
-            SetSiblingIndex(0);
         }
 
         public void SetAsLastSibling()
