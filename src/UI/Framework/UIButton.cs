@@ -10,8 +10,6 @@ public class UIButton : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, I
 	[Serializable]
 	public class TipSettings
 	{
-		public string tipTitle;
-
 		public string tipText;
 	}
 
