@@ -1,10 +1,11 @@
 using System;
 using UnityEngine;
+using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 // The game's helpers on the engine's UI types (anchors, pivot, size and place set in one call, the pointer in a
-// rect) and on numbers shown in the UI.
+// rect or a grid, a trigger's entries) and on numbers shown in the UI.
 public static class UIExtensions
 {
 	static readonly (double, string)[] viewUnits = { (1.0, ""), (1e3, "k"), (1e6, "M"), (1e9, "G"), (1e12, "T") };
@@ -113,5 +114,24 @@ public static class UIExtensions
 	{
 		RectTransformUtility.ScreenPointToLocalPointInRectangle(rect, eventData.position, null, out Vector2 localPosition);
 		return localPosition;
+	}
+
+	// the cell under the pointer of a grid of cols x rows cells of cellSize, padding in from the rect's top left,
+	// counted along the rows; -1 off the grid
+	public static int GridCell(this PointerEventData eventData, RectTransform rect, float padding, float cellSize, int cols, int rows)
+	{
+		Vector2 local = eventData.GetLocalPosition(rect);
+		Rect r = rect.rect;
+		int col = Mathf.FloorToInt((local.x - r.xMin - padding) / cellSize);
+		int row = Mathf.FloorToInt((r.yMax - local.y - padding) / cellSize);
+		return col >= 0 && col < cols && row >= 0 && row < rows ? row * cols + col : -1;
+	}
+
+	// a trigger entry that calls call on the event
+	public static void AddEntry(this EventTrigger trigger, EventTriggerType eventID, UnityAction<BaseEventData> call)
+	{
+		EventTrigger.Entry entry = new EventTrigger.Entry { eventID = eventID };
+		entry.callback.AddListener(call);
+		trigger.triggers.Add(entry);
 	}
 }

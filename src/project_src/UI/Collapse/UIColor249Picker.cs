@@ -153,12 +153,8 @@ public partial class UIColor249Picker : ManualBehaviour
 		entry.eventID = EventTriggerType.PointerDown;
 		eventTrigger.triggers.Clear();
 		eventTrigger.triggers.Add(entry);
-		EventTrigger.Entry enterEntry = new EventTrigger.Entry { callback = new EventTrigger.TriggerEvent(), eventID = EventTriggerType.PointerEnter };
-		enterEntry.callback.AddListener(OnBoxMouseEnter);
-		eventTrigger.triggers.Add(enterEntry);
-		EventTrigger.Entry exitEntry = new EventTrigger.Entry { callback = new EventTrigger.TriggerEvent(), eventID = EventTriggerType.PointerExit };
-		exitEntry.callback.AddListener(OnBoxMouseExit);
-		eventTrigger.triggers.Add(exitEntry);
+		eventTrigger.AddEntry(EventTriggerType.PointerEnter, OnBoxMouseEnter);
+		eventTrigger.AddEntry(EventTriggerType.PointerExit, OnBoxMouseExit);
 		pickImage.material = (pickMat = UnityEngine.Object.Instantiate(pickImage.material));
 		standardImage.material = (standardMat = UnityEngine.Object.Instantiate(standardImage.material));
 		recentImage.material = (recentMat = UnityEngine.Object.Instantiate(recentImage.material));

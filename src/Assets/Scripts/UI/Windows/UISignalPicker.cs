@@ -136,19 +136,12 @@ public class UISignalPicker : ManualBehaviour
 
     public override bool _OnInit()
     {
-        AddBoxEvent(EventTriggerType.PointerDown, OnBoxMouseDown);
-        AddBoxEvent(EventTriggerType.PointerEnter, OnBoxMouseEnter);
-        AddBoxEvent(EventTriggerType.PointerExit, OnBoxMouseExit);
+        eventTrigger.AddEntry(EventTriggerType.PointerDown, OnBoxMouseDown);
+        eventTrigger.AddEntry(EventTriggerType.PointerEnter, OnBoxMouseEnter);
+        eventTrigger.AddEntry(EventTriggerType.PointerExit, OnBoxMouseExit);
         return true;
     }
 
-    // the icon image's pointer events go to the box handlers
-    public void AddBoxEvent(EventTriggerType eventID, UnityAction<BaseEventData> call)
-    {
-        EventTrigger.Entry entry = new EventTrigger.Entry { eventID = eventID };
-        entry.callback.AddListener(call);
-        eventTrigger.triggers.Add(entry);
-    }
 
     public override void _OnFree()
     {
@@ -322,7 +315,7 @@ public class UISignalPicker : ManualBehaviour
         {
             return;
         }
-        SetHoveredIndex(pointerEventData);
+        hoveredIndex = pointerEventData.GridCell(iconImage.rectTransform, kPadding, kGridSize, colCount, rowCount);
         selectedSignal = 0;
         if(signalArray != null)
             if (hoveredIndex >= 0 && hoveredIndex < rowCount * colCount)
@@ -335,19 +328,10 @@ public class UISignalPicker : ManualBehaviour
     public void OnBoxMouseEnter(BaseEventData evtData)
     {
         PointerEventData pointerEventData = (PointerEventData)evtData;
-        SetHoveredIndex(pointerEventData);
+        hoveredIndex = pointerEventData.GridCell(iconImage.rectTransform, kPadding, kGridSize, colCount, rowCount);
         mouseInBox = true;
     }
 
-    // the grid cell under the pointer, or -1 off the grid
-    public void SetHoveredIndex(PointerEventData pointerEventData)
-    {
-        RectTransformUtility.ScreenPointToLocalPointInRectangle(iconImage.rectTransform, pointerEventData.position, null, out Vector2 local);
-        Rect rect = iconImage.rectTransform.rect;
-        int col = Mathf.FloorToInt((local.x - rect.xMin - kPadding) / kGridSize);
-        int row = Mathf.FloorToInt((rect.yMax - local.y - kPadding) / kGridSize);
-        hoveredIndex = col >= 0 && col < colCount && row >= 0 && row < rowCount ? row * colCount + col : -1;
-    }
 
     public void OnBoxMouseExit(BaseEventData evtData)
     {

@@ -170,19 +170,12 @@ public class UISignalTagPicker : ManualBehaviour
 
     public override bool _OnInit()
     {
-        AddBoxEvent(EventTriggerType.PointerDown, OnBoxMouseDown);
-        AddBoxEvent(EventTriggerType.PointerEnter, OnBoxMouseEnter);
-        AddBoxEvent(EventTriggerType.PointerExit, OnBoxMouseExit);
+        eventTrigger.AddEntry(EventTriggerType.PointerDown, OnBoxMouseDown);
+        eventTrigger.AddEntry(EventTriggerType.PointerEnter, OnBoxMouseEnter);
+        eventTrigger.AddEntry(EventTriggerType.PointerExit, OnBoxMouseExit);
         return true;
     }
 
-    // the icon image's pointer events go to the box handlers
-    public void AddBoxEvent(EventTriggerType eventID, UnityAction<BaseEventData> call)
-    {
-        EventTrigger.Entry entry = new EventTrigger.Entry { eventID = eventID };
-        entry.callback.AddListener(call);
-        eventTrigger.triggers.Add(entry);
-    }
 
     public override void _OnFree()
     {
@@ -465,7 +458,7 @@ public class UISignalTagPicker : ManualBehaviour
         {
             return;
         }
-        SetHoveredIndex(pointerEventData);
+        hoveredIndex = pointerEventData.GridCell(iconImage.rectTransform, kPadding, kGridSize, colCount, rowCount);
         if (hoveredIndex == -1) return;
         if (tipTarget == 0)
         {
@@ -511,19 +504,10 @@ public class UISignalTagPicker : ManualBehaviour
     public void OnBoxMouseEnter(BaseEventData evtData)
     {
         PointerEventData pointerEventData = (PointerEventData)evtData;
-        SetHoveredIndex(pointerEventData);
+        hoveredIndex = pointerEventData.GridCell(iconImage.rectTransform, kPadding, kGridSize, colCount, rowCount);
         mouseInBox = true;
     }
 
-    // the grid cell under the pointer, or -1 off the grid
-    public void SetHoveredIndex(PointerEventData pointerEventData)
-    {
-        RectTransformUtility.ScreenPointToLocalPointInRectangle(iconImage.rectTransform, pointerEventData.position, null, out Vector2 local);
-        Rect rect = iconImage.rectTransform.rect;
-        int col = Mathf.FloorToInt((local.x - rect.xMin - kPadding) / kGridSize);
-        int row = Mathf.FloorToInt((rect.yMax - local.y - kPadding) / kGridSize);
-        hoveredIndex = col >= 0 && col < colCount && row >= 0 && row < rowCount ? row * colCount + col : -1;
-    }
 
     public void OnBoxMouseExit(BaseEventData evtData)
     {
