@@ -142,7 +142,6 @@ public class UISignalPicker : ManualBehaviour
         return true;
     }
 
-
     public override void _OnFree()
     {
         
@@ -331,7 +330,6 @@ public class UISignalPicker : ManualBehaviour
         hoveredIndex = pointerEventData.GridCell(iconImage.rectTransform, kPadding, kGridSize, colCount, rowCount);
         mouseInBox = true;
     }
-
 
     public void OnBoxMouseExit(BaseEventData evtData)
     {

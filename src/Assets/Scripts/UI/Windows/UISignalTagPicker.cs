@@ -176,7 +176,6 @@ public class UISignalTagPicker : ManualBehaviour
         return true;
     }
 
-
     public override void _OnFree()
     {
         
@@ -507,7 +506,6 @@ public class UISignalTagPicker : ManualBehaviour
         hoveredIndex = pointerEventData.GridCell(iconImage.rectTransform, kPadding, kGridSize, colCount, rowCount);
         mouseInBox = true;
     }
-
 
     public void OnBoxMouseExit(BaseEventData evtData)
     {
