@@ -19,7 +19,7 @@ public class UIBlueprintBrowser : ManualBehaviour
 	[SerializeField]
 	public UIBlueprintInspector inspector;
 
-	// the library: this setting, else the environment's PROGRAM_BLUEPRINT_FOLDER, else Blueprint in the game's data folder
+	// the library: this setting, else Blueprint in the game's data folder (Define.PackageDataFolder)
 	public static string libraryFolder;
 
 	public const int kThumbnailSize = 128;
@@ -49,8 +49,7 @@ public class UIBlueprintBrowser : ManualBehaviour
 	{
 		get
 		{
-			string folder = libraryFolder ?? Environment.GetEnvironmentVariable("PROGRAM_BLUEPRINT_FOLDER")
-				?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Program", "Blueprint");
+			string folder = libraryFolder ?? Path.Combine(Define.PackageDataFolder, "Blueprint");
 			return Path.TrimEndingDirectorySeparator(Path.GetFullPath(folder));
 		}
 	}
