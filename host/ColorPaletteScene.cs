@@ -23,9 +23,7 @@ public partial class Scene
 
 		colorPaletteManager = Child<UIColorPaletteManager>(uiGame.transform, "Color Palette Manager");
 		RectTransform root = (RectTransform)colorPaletteManager.transform;
-		root.anchorMin = Vector2.zero;
-		root.anchorMax = Vector2.one;
-		root.sizeDelta = Vector2.zero;
+		Stretch(root);
 		colorPaletteManager.panelRoot = root;
 		colorPaletteManager.panelPool = new UIPrefabPool { prefab = PalettePrefab() };
 

@@ -30,9 +30,7 @@ public partial class Scene
 		p.defaultColorImg.gameObject.AddComponent<Button>();
 		p.defaultColorBtn = p.defaultColorImg.gameObject.AddComponent<UIButton>();
 		p.defaultColorText = Child<Text>(p.defaultColorBtnRect, "text");
-		p.defaultColorText.rectTransform.anchorMin = Vector2.zero;
-		p.defaultColorText.rectTransform.anchorMax = Vector2.one;
-		p.defaultColorText.rectTransform.sizeDelta = Vector2.zero;
+		Stretch(p.defaultColorText.rectTransform);
 		p.defaultColorText.text = "Default";
 		p.defaultColorSprite = Sprite.Create(new Texture2D(16, 16), new Rect(0f, 0f, 16f, 16f), new Vector2(0.5f, 0.5f));
 		p.gameObject.SetActive(false);

@@ -17,9 +17,7 @@ public partial class Scene
 		combatCutscene = Child<UICombatCutscene>(uiGame.transform, "Combat Cutscene");
 		combatCutscene.gameObject.SetActive(false);
 		RectTransform trans = (RectTransform)combatCutscene.transform;
-		trans.anchorMin = Vector2.zero;
-		trans.anchorMax = Vector2.one;
-		trans.sizeDelta = Vector2.zero;
+		Stretch(trans);
 		combatCutscene.bgmAudio = Child<AudioSource>(trans, "bgm");
 		combatCutscene.bgmAudio.clip = AudioClip.Create("combat-cutscene-bgm", 441000, 2, 44100, false);
 		combatCutscene.blackSplash = Child<CanvasGroup>(trans, "black-splash");
@@ -27,9 +25,7 @@ public partial class Scene
 		combatCutscene.cutsceneDirector = Root("Cutscene Director").AddComponent<CutsceneDirector>();
 		UICombatCutsceneManager manager = Child<UICombatCutsceneManager>(uiGame.transform, "Combat Cutscene Manager");
 		RectTransform managerTrans = (RectTransform)manager.transform;
-		managerTrans.anchorMin = Vector2.zero;
-		managerTrans.anchorMax = Vector2.one;
-		managerTrans.sizeDelta = Vector2.zero;
+		Stretch(managerTrans);
 		Button quit = Child<Button>(managerTrans, "quit-button");
 		quit.gameObject.AddComponent<Image>();
 		RectTransform quitTrans = (RectTransform)quit.transform;

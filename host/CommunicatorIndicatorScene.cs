@@ -23,9 +23,7 @@ public partial class Scene
 		communicatorIndicator = Child<UICommunicatorIndicator>(uiGame.transform, "Communicator Indicator");
 		communicatorIndicator.gameObject.SetActive(false);
 		RectTransform trans = (RectTransform)communicatorIndicator.transform;
-		trans.anchorMin = Vector2.zero;
-		trans.anchorMax = Vector2.one;
-		trans.sizeDelta = Vector2.zero;
+		Stretch(trans);
 		communicatorIndicator.rect = Child<RectTransform>(trans, "indicator");
 		communicatorIndicator.rect.sizeDelta = new Vector2(64f, 64f);
 		Image hint = Child<Image>(communicatorIndicator.rect, "hint");

@@ -14,9 +14,7 @@ public partial class Scene
 	{
 		credits = Child<UICredits>(uiGame.transform, "Credits");
 		RectTransform window = (RectTransform)credits.transform;
-		window.anchorMin = Vector2.zero;
-		window.anchorMax = Vector2.one;
-		window.sizeDelta = Vector2.zero;
+		Stretch(window);
 		credits.gameObject.SetActive(false);
 		credits.canvas = credits.gameObject.AddComponent<CanvasGroup>();
 		credits.canvas.alpha = 0f;

@@ -29,9 +29,7 @@ public partial class Scene
 	{
 		optionWindow = Child<UIOptionWindow>(uiGame.transform, "Option Window");
 		RectTransform o = (RectTransform)optionWindow.transform;
-		o.anchorMin = Vector2.zero;
-		o.anchorMax = Vector2.one;
-		o.sizeDelta = Vector2.zero;
+		Stretch(o);
 		optionWindow.applyButton = WidgetButton(o, "Apply", 1500f, 100f, 160f, 40f);
 		optionWindow.cancelButton = WidgetButton(o, "Cancel", 1700f, 100f, 160f, 40f);
 

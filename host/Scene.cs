@@ -37,9 +37,7 @@ public partial class Scene
 		canvasTrans.position = new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
 		uiGame = Child<UIGame>(canvasTrans, "Game UI");
 		RectTransform gameTrans = (RectTransform)uiGame.transform;
-		gameTrans.anchorMin = Vector2.zero;
-		gameTrans.anchorMax = Vector2.one;
-		gameTrans.sizeDelta = Vector2.zero;
+		Stretch(gameTrans);
 		uiRoot = canvas.AddComponent<UIRoot>();
 		uiRoot.uiGame = uiGame;
 		// windows: each is built under uiGame by its own Build method (host/*Scene.cs)
@@ -64,6 +62,14 @@ public partial class Scene
 		GameObject go = new GameObject(name);
 		roots.Add(go);
 		return go;
+	}
+
+	// the rect covers its parent's rect
+	public static void Stretch(RectTransform rect)
+	{
+		rect.anchorMin = Vector2.zero;
+		rect.anchorMax = Vector2.one;
+		rect.sizeDelta = Vector2.zero;
 	}
 
 	// a UI object under parent with the component T

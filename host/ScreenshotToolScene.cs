@@ -30,9 +30,7 @@ public partial class Scene
 	{
 		Text label = Child<Text>(parent.transform, "Text");
 		RectTransform rt = label.rectTransform;
-		rt.anchorMin = Vector2.zero;
-		rt.anchorMax = Vector2.one;
-		rt.sizeDelta = Vector2.zero;
+		Stretch(rt);
 		label.text = text;
 		label.raycastTarget = false;
 		return label;
@@ -96,9 +94,7 @@ public partial class Scene
 
 		UIScreenshotTool tool = screenshotTool = Child<UIScreenshotTool>(uiGame.transform, "Screenshot Tool");
 		RectTransform toolTrans = (RectTransform)tool.transform;
-		toolTrans.anchorMin = Vector2.zero;
-		toolTrans.anchorMax = Vector2.one;
-		toolTrans.sizeDelta = Vector2.zero;
+		Stretch(toolTrans);
 		Transform t = tool.transform;
 		tool.canvasGroup = tool.gameObject.AddComponent<CanvasGroup>();
 		// sliders: 720 pixels wide from x = 100, so a press at x gives min + (x - 100) / 720 * (max - min)

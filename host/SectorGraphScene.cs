@@ -37,9 +37,7 @@ public partial class Scene
 		fan.graph = graph;
 		fan.fanImage = Child<Image>(fan.rect, "Fan");
 		fan.fanImage.type = Image.Type.Filled;
-		fan.fanImage.rectTransform.anchorMin = Vector2.zero;
-		fan.fanImage.rectTransform.anchorMax = Vector2.one;
-		fan.fanImage.rectTransform.sizeDelta = Vector2.zero;
+		Stretch(fan.fanImage.rectTransform);
 		fan.rawTrans = Child<RawImage>(fan.rect, "Raw").transform;
 		fan.iconTrans = Child<RectTransform>(fan.rect, "Icon");
 		fan.spriteName = Child<Text>(fan.rect, "Name");

@@ -34,9 +34,7 @@ public partial class Scene
 		RectTransform Window(ManualBehaviour window)
 		{
 			RectTransform rt = (RectTransform)window.transform;
-			rt.anchorMin = Vector2.zero;
-			rt.anchorMax = Vector2.one;
-			rt.sizeDelta = Vector2.zero;
+			Stretch(rt);
 			RectTransform picker = Child<Image>(rt, "picker").rectTransform;
 			picker.anchorMin = picker.anchorMax = picker.pivot = Vector2.zero;
 			picker.sizeDelta = new Vector2(1060f, 622f);
