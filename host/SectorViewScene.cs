@@ -71,8 +71,8 @@ public partial class Scene
 		{
 			case "open":
 				PlanetData home = GameMain.data.galaxy.stars[GameMain.data.mainPlayer.planetId / 100 - 1].planets[0];
-				cabinet.cardPlanetEntryPrefab.planet ??= home;
-				cabinet.listPlanetEntryPrefab.planet ??= home;
+				cabinet.cardPlanetEntryPrefab.planet = InGalaxy(cabinet.cardPlanetEntryPrefab.planet, home);
+				cabinet.listPlanetEntryPrefab.planet = InGalaxy(cabinet.listPlanetEntryPrefab.planet, home);
 				sectorView._Open();
 				Frame();
 				Transform content = sectorView.hierarchy.contentTrans;
@@ -108,6 +108,12 @@ public partial class Scene
 				Console.WriteLine($"filter: planet {planetId} state {filter.GetPlanetState(planet)}, star {planet.star.id} state {filter.GetStarState(planet.star)} (unified {filter.unifiedState})");
 				break;
 		}
+	}
+
+	// an entry keeps its planet while that planet is in the running game's galaxy
+	static PlanetData InGalaxy(PlanetData planet, PlanetData home)
+	{
+		return planet != null && Array.IndexOf(GameMain.data.galaxy.stars, planet.star) >= 0 ? planet : home;
 	}
 
 	string SectorPage()

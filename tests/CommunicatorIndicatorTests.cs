@@ -42,4 +42,14 @@ public class CommunicatorIndicatorTests
 		scene.Run("frames 3");
 		Assert.False(HintShown(scene));
 	}
+
+	[Fact]
+	public void ANewGameReachesTheIndicator()
+	{
+		Scene scene = new Scene(2);
+		scene.Run("indicator path 201");
+		scene.Run("newgame 42 3");
+		scene.Run("indicator path 201");
+		Assert.Equal(GameMain.data.galaxy.stars[1].uPosition, scene.communicatorIndicator.vert[0]);
+	}
 }

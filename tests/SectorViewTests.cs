@@ -85,4 +85,16 @@ public class SectorViewTests
 		filter.SetStarState(star, 0);
 		Assert.Equal(0, filter.GetStarState(star));
 	}
+
+	[Fact]
+	public void ANewGameFreesTheViewsEntriesAndStatistics()
+	{
+		Scene scene = Open();
+		scene.Run("newgame 42 3");
+		scene.Run("factory 101 9");
+		scene.Run("sectorview open");
+		Assert.Equal(3, scene.sectorView.hierarchy.contentTrans.childCount);
+		scene.Run("sectorview tab 1");
+		Assert.EndsWith("9.0", scene.sectorView.cabinet.cardPlanetEntryPrefab.stat.valueText.text);
+	}
 }

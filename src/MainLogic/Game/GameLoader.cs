@@ -17,6 +17,10 @@ public class GameLoader : MonoBehaviour
 		data.SetForNewGame(gameDesc);
 		GameMain.data = data;
 		GameMain.demoDataReady = dataType == EGameDataType.Demo;
+		if (!GameMain.demoDataReady && UIRoot.instance != null)
+		{
+			UIRoot.instance.OnGameBegin();
+		}
 		Destroy(gameObject);
 		onComplete?.Invoke();
 		GameMain.statistics.onLoadComplete?.Invoke();

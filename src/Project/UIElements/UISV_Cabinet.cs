@@ -64,6 +64,8 @@ public class UISV_Cabinet : ManualBehaviour
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override void _OnFree()
 	{
+		cardPlanetEntryPrefab._Free();
+		listPlanetEntryPrefab._Free();
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]

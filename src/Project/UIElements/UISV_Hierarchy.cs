@@ -67,6 +67,7 @@ public class UISV_Hierarchy : ManualBehaviour
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override void _OnFree()
 	{
+		contentTrans.DestroyAllChildren();
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]

@@ -158,6 +158,8 @@ public class UISectorView : ManualBehaviour
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override void _OnFree()
 	{
+		hierarchy._Free();
+		cabinet._Free();
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]

@@ -30,6 +30,14 @@ public class UIRoot : MonoBehaviour
 		uiGame._Open();
 	}
 
+	// a game begins: the in-game UI is freed and initialised again on its data
+	public void OnGameBegin()
+	{
+		uiGame._Free();
+		uiGame._Init();
+		uiGame._Open();
+	}
+
 	// the in-game UI runs while a game is loaded
 	private void Update()
 	{
