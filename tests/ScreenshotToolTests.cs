@@ -86,6 +86,15 @@ public class ScreenshotToolTests
 		Assert.Equal(35, VFScreenshot.selectYaw);
 		Assert.EndsWith(":35", tool.cameraYawSliderText.text);
 		Assert.Equal(Quaternion.Euler(0f, 35f, 0f), VFPreload.cameraOffsetTrans.localRotation);
+
+		// Alt and the wheel turn the pitch by 5: 355 is -5 on the slider
+		scene.Run("keyup LeftControl");
+		scene.Run("frames 60");
+		scene.Run("keydown LeftAlt");
+		scene.Run("wheel 1");
+		scene.Run("frames 2");
+		Assert.Equal(-5, VFScreenshot.selectPitch);
+		Assert.EndsWith(":-5", tool.cameraPitchSliderText.text);
 	}
 
 	[Fact]

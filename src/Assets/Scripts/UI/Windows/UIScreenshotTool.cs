@@ -587,7 +587,7 @@ public class UIScreenshotTool : ManualBehaviour
             }
         }
         cameraYawSlider.value = VFScreenshot.selectYaw;
-        cameraPitchSlider.value = VFScreenshot.selectPitch;
+        cameraPitchSlider.value = (VFScreenshot.selectPitch + 180) % 360 - 180;
     }
 
     // the main camera renders to the screen again
