@@ -38,14 +38,30 @@ public partial class Scene
 
 		commands["blueprints"] = (scene, words) =>
 		{
+			UIBlueprintBrowser browser = scene.uiGame.blueprintBrowser;
 			if (words.Length > 1)
 			{
+				// the browser opens anew on that library, at its root
+				browser._Close();
 				UIBlueprintBrowser.libraryFolder = string.Join(" ", words.Skip(1));
+				browser.currentDir = null;
 			}
-			scene.uiGame.blueprintBrowser._Open();
+			browser._Open();
 			PrintBlueprints(scene);
 		};
 		commands["bpshow"] = (scene, words) => PrintBlueprints(scene);
+		// copytool on|off: the player takes up the blueprint copy tool, selecting an area on the planet, or puts it down
+		commands["copytool"] = (scene, words) =>
+		{
+			if (words[1] == "on")
+			{
+				scene.uiGame.blueprintCopyTool._OnOpen();
+			}
+			else
+			{
+				scene.uiGame.blueprintCopyTool._OnClose();
+			}
+		};
 		commands["bpgive"] = (scene, words) => GameMain.mainPlayer.package.AddItem((int)Number(words[1]), (int)Number(words[2]));
 		commands["bpedit"] = (scene, words) =>
 		{
@@ -216,12 +232,15 @@ public partial class Scene
 			Console.WriteLine("  " + inspector.creationVersionText.text + ", " + inspector.creationTimeText.text);
 			Console.WriteLine("  buildings " + inspector.buildingCountText.text + ", reforms " + inspector.reformCountText.text
 				+ ", decal reform " + (inspector.decalReform._index < 0 ? "none" : inspector.decalReform.countText.text));
+			Console.WriteLine("  buttons" + string.Concat(new[] { inspector.copyButton, inspector.pasteButton, inspector.saveChangesButton, inspector.deleteButton }
+				.Where(b => b.gameObject.activeSelf).Select(b => " " + b.name)));
 			Console.WriteLine("  components" + string.Concat(inspector.componentItems.Where(c => c.gameObject.activeSelf).Select(c => " " + LDB.ItemName(c.itemId) + " " + c.countText.text)));
 		}
 		if (scene.uiGame.messageBoxTitle != null)
 		{
 			Console.WriteLine("message box \"" + scene.uiGame.messageBoxTitle + "\": " + scene.uiGame.messageBoxText);
 		}
-		Console.WriteLine("pasting " + (scene.uiGame.blueprintCopyTool.active ? "on" : "off"));
+		Console.WriteLine("pasting " + (scene.uiGame.blueprintCopyTool.active ? "on" : "off") + ", paste target "
+			+ (GameMain.mainPlayer.controller.currentBlueprintPaste?.shortDesc ?? "none") + ", build menu " + (scene.uiGame.buildMenuShown ? "shown" : "not shown"));
 	}
 }

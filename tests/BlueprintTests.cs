@@ -132,6 +132,26 @@ public class BlueprintTests
 	}
 
 	[Fact]
+	public void WithTheCopyToolOnTheCopyButtonMakesTheBlueprintThePasteTarget()
+	{
+		string root = NewLibrary();
+		Scene scene = new Scene();
+		UIBlueprintInspector inspector = Inspect(scene, "Smelter");
+		scene.Run("frames 30");
+		Click(scene, Tile(scene, "Smelter"), 2);
+		Assert.False(inspector.copyButton.gameObject.activeSelf);
+		scene.Run("copytool on");
+		Assert.True(inspector.copyButton.gameObject.activeSelf);
+		Assert.False(inspector.pasteButton.gameObject.activeSelf);
+		Click(scene, inspector.copyButton);
+		Assert.True(scene.uiGame.buildMenuShown);
+		Assert.Same(inspector.blueprint, GameMain.mainPlayer.controller.currentBlueprintPaste);
+		scene.Run("copytool off");
+		Assert.True(inspector.pasteButton.gameObject.activeSelf);
+		Directory.Delete(root, true);
+	}
+
+	[Fact]
 	public void TheDescriptionStaysOnOneLineAndWithin600Characters()
 	{
 		string root = NewLibrary();
