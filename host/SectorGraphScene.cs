@@ -59,6 +59,8 @@ public partial class Scene
 		graph.gameObject.SetActive(false);
 		// the caller's part: `sector NAME:VALUE:FILL:OFFSET:LEVEL[:PARENT] ...` fills the fans (none: keeps them), refreshes
 		commands["sector"] = (s, w) => s.RefreshSectorGraph(w);
+		// sectorhover none|self: the graph's hover is its own (no shared hover graph) or shared with itself
+		commands["sectorhover"] = (s, w) => s.sectorGraph.shareHoverGraph = w[1] == "none" ? null : s.sectorGraph;
 	}
 
 	public void RefreshSectorGraph(string[] words)
@@ -87,8 +89,8 @@ public partial class Scene
 		for (int i = 0; i < graph.fanCount; i++)
 		{
 			UISectorFan fan = graph.fans[i];
-			Console.WriteLine(FormattableString.Invariant($"fan {i}: {fan.spriteName.text.Replace("\n", "\\n")} fill {fan.fillAmount:0.###} rotation {fan.rotation:0.###} {fan.fanImage.sprite.name}"));
+			Console.WriteLine(FormattableString.Invariant($"fan {i}: {fan.spriteName.text.Replace("\n", "\\n")} fill {fan.fillAmount:0.###} rotation {fan.rotation:0.###} {fan.fanImage.sprite.name} offset {fan.offsetX:0.##}, {fan.offsetY:0.##}"));
 		}
-		Console.WriteLine($"hovered {graph.hoveredFanIndex} main '{graph.mainText.text}' sub '{graph.subText.text}'");
+		Console.WriteLine($"hovered {graph.hoveredFanIndex} main '{graph.mainText.text}' sub '{graph.subText.text}' tip {graph.hoverTipTrans.localPosition} cursor {(UICursor.visible ? "shown" : "hidden")}");
 	}
 }

@@ -49,7 +49,7 @@ public class SectorGraphTests
 		Scene scene = new Scene();
 		scene.Frame();
 		UISectorGraph graph = scene.sectorGraph;
-		graph.shareHoverGraph = null;
+		scene.Run("sectorhover none");
 		bool cursor = UICursor.visible;
 		scene.Run(Fans);
 		scene.Run("move 960 540");
