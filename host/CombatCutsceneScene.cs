@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 // The combat cutscene: the window with its music source (a 10 s clip), black splash and cinematic bar, the cutscene
-// director, and the cutscene manager with its quit button, whose click (as the game's own quit) leaves the cutscene;
+// director, and the cutscene manager with its quit button (its click leaves the cutscene; the scene prints it);
 // the quit button sits at the top right, centred on screen pixel (1840, 1040).
 public partial class Scene
 {
@@ -37,7 +37,6 @@ public partial class Scene
 		{
 			cutsceneQuitClicks++;
 			Console.WriteLine("cutscene: quit clicked at frame " + combatCutscene.localLogicFrameCount);
-			combatCutscene._Close();
 		};
 		commands["cutscene"] = (scene, words) => scene.CutsceneCommand(words);
 	}

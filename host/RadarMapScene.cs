@@ -69,8 +69,7 @@ public partial class Scene
 		return go.AddComponent<T>();
 	}
 
-	// lays the galaxy out on the star map (each system's object scaled by its planet count + 1), then opens the
-	// radar map's 3D control on the player's star (star STAR when given)
+	// the star map lays the galaxy out, then the radar map's 3D control opens on the player's star (star STAR when given)
 	void OpenRadarMap(int star)
 	{
 		GalaxyData galaxy = GameMain.data.galaxy;
@@ -78,17 +77,7 @@ public partial class Scene
 		{
 			GameMain.data.mainPlayer.starData = galaxy.stars[star - 1];
 		}
-		UIGalaxyStarMap map = uiGame.uiGalaxyStarMap;
-		map.hashSystemSolarDatas.ForEach(d => UnityEngine.Object.Destroy(d.sceneObject));
-		map.hashSystemSolarDatas.Clear();
-		map.calculatedMinSystemSolarSizeByYRTRatio = double.MaxValue;
-		foreach (StarData s in galaxy.stars)
-		{
-			GameObject system = Root("System " + s.id);
-			system.transform.localScale = Vector3.one * (s.planetCount + 1);
-			map.hashSystemSolarDatas.Add(new UIGalaxyStarMap.SystemSolarData { starData = s, sceneObject = system });
-			map.calculatedMinSystemSolarSizeByYRTRatio = Math.Min(map.calculatedMinSystemSolarSizeByYRTRatio, s.planetCount + 1);
-		}
+		uiGame.uiGalaxyStarMap.LayOutGalaxy();
 		radarMap._Close();
 		radarMap._Open();
 		List<string> orbits = new List<string>();

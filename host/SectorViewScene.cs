@@ -46,21 +46,11 @@ public partial class Scene
 		return entry;
 	}
 
-	// the game's factory system starting a factory on planet ID: its production statistics get the factory's entry,
-	// with a generator making each given power per tick, and the planet gets the entry's index
+	// the game's factory system starts a factory on planet ID, whose generators make the given powers
 	public static void AddFactory(int planetId, long[] powers)
 	{
 		PlanetData planet = GameMain.data.galaxy.stars[planetId / 100 - 1].planets[planetId % 100 - 1];
-		ProductionStatistics production = GameMain.data.statistics.production;
-		FactoryProductionStat factory = new FactoryProductionStat();
-		factory.powerGenStat.machCursor = powers.Length + 1;
-		factory.powerGenStat.machPool = new PowerMachineStat[powers.Length + 1];
-		for (int i = 0; i < powers.Length; i++)
-		{
-			factory.powerGenStat.machPool[i + 1].genGlobalPowerPerTick = powers[i];
-		}
-		planet.factoryIndex = production.factoryStatPool.Length;
-		production.factoryStatPool = [.. production.factoryStatPool, factory];
+		GameMain.data.statistics.production.AddFactory(planet, powers);
 		Console.WriteLine($"factory {planet.factoryIndex} on {planet.displayName} ({planetId}): {powers.Length} generators");
 	}
 

@@ -58,8 +58,7 @@ public partial class Scene
 		commands["batchbuild"] = (s, w) =>
 		{
 			PlanetData planet = FindPlanet((int)Number(w[1]));
-			planet.factory = planet.factory ?? new PlanetFactory { planet = planet };
-			planet.factory.markers.Add(new PlanetFactory.Marker { word = w[2], name = string.Join(" ", w.Skip(3)) });
+			GameMain.data.statistics.production.GetOrCreateFactory(planet).markers.Add(new PlanetFactory.Marker { word = w[2], name = string.Join(" ", w.Skip(3)) });
 			foreach (UIStarmapPlanet label in s.starmap.GetComponentsInChildren<UIStarmapPlanet>(true))
 			{
 				label.OnFactoryBatchBuild(planet.factory);
