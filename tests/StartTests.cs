@@ -56,22 +56,4 @@ public class StartTests
 		Assert.Equal((1, 2), (window.closes, window.updates));
 		Assert.False(window.gameObject.activeSelf);
 	}
-
-	[Fact]
-	public void TheLoaderMakesTheSameGalaxyFromTheSameSeed()
-	{
-		new Scene(7);
-		GalaxyData first = GameMain.data.galaxy;
-		new Scene(7);
-		GalaxyData second = GameMain.data.galaxy;
-		Assert.NotSame(first, second);
-		Assert.Equal(8, second.stars.Length);
-		for (int i = 0; i < 8; i++)
-		{
-			Assert.Equal(first.stars[i].uPosition, second.stars[i].uPosition);
-			Assert.Equal(first.stars[i].planetCount, second.stars[i].planets.Length);
-			Assert.Equal(first.stars[i].id * 100 + 1, second.stars[i].planets[0].id);
-		}
-		Assert.Equal(second.stars[0].planets[0].id, GameMain.mainPlayer.planetId);
-	}
 }

@@ -73,15 +73,15 @@ public class UIMechaLab : ManualBehaviour
 
     public override void _OnRegEvent()
     {
-        supplyButton.onClick += OnSupplyButtonClick;
+        supplyButton.button.onClick.AddListener(OnSupplyButtonClick);
     }
 
     public override void _OnUnregEvent()
     {
-        supplyButton.onClick -= OnSupplyButtonClick;
+        supplyButton.button.onClick.RemoveListener(OnSupplyButtonClick);
     }
 
-    public void OnSupplyButtonClick(int obj)
+    public void OnSupplyButtonClick()
     {
         lab.itemFeedPriority = !lab.itemFeedPriority;
     }

@@ -1,10 +1,8 @@
-// The build mode's blueprint copy panel: whether its header selects all of the blueprint's kinds of building.
+// Stands in for the build mode's blueprint copy panel (the game's build UI): selecting all in its header changes
+// nothing here.
 public class UIBlueprintCopyMode
 {
-	public bool headerAllSelected;
-
 	public void SelectHeaderAll()
 	{
-		headerAllSelected = true;
 	}
 }
