@@ -10,12 +10,11 @@ public partial class Scene
 {
 	void BuildBlueprintWindows()
 	{
-		UIBlueprintBrowser browser = Child<UIBlueprintBrowser>(uiGame.transform, "Blueprint Browser");
-		Place(browser.transform, new Vector2(0.5f, 0.5f), new Vector2(-300f, 0f), new Vector2(900f, 600f));
+		UIBlueprintBrowser browser = Part<UIBlueprintBrowser>(uiGame.transform, "Blueprint Browser", -300f, 0f, 900f, 600f, Centre);
 		browser.uiGame = uiGame;
-		browser.contentTrans = Place(Child<RectTransform>(browser.transform, "Content"), new Vector2(0f, 1f), Vector2.zero, new Vector2(900f, 600f));
+		browser.contentTrans = Part<RectTransform>(browser.transform, "Content", 0f, 0f, 900f, 600f, TopLeft);
 		UIBlueprintFileItem item = Child<UIBlueprintFileItem>(browser.transform, "File Item");
-		item.rectTrans = Place(item.transform, new Vector2(0f, 1f), Vector2.zero, new Vector2(UIBlueprintFileItem.kWidth, UIBlueprintFileItem.kHeight));
+		item.rectTrans = Place(item, TopLeft, Vector2.zero, new Vector2(UIBlueprintFileItem.kWidth, UIBlueprintFileItem.kHeight));
 		item.bgImage = item.gameObject.AddComponent<Image>();
 		item.button = item.gameObject.AddComponent<Button>();
 		item.uibutton = item.gameObject.AddComponent<UIButton>();
@@ -77,30 +76,32 @@ public partial class Scene
 	{
 		UIBlueprintInspector inspector = Child<UIBlueprintInspector>(uiGame.transform, "Blueprint Inspector");
 		Transform t = inspector.transform;
-		inspector.rectTrans = Place(t, new Vector2(0.5f, 0.5f), new Vector2(500f, 0f), new Vector2(460f, 1000f));
+		inspector.rectTrans = Place(t, Centre, new Vector2(500f, 0f), new Vector2(460f, 1000f));
 		(inspector.uiGame, inspector.browser) = (uiGame, browser);
-		inspector.thumbImage = Part<Image>(t, "Thumb", 10f, 10f, 128f, 128f);
+		inspector.thumbImage = Part<Image>(t, "Thumb", 10f, -10f, 128f, 128f, TopLeft);
 		inspector.thumbShortText = Label(t, "Thumb Text", 10f, 140f, 128f);
 		Image[] icons = new Image[5];
 		for (int i = 0; i < 5; i++)
 		{
-			icons[i] = Part<Image>(t, "Thumb Icon " + i, 10f + i * 26f, 165f, 24f, 24f);
+			icons[i] = Part<Image>(t, "Thumb Icon " + i, 10f + i * 26f, -165f, 24f, 24f, TopLeft);
 		}
 		(inspector.thumbIconImage0, inspector.thumbIconImage1, inspector.thumbIconImage2, inspector.thumbIconImage3, inspector.thumbIconImage4) = (icons[0], icons[1], icons[2], icons[3], icons[4]);
-		UIComboBox combo = WidgetComboBox(t, "Layout Combo", 0f, 0f, 150f, 30f);
-		Place(combo.transform, new Vector2(0f, 1f), new Vector2(300f, -10f), new Vector2(150f, 30f));
-		inspector.thumbLayoutCombo = combo;
-		inspector.savePathInput = PartInput(t, "Save Path", 150f, 50f, 300f, out _);
-		inspector.shortTextInput = PartInput(t, "Short Text", 150f, 90f, 300f, out inspector.shortUIInput);
-		inspector.authorTextInput = PartInput(t, "Author", 150f, 130f, 300f, out inspector.authorUIInput);
-		inspector.customVersionTextInput = PartInput(t, "Custom Version", 150f, 170f, 300f, out inspector.customVersionUIInput);
-		inspector.descTextInput = PartInput(t, "Description", 10f, 210f, 440f, out inspector.descUIInput);
+		inspector.thumbLayoutCombo = WidgetComboBox(t, "Layout Combo", 300f, -10f, 150f, 30f, TopLeft);
+		inspector.savePathInput = Field<UIInputField>(Part<Image>(t, "Save Path", 150f, -50f, 300f, 30f, TopLeft), f => Label(f, "Text", 0f, 0f, 300f)).GetComponent<InputField>();
+		inspector.shortUIInput = Field<UIInputField>(Part<Image>(t, "Short Text", 150f, -90f, 300f, 30f, TopLeft), f => Label(f, "Text", 0f, 0f, 300f));
+		inspector.shortTextInput = inspector.shortUIInput.GetComponent<InputField>();
+		inspector.authorUIInput = Field<UIInputField>(Part<Image>(t, "Author", 150f, -130f, 300f, 30f, TopLeft), f => Label(f, "Text", 0f, 0f, 300f));
+		inspector.authorTextInput = inspector.authorUIInput.GetComponent<InputField>();
+		inspector.customVersionUIInput = Field<UIInputField>(Part<Image>(t, "Custom Version", 150f, -170f, 300f, 30f, TopLeft), f => Label(f, "Text", 0f, 0f, 300f));
+		inspector.customVersionTextInput = inspector.customVersionUIInput.GetComponent<InputField>();
+		inspector.descUIInput = Field<UIInputField>(Part<Image>(t, "Description", 10f, -210f, 440f, 30f, TopLeft), f => Label(f, "Text", 0f, 0f, 440f));
+		inspector.descTextInput = inspector.descUIInput.GetComponent<InputField>();
 		inspector.savePathStateText = Label(t, "Save Path State", 10f, 250f, 440f);
-		inspector.savePathErrorTip = Part<RectTransform>(t, "Save Path Error", 10f, 250f, 440f, 24f).gameObject;
+		inspector.savePathErrorTip = Part<RectTransform>(t, "Save Path Error", 10f, -250f, 440f, 24f, TopLeft).gameObject;
 		inspector.savePathErrorText = Label(inspector.savePathErrorTip.transform, "Text", 0f, 0f, 440f);
-		inspector.shortTextErrorTip = Part<RectTransform>(t, "Short Text Error", 150f, 115f, 300f, 24f).gameObject;
+		inspector.shortTextErrorTip = Part<RectTransform>(t, "Short Text Error", 150f, -115f, 300f, 24f, TopLeft).gameObject;
 		inspector.shortTextErrorText = Label(inspector.shortTextErrorTip.transform, "Text", 0f, 0f, 300f);
-		inspector.descTextErrorTip = Part<RectTransform>(t, "Description Error", 10f, 235f, 440f, 24f).gameObject;
+		inspector.descTextErrorTip = Part<RectTransform>(t, "Description Error", 10f, -235f, 440f, 24f, TopLeft).gameObject;
 		inspector.savePathErrorTip.SetActive(false);
 		inspector.shortTextErrorTip.SetActive(false);
 		inspector.descTextErrorTip.SetActive(false);
@@ -109,45 +110,45 @@ public partial class Scene
 		inspector.shareCodeText = Label(t, "Share Code", 10f, 330f, 440f);
 		inspector.shareLengthText = Label(t, "Share Length", 10f, 355f, 440f);
 		inspector.buildingCountText = Label(t, "Building Count", 10f, 380f, 200f);
-		inspector.tipButton2 = PartUIButton(t, "Tip", 230f, 380f, out _);
-		inspector.addFieldBtn = PartUIButton(t, "Add Field", 340f, 380f, out _);
+		inspector.tipButton2 = Button<UIButton>(Part<Image>(t, "Tip", 230f, -380f, 100f, 30f, TopLeft), f => Label(f, "Text", 0f, 0f, 100f));
+		inspector.addFieldBtn = Button<UIButton>(Part<Image>(t, "Add Field", 340f, -380f, 100f, 30f, TopLeft), f => Label(f, "Text", 0f, 0f, 100f));
 		inspector.fieldLimitTipText = Label(t, "Field Limit Tip", 10f, 830f, 440f);
-		inspector.contentTrans = Part<RectTransform>(t, "Components", 10f, 410f, 440f, 380f);
-		UIBlueprintComponentItem component = Part<UIBlueprintComponentItem>(inspector.contentTrans, "Component", 0f, 0f, 440f, UIBlueprintComponentItem.kHeight);
+		inspector.contentTrans = Part<RectTransform>(t, "Components", 10f, -410f, 440f, 380f, TopLeft);
+		UIBlueprintComponentItem component = Part<UIBlueprintComponentItem>(inspector.contentTrans, "Component", 0f, 0f, 440f, UIBlueprintComponentItem.kHeight, TopLeft);
 		component.rectTrans = (RectTransform)component.transform;
-		component.small = Part<Image>(component.transform, "Small", 0f, 0f, 40f, 40f);
-		component.big = Part<Image>(component.transform, "Big", 0f, 0f, 48f, 48f);
+		component.small = Part<Image>(component.transform, "Small", 0f, 0f, 40f, 40f, TopLeft);
+		component.big = Part<Image>(component.transform, "Big", 0f, 0f, 48f, 48f, TopLeft);
 		component.countText = Label(component.transform, "Count", 60f, 10f, 100f);
-		component.descTrans = Part<RectTransform>(component.transform, "Description", 170f, 10f, 200f, 24f);
-		component.oldBar = Part<Slider>(component.transform, "Bar", 380f, 10f, 60f, 10f);
+		component.descTrans = Part<RectTransform>(component.transform, "Description", 170f, -10f, 200f, 24f, TopLeft);
+		component.oldBar = Part<Slider>(component.transform, "Bar", 380f, -10f, 60f, 10f, TopLeft);
 		component.gameObject.SetActive(false);
 		inspector.componentPrefab = component;
 		inspector.decalReform = BuildReformItem(inspector, "Decal Reform", 10f);
 		inspector.undecalReform = BuildReformItem(inspector, "Undecal Reform", 60f);
 		inspector.reformCountText = Label(t, "Reform Count", 120f, 805f, 300f);
-		inspector.externalFieldEntry = Part<UIBpFieldEntry>(t, "Field Entry", 10f, 830f, 430f, UIBlueprintInspector.kFieldItemHeight);
+		inspector.externalFieldEntry = Part<UIBpFieldEntry>(t, "Field Entry", 10f, -830f, 430f, UIBlueprintInspector.kFieldItemHeight, TopLeft);
 		inspector.externalFieldEntry.rectTrans = (RectTransform)inspector.externalFieldEntry.transform;
 		inspector.externalFieldEntry.text = Label(inspector.externalFieldEntry.transform, "Text", 0f, 0f, 430f);
 		inspector.externalFieldEntry.gameObject.SetActive(false);
-		RectTransform copyGroup = Part<RectTransform>(t, "Copy Group", 10f, 860f, 100f, 30f);
-		inspector.copyButton = PartButton(copyGroup, "Copy", 0f, 0f, out inspector.copyBtnText);
+		RectTransform copyGroup = Part<RectTransform>(t, "Copy Group", 10f, -860f, 100f, 30f, TopLeft);
+		inspector.copyButton = Button<Button>(Part<Image>(copyGroup, "Copy", 0f, 0f, 100f, 30f, TopLeft), f => inspector.copyBtnText = Label(f, "Text", 0f, 0f, 100f));
 		inspector.copyBtnTrans = (RectTransform)inspector.copyButton.transform;
-		inspector.pasteButton = PartButton(t, "Paste", 120f, 860f, out inspector.pasteBtnText);
-		inspector.pasteOnlyFacilityButton = PartButton(t, "Only Facility", 230f, 860f, out inspector.pasteOnlyFacilityBtnText);
-		inspector.saveButton = PartButton(t, "Save", 340f, 860f, out _);
-		inspector.saveChangesButton = PartButton(t, "Save Changes", 10f, 910f, out inspector.saveBtnText);
-		inspector.deleteButton = PartButton(t, "Delete", 120f, 910f, out inspector.deleteBtnText);
-		inspector.resetButton = PartButton(t, "Reset", 230f, 910f, out _);
-		inspector.quitButton = PartButton(t, "Quit", 340f, 910f, out _);
-		inspector.useButton = PartButton(t, "Use", 10f, 955f, out _);
+		inspector.pasteButton = Button<Button>(Part<Image>(t, "Paste", 120f, -860f, 100f, 30f, TopLeft), f => inspector.pasteBtnText = Label(f, "Text", 0f, 0f, 100f));
+		inspector.pasteOnlyFacilityButton = Button<Button>(Part<Image>(t, "Only Facility", 230f, -860f, 100f, 30f, TopLeft), f => inspector.pasteOnlyFacilityBtnText = Label(f, "Text", 0f, 0f, 100f));
+		inspector.saveButton = Button<Button>(Part<Image>(t, "Save", 340f, -860f, 100f, 30f, TopLeft), f => Label(f, "Text", 0f, 0f, 100f));
+		inspector.saveChangesButton = Button<Button>(Part<Image>(t, "Save Changes", 10f, -910f, 100f, 30f, TopLeft), f => inspector.saveBtnText = Label(f, "Text", 0f, 0f, 100f));
+		inspector.deleteButton = Button<Button>(Part<Image>(t, "Delete", 120f, -910f, 100f, 30f, TopLeft), f => inspector.deleteBtnText = Label(f, "Text", 0f, 0f, 100f));
+		inspector.resetButton = Button<Button>(Part<Image>(t, "Reset", 230f, -910f, 100f, 30f, TopLeft), f => Label(f, "Text", 0f, 0f, 100f));
+		inspector.quitButton = Button<Button>(Part<Image>(t, "Quit", 340f, -910f, 100f, 30f, TopLeft), f => Label(f, "Text", 0f, 0f, 100f));
+		inspector.useButton = Button<Button>(Part<Image>(t, "Use", 10f, -955f, 100f, 30f, TopLeft), f => Label(f, "Text", 0f, 0f, 100f));
 		(inspector.pasteBtnTrans, inspector.pasteOnlyFacilityBtnTrans) = ((RectTransform)inspector.pasteButton.transform, (RectTransform)inspector.pasteOnlyFacilityButton.transform);
 		(inspector.saveBtnTrans, inspector.deleteBtnTrans) = ((RectTransform)inspector.saveChangesButton.transform, (RectTransform)inspector.deleteButton.transform);
 		(inspector.buildingCountNormalColor, inspector.buildingCountExceedColor) = (Color.white, Color.red);
 		(inspector.buildingPathNormalColor, inspector.buildingPathWarningColor) = (Color.white, Color.yellow);
-		inspector.settingPanel = Part<UIBlueprintSettingPanel>(t, "Layout Settings", 0f, 0f, 460f, 400f);
+		inspector.settingPanel = Part<UIBlueprintSettingPanel>(t, "Layout Settings", 0f, 0f, 460f, 400f, TopLeft);
 		inspector.settingPanel.titleText = Label(inspector.settingPanel.transform, "Title", 10f, 10f, 300f);
 		inspector.settingPanel.gameObject.SetActive(false);
-		UIItemup.signalResPrefab = Part<UIResCountIcon>(t, "Signal Icon", 0f, 0f, 40f, 40f);
+		UIItemup.signalResPrefab = Part<UIResCountIcon>(t, "Signal Icon", 0f, 0f, 40f, 40f, TopLeft);
 		UIItemup.signalResPrefab.gameObject.SetActive(false);
 		inspector.gameObject.SetActive(false);
 		return inspector;
@@ -155,56 +156,19 @@ public partial class Scene
 
 	static UIBlueprintReformItem BuildReformItem(UIBlueprintInspector inspector, string name, float x)
 	{
-		UIBlueprintReformItem item = PartUIButton(inspector.transform, name, x, 795f, out Text count).gameObject.AddComponent<UIBlueprintReformItem>();
-		((RectTransform)item.transform).sizeDelta = new Vector2(UIBlueprintReformItem.kWidth, UIBlueprintReformItem.kHeight);
-		(item.inspector, item.rectTrans, item.button, item.countText) = (inspector, (RectTransform)item.transform, item.GetComponent<UIButton>(), count);
+		Text count = null;
+		UIButton button = Button<UIButton>(Part<Image>(inspector.transform, name, x, -795f, UIBlueprintReformItem.kWidth, UIBlueprintReformItem.kHeight, TopLeft), f => count = Label(f, "Text", 0f, 0f, 100f));
+		UIBlueprintReformItem item = button.gameObject.AddComponent<UIBlueprintReformItem>();
+		(item.inspector, item.rectTrans, item.button, item.countText) = (inspector, (RectTransform)item.transform, button, count);
 		return item;
 	}
 
-	// a UI part with T, its top-left at (x, -y) from its parent's top-left
-	static T Part<T>(Transform parent, string name, float x, float y, float width, float height) where T : Component
-	{
-		T part = Child<T>(parent, name);
-		Place(part.transform, new Vector2(0f, 1f), new Vector2(x, -y), new Vector2(width, height));
-		return part;
-	}
-
+	// a text, no raycast target, 24 high: its top-left corner at (x, y) below the parent's top-left corner
 	static Text Label(Transform parent, string name, float x, float y, float width)
 	{
-		Text text = Part<Text>(parent, name, x, y, width, 24f);
+		Text text = Part<Text>(parent, name, x, -y, width, 24f, TopLeft);
 		text.raycastTarget = false;
 		return text;
-	}
-
-	static Button PartButton(Transform parent, string name, float x, float y, out Text label)
-	{
-		Image image = Part<Image>(parent, name, x, y, 100f, 30f);
-		label = Label(image.transform, "Text", 0f, 0f, 100f);
-		return image.gameObject.AddComponent<Button>();
-	}
-
-	static UIButton PartUIButton(Transform parent, string name, float x, float y, out Text label)
-	{
-		return PartButton(parent, name, x, y, out label).gameObject.AddComponent<UIButton>();
-	}
-
-	static InputField PartInput(Transform parent, string name, float x, float y, float width, out UIInputField uiInput)
-	{
-		Image image = Part<Image>(parent, name, x, y, width, 30f);
-		InputField input = image.gameObject.AddComponent<InputField>();
-		input.textComponent = Label(image.transform, "Text", 0f, 0f, width);
-		uiInput = image.gameObject.AddComponent<UIInputField>();
-		return input;
-	}
-
-	// a UI object's rect: anchored (and pivoted) at anchor of its parent
-	static RectTransform Place(Transform trans, Vector2 anchor, Vector2 position, Vector2 size)
-	{
-		RectTransform rect = (RectTransform)trans;
-		rect.anchorMin = rect.anchorMax = rect.pivot = anchor;
-		rect.anchoredPosition = position;
-		rect.sizeDelta = size;
-		return rect;
 	}
 
 	static void PrintBlueprints(Scene scene)

@@ -58,65 +58,38 @@ public partial class Scene
 		p.oriTextColor = p.oriImageColor = new Color(0.8f, 0.8f, 0.8f, 1f);
 		p.changingTextColor = p.changingImageColor = Color.white;
 
-		p.hueCircleRectTrans = Part<Image>(t, "hue-circle", -560f, 0f, 1024f, 1024f, "Hidden/UI/HueRing").rectTransform;
-		p.paletteFixedTrans = Part<RectTransform>(t, "palette-fixed", 100f, 200f, 300f, 300f, null);
-		p.paletteRectTrans = Part<Image>(t, "palette", 100f, 200f, 300f, 300f, "Hidden/UI/PaletteSVRect").rectTransform;
-		p.paletteHueImage = Part<Image>(p.paletteRectTrans, "palette-hue", 0f, 0f, 300f, 300f, null);
-		p.hueCircleBar = Part<Image>(t, "hue-circle-bar", -560f, 0f, 20f, 45f, "Hidden/UI/HueRing");
+		p.hueCircleRectTrans = Part<Image>(t, "hue-circle", -560f, 0f, 1024f, 1024f, Centre, "Hidden/UI/HueRing").rectTransform;
+		p.paletteFixedTrans = Part<RectTransform>(t, "palette-fixed", 100f, 200f, 300f, 300f, Centre);
+		p.paletteRectTrans = Part<Image>(t, "palette", 100f, 200f, 300f, 300f, Centre, "Hidden/UI/PaletteSVRect").rectTransform;
+		p.paletteHueImage = Part<Image>(p.paletteRectTrans, "palette-hue", 0f, 0f, 300f, 300f, Centre);
+		p.hueCircleBar = Part<Image>(t, "hue-circle-bar", -560f, 0f, 20f, 45f, Centre, "Hidden/UI/HueRing");
 		p.hueCircleBarRectTrans = p.hueCircleBar.rectTransform;
-		p.paletteBar = Part<Image>(t, "palette-bar", 100f, 200f, 16f, 16f, "Hidden/UI/PaletteSVRectBar");
+		p.paletteBar = Part<Image>(t, "palette-bar", 100f, 200f, 16f, 16f, Centre, "Hidden/UI/PaletteSVRectBar");
 		p.paletteBarRectTrans = p.paletteBar.rectTransform;
-		p.paletteBarUIButton = Button(p.paletteBar);
+		p.paletteBarUIButton = Button<UIButton>(p.paletteBar);
 
 		p.HFloorImage = Bar(p, "H", 150f, out p.HImageRectTrans, out p.HBarRectTrans, out p.HUIButton, out p.HText, out p.HInputField);
 		p.SFloorImage = Bar(p, "S", 50f, out p.SImageRectTrans, out p.SBarRectTrans, out p.SUIButton, out p.SText, out p.SInputField);
 		p.VFloorImage = Bar(p, "V", -50f, out p.VImageRectTrans, out p.VBarRectTrans, out p.VUIButton, out p.VText, out p.VInputField);
 		p.AFloorImage = Bar(p, "A", -150f, out p.AImageRectTrans, out p.ABarRectTrans, out p.AUIButton, out p.AText, out p.AInputField);
-		p.SHueImage = Part<Image>(p.SImageRectTrans, "s-hue", 0f, 0f, 500f, 20f, null);
-		p.SValueImage = Part<Image>(p.SImageRectTrans, "s-value", 0f, 0f, 500f, 20f, null);
-		p.VHueImage = Part<Image>(p.VImageRectTrans, "v-hue", 0f, 0f, 500f, 20f, null);
-		p.AHueImage = Part<Image>(p.AImageRectTrans, "a-hue", 0f, 0f, 500f, 20f, null);
-		p.hexaDecInputField = Field(t, "hexadecimal", 550f, -250f, 200f);
+		p.SHueImage = Part<Image>(p.SImageRectTrans, "s-hue", 0f, 0f, 500f, 20f, Centre);
+		p.SValueImage = Part<Image>(p.SImageRectTrans, "s-value", 0f, 0f, 500f, 20f, Centre);
+		p.VHueImage = Part<Image>(p.VImageRectTrans, "v-hue", 0f, 0f, 500f, 20f, Centre);
+		p.AHueImage = Part<Image>(p.AImageRectTrans, "a-hue", 0f, 0f, 500f, 20f, Centre);
+		p.hexaDecInputField = Field<InputField>(Part<Image>(t, "hexadecimal", 550f, -250f, 200f, 30f, Centre), f => Part<Text>(f, "text", 0f, 0f, 200f, 30f, Centre));
 		return prefab;
 	}
 
 	// a bar row at height y: its floor image, the bar image with its button, the bar's handle, label and input field
 	static Image Bar(UIColorPalettePanel p, string name, float y, out RectTransform image, out RectTransform bar, out UIButton button, out Text label, out InputField field)
 	{
-		Image floor = Part<Image>(p.transform, name + "-floor", 550f, y, 500f, 20f, null);
-		Image barImage = Part<Image>(p.transform, name + "-image", 550f, y, 500f, 20f, "Hidden/UI/HRectBar");
+		Image floor = Part<Image>(p.transform, name + "-floor", 550f, y, 500f, 20f, Centre);
+		Image barImage = Part<Image>(p.transform, name + "-image", 550f, y, 500f, 20f, Centre, "Hidden/UI/HRectBar");
 		image = barImage.rectTransform;
-		button = Button(barImage);
-		bar = Part<Image>(p.transform, name + "-bar", 300f, y, 6f, 30f, null).rectTransform;
-		label = Part<Text>(p.transform, name + "-label", 270f, y, 30f, 30f, null);
-		field = Field(p.transform, name + "-input", 850f, y, 80f);
+		button = Button<UIButton>(barImage);
+		bar = Part<Image>(p.transform, name + "-bar", 300f, y, 6f, 30f, Centre).rectTransform;
+		label = Part<Text>(p.transform, name + "-label", 270f, y, 30f, 30f, Centre);
+		field = Field<InputField>(Part<Image>(p.transform, name + "-input", 850f, y, 80f, 30f, Centre), f => Part<Text>(f, "text", 0f, 0f, 80f, 30f, Centre));
 		return floor;
-	}
-
-	static UIButton Button(Graphic graphic)
-	{
-		graphic.gameObject.AddComponent<Button>();
-		return graphic.gameObject.AddComponent<UIButton>();
-	}
-
-	static InputField Field(Transform parent, string name, float x, float y, float width)
-	{
-		InputField field = Part<Image>(parent, name, x, y, width, 30f, null).gameObject.AddComponent<InputField>();
-		field.textComponent = Part<Text>(field.transform, "text", 0f, 0f, width, 30f, null);
-		return field;
-	}
-
-	// a part centred (x, y) from its parent's centre, with its own material of the shader named
-	static T Part<T>(Transform parent, string name, float x, float y, float width, float height, string shader) where T : Component
-	{
-		T part = Child<T>(parent, name);
-		RectTransform rect = (RectTransform)part.transform;
-		rect.anchoredPosition = new Vector2(x, y);
-		rect.sizeDelta = new Vector2(width, height);
-		if (shader != null)
-		{
-			((Graphic)(Component)part).material = new Material(Shader.Find(shader));
-		}
-		return part;
 	}
 }

@@ -12,23 +12,22 @@ public partial class Scene
 
 	public void BuildColorPickers()
 	{
-		color256Picker = Window<UIColor256Picker>("Color 256 Picker", 342f, 342f);
+		color256Picker = Part<UIColor256Picker>(uiGame.transform, "Color 256 Picker", 0f, 0f, 342f, 342f);
 		color256Picker.pickerTrans = (RectTransform)color256Picker.transform;
 		color256Picker.iconImage = Child<RawImage>(color256Picker.transform, "icon");
-		color256Picker.selImage = Grid<Image>(color256Picker.transform, "sel-image", 0f, 0f, 342f, 342f, "UI/Color Picker 256");
+		color256Picker.selImage = Part<Image>(color256Picker.transform, "sel-image", 0f, 0f, 342f, 342f, TopLeft, "UI/Color Picker 256");
 		color256Picker.gameObject.SetActive(false);
 
-		color249Picker = Window<UIColor249Picker>("Color 249 Picker", 540f, 210f);
+		color249Picker = Part<UIColor249Picker>(uiGame.transform, "Color 249 Picker", 0f, 0f, 540f, 210f);
 		UIColor249Picker p = color249Picker;
 		p.pickerTrans = (RectTransform)p.transform;
-		p.pickImage = Grid<RawImage>(p.transform, "pick-image", 10f, 10f, 25 * 13f, 9 * 13f, "UI/Color Picker 249");
-		p.standardImage = Grid<RawImage>(p.transform, "standard-image", 10f, 137f, 4 * 13f, 13f, "UI/Color Picker 249 Standard");
-		p.recentImage = Grid<RawImage>(p.transform, "recent-image", 10f, 160f, 40 * 13f, 2 * 13f, "UI/Color Picker 249 Recent");
-		p.defaultColorImg = Grid<Image>(p.transform, "default-color-btn", 100f, 134f, 80f, 20f, "UI/Default");
+		p.pickImage = Part<RawImage>(p.transform, "pick-image", 10f, -10f, 25 * 13f, 9 * 13f, TopLeft, "UI/Color Picker 249");
+		p.standardImage = Part<RawImage>(p.transform, "standard-image", 10f, -137f, 4 * 13f, 13f, TopLeft, "UI/Color Picker 249 Standard");
+		p.recentImage = Part<RawImage>(p.transform, "recent-image", 10f, -160f, 40 * 13f, 2 * 13f, TopLeft, "UI/Color Picker 249 Recent");
+		p.defaultColorImg = Part<Image>(p.transform, "default-color-btn", 100f, -134f, 80f, 20f, TopLeft, "UI/Default");
 		p.defaultColorImg.color = new Color(0.6f, 0.6f, 0.6f, 1f);
 		p.defaultColorBtnRect = p.defaultColorImg.rectTransform;
-		p.defaultColorImg.gameObject.AddComponent<Button>();
-		p.defaultColorBtn = p.defaultColorImg.gameObject.AddComponent<UIButton>();
+		p.defaultColorBtn = Button<UIButton>(p.defaultColorImg);
 		p.defaultColorText = Child<Text>(p.defaultColorBtnRect, "text");
 		Stretch(p.defaultColorText.rectTransform);
 		p.defaultColorText.text = "Default";
@@ -37,27 +36,5 @@ public partial class Scene
 
 		commands["popup256"] = (s, w) => UIColor256Picker.Popup(new Vector2(Number(w[1]), Number(w[2])), i => Console.WriteLine("color256 picked " + i));
 		commands["popup249"] = (s, w) => UIColor249Picker.Popup(new Vector2(Number(w[1]), Number(w[2])), (int)Number(w[3]), (int)Number(w[4]), i => Console.WriteLine("color249 picked " + i), w.Length > 5 && w[5] == "map");
-	}
-
-	// a window under the game UI, its bottom left corner at its anchored position
-	T Window<T>(string name, float width, float height) where T : Component
-	{
-		T window = Child<T>(uiGame.transform, name);
-		RectTransform rect = (RectTransform)window.transform;
-		rect.anchorMin = rect.anchorMax = rect.pivot = Vector2.zero;
-		rect.sizeDelta = new Vector2(width, height);
-		return window;
-	}
-
-	// a graphic whose top left corner sits (x, y) right of and below its parent's top left corner
-	static T Grid<T>(Transform parent, string name, float x, float y, float width, float height, string shader) where T : Graphic
-	{
-		T graphic = Child<T>(parent, name);
-		RectTransform rect = graphic.rectTransform;
-		rect.anchorMin = rect.anchorMax = rect.pivot = new Vector2(0f, 1f);
-		rect.anchoredPosition = new Vector2(x, -y);
-		rect.sizeDelta = new Vector2(width, height);
-		graphic.material = new Material(Shader.Find(shader));
-		return graphic;
 	}
 }

@@ -57,11 +57,9 @@ public partial class Scene
 	// a 48x48 button centred on screen point (x, y) whose click calls the handler (as the scene's persistent listener)
 	static Image CreditsButton(RectTransform window, string name, float x, float y, UnityAction handler)
 	{
-		Image image = Child<Image>(window, name);
-		image.rectTransform.anchorMin = image.rectTransform.anchorMax = Vector2.zero;
-		image.rectTransform.sizeDelta = new Vector2(48f, 48f);
-		image.rectTransform.anchoredPosition = new Vector2(x, y);
-		image.gameObject.AddComponent<Button>().onClick.AddListener(handler);
+		Image image = Part<Image>(window, name, x, y, 48f, 48f);
+		image.rectTransform.pivot = Centre;
+		Button<Button>(image).onClick.AddListener(handler);
 		return image;
 	}
 

@@ -17,17 +17,17 @@ public partial class Scene
 	public void BuildRadarMap()
 	{
 		radarMap = Child<UIRadarMap3DControl>(uiGame.transform, "Radar Map 3D");
-		radarMap.cam = Part<Camera>(radarMap.transform, "Radar Camera");
+		radarMap.cam = Child<Camera>(radarMap.transform, "Radar Camera", false);
 		radarMap.cam.targetTexture = radarMap.rtex = new RenderTexture(512, 512, 24);
-		radarMap.globeBodyRenderer = Part<MeshRenderer>(radarMap.transform, "Globe");
+		radarMap.globeBodyRenderer = Child<MeshRenderer>(radarMap.transform, "Globe", false);
 		radarMap.globeBodyRenderer.sharedMaterial = new Material(Shader.Find("Radar Map/Globe")) { name = "globe" };
 		radarMap.spaceGlobeObject = radarMap.globeBodyRenderer.gameObject;
-		radarMap.playerDot = Part<MeshRenderer>(radarMap.transform, "Player Dot");
-		radarMap.planetarySystemTrans = Part<Transform>(radarMap.transform, "Planetary System");
-		radarMap.starBodyRenderer = Part<MeshRenderer>(radarMap.planetarySystemTrans, "Star Body");
+		radarMap.playerDot = Child<MeshRenderer>(radarMap.transform, "Player Dot", false);
+		radarMap.planetarySystemTrans = Child<Transform>(radarMap.transform, "Planetary System", false);
+		radarMap.starBodyRenderer = Child<MeshRenderer>(radarMap.planetarySystemTrans, "Star Body", false);
 		radarMap.starBodyRenderer.sharedMaterial = new Material(Shader.Find("Star Map/Star")) { name = "star" };
-		radarMap.planetOrbitPrefab = Part<UIRadarMapPlanetOrbit>(radarMap.transform, "Planet Orbit");
-		radarMap.planetOrbitPrefab.planetBodyRenderer = Part<MeshRenderer>(radarMap.planetOrbitPrefab.transform, "Planet Body");
+		radarMap.planetOrbitPrefab = Child<UIRadarMapPlanetOrbit>(radarMap.transform, "Planet Orbit", false);
+		radarMap.planetOrbitPrefab.planetBodyRenderer = Child<MeshRenderer>(radarMap.planetOrbitPrefab.transform, "Planet Body", false);
 		uiGame.uiGalaxyStarMap = new UIGalaxyStarMap();
 
 		guideEntry = Child<UIRadarMapGuideEntry>(uiGame.transform, "Radar Map Guide Entry");
@@ -59,14 +59,6 @@ public partial class Scene
 			s.scrollZone.gameObject.SetActive(w[1] == "on");
 			Console.WriteLine($"scroll zones: {UIScrollZone.allScrollTrans.Count}");
 		};
-	}
-
-	// an object with the component T under parent, placed in 3D
-	static T Part<T>(Transform parent, string name) where T : Component
-	{
-		GameObject go = new GameObject(name);
-		go.transform.SetParent(parent, false);
-		return go.AddComponent<T>();
 	}
 
 	// the star map lays the galaxy out, then the radar map's 3D control opens on the player's star (star STAR when given)

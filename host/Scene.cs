@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.UI;
 
 // The game's scene, built in code as the engine would load it: the event system, GameMain with the game data from
 // the game's own loader, and the UI root with the in-game UI and its windows. Frame() runs the player loop once.
@@ -72,12 +73,56 @@ public partial class Scene
 		rect.sizeDelta = Vector2.zero;
 	}
 
-	// a UI object under parent with the component T
-	public static T Child<T>(Transform parent, string name) where T : Component
+	// a UI object under parent with the component T (an object placed in 3D, without a RectTransform, if not ui)
+	public static T Child<T>(Transform parent, string name, bool ui = true) where T : Component
 	{
-		GameObject go = new GameObject(name, typeof(RectTransform));
+		GameObject go = ui ? new GameObject(name, typeof(RectTransform)) : new GameObject(name);
 		go.transform.SetParent(parent, false);
 		return go.AddComponent<T>();
+	}
+
+	// anchors of a parent's rect besides its bottom left (Vector2.zero)
+	public static readonly Vector2 TopLeft = new Vector2(0f, 1f), Centre = new Vector2(0.5f, 0.5f);
+
+	// a UI object's rect: anchored (and pivoted) at anchor of its parent
+	public static RectTransform Place(Component c, Vector2 anchor, Vector2 position, Vector2 size)
+	{
+		RectTransform rect = (RectTransform)c.transform;
+		rect.anchorMin = rect.anchorMax = rect.pivot = anchor;
+		rect.anchoredPosition = position;
+		rect.sizeDelta = size;
+		return rect;
+	}
+
+	// a UI part with T, anchored (and pivoted) at anchor of its parent (its bottom left if left out), at (x, y) from there,
+	// width by height; with its own material of the shader named if given
+	public static T Part<T>(Transform parent, string name, float x, float y, float width, float height, Vector2 anchor = default, string shader = null) where T : Component
+	{
+		T part = Child<T>(parent, name);
+		Place(part, anchor, new Vector2(x, y), new Vector2(width, height));
+		if (shader != null)
+		{
+			((Graphic)(Component)part).material = new Material(Shader.Find(shader));
+		}
+		return part;
+	}
+
+	// a button on graphic's object: its label first if label makes one under it, a Button, and T (the game's UIButton)
+	// over it unless T is the Button
+	public static T Button<T>(Component graphic, Action<Transform> label = null) where T : Component
+	{
+		label?.Invoke(graphic.transform);
+		Button button = graphic.gameObject.AddComponent<Button>();
+		return button as T ?? graphic.gameObject.AddComponent<T>();
+	}
+
+	// an input field on image's object: an InputField typing into the text that text makes under it, and T (the game's
+	// UIInputField) over it unless T is the InputField
+	public static T Field<T>(Component image, Func<Transform, Text> text) where T : Component
+	{
+		InputField field = image.gameObject.AddComponent<InputField>();
+		field.textComponent = text(image.transform);
+		return field as T ?? image.gameObject.AddComponent<T>();
 	}
 
 	// last built first: windows closing on the way out still find the event system

@@ -14,17 +14,6 @@ public partial class Scene
 
 	public UIMessageBox messageBox;
 
-	// a UI object under parent with the component T, its rect at (x, y) from the parent's bottom-left, w by h
-	static T WidgetBox<T>(Transform parent, string name, float x, float y, float w, float h) where T : Component
-	{
-		T c = Child<T>(parent, name);
-		RectTransform rt = (RectTransform)c.transform;
-		rt.anchorMin = rt.anchorMax = rt.pivot = Vector2.zero;
-		rt.anchoredPosition = new Vector2(x, y);
-		rt.sizeDelta = new Vector2(w, h);
-		return c;
-	}
-
 	// a text filling its parent
 	static Text WidgetLabel(Component parent, string text)
 	{
@@ -36,17 +25,10 @@ public partial class Scene
 		return label;
 	}
 
-	static UIButton WidgetButton(Transform parent, string name, float x, float y, float w, float h)
+	static UIComboBox WidgetComboBox(Transform parent, string name, float x, float y, float w, float h, Vector2 anchor = default)
 	{
-		Image image = WidgetBox<Image>(parent, name, x, y, w, h);
-		image.gameObject.AddComponent<Button>();
-		return image.gameObject.AddComponent<UIButton>();
-	}
-
-	static UIComboBox WidgetComboBox(Transform parent, string name, float x, float y, float w, float h)
-	{
-		Image image = WidgetBox<Image>(parent, name, x, y, w, h);
-		Button button = image.gameObject.AddComponent<Button>();
+		Image image = Part<Image>(parent, name, x, y, w, h, anchor);
+		Button button = Button<Button>(image);
 		image.gameObject.SetActive(false);
 		UIComboBox combo = image.gameObject.AddComponent<UIComboBox>();
 		combo.m_Button = button;
@@ -57,7 +39,7 @@ public partial class Scene
 		combo.listTrans.pivot = new Vector2(0.5f, 1f);
 		combo.listTrans.sizeDelta = Vector2.zero;
 		Image item = Child<Image>(combo.listTrans, "Item");
-		combo.itemPrototype = item.gameObject.AddComponent<Button>();
+		combo.itemPrototype = Button<Button>(item);
 		WidgetLabel(item, "");
 		item.gameObject.SetActive(false);
 		combo.listTrans.gameObject.SetActive(false);
@@ -67,8 +49,8 @@ public partial class Scene
 
 	static Slider WidgetSlider(Transform parent, string name, float y, out Text text, string label)
 	{
-		Slider slider = WidgetBox<Image>(parent, name, 100f, y, 720f, 20f).gameObject.AddComponent<Slider>();
-		text = WidgetBox<Text>(parent, name + " Text", 840f, y, 300f, 20f);
+		Slider slider = Part<Image>(parent, name, 100f, y, 720f, 20f).gameObject.AddComponent<Slider>();
+		text = Part<Text>(parent, name + " Text", 840f, y, 300f, 20f);
 		text.text = label + ":0";
 		return slider;
 	}
@@ -105,27 +87,27 @@ public partial class Scene
 		tool.cameraPanYSlider = WidgetSlider(t, "Pan Y", 740f, out tool.cameraPanYSliderText, "Pan Y");
 		tool.cameraPanZSlider = WidgetSlider(t, "Pan Z", 700f, out tool.cameraPanZSliderText, "Pan Z");
 		tool.cameraFovXSlider = WidgetSlider(t, "FoV", 660f, out tool.cameraFovXSliderText, "FoV");
-		tool.cameraFovXToggle = WidgetBox<Image>(t, "Auto FoV", 1160f, 660f, 20f, 20f).gameObject.AddComponent<UIToggle>();
+		tool.cameraFovXToggle = Part<Image>(t, "Auto FoV", 1160f, 660f, 20f, 20f).gameObject.AddComponent<UIToggle>();
 		tool.cameraFovXToggle.toggle = tool.cameraFovXToggle.gameObject.AddComponent<Toggle>();
-		tool.atmosBluringToggle = WidgetBox<Image>(t, "Atmosphere Blur", 100f, 620f, 20f, 20f).gameObject.AddComponent<Toggle>();
+		tool.atmosBluringToggle = Part<Image>(t, "Atmosphere Blur", 100f, 620f, 20f, 20f).gameObject.AddComponent<Toggle>();
 		tool.bloomEffectSlider = WidgetSlider(t, "Bloom", 580f, out tool.bloomEffectSliderText, "Bloom");
 		tool.explosureSlider = WidgetSlider(t, "Exposure", 540f, out tool.explosureSliderText, "Exposure");
 		tool.contrastSlider = WidgetSlider(t, "Contrast", 500f, out tool.contrastSliderText, "Contrast");
-		tool.captureButton = WidgetButton(t, "Capture", 100f, 100f, 160f, 40f);
+		tool.captureButton = Button<UIButton>(Part<Image>(t, "Capture", 100f, 100f, 160f, 40f));
 		tool.captureButtonText = WidgetLabel(tool.captureButton, "Capture");
-		tool.exploreButton = WidgetButton(t, "Explore", 300f, 100f, 160f, 40f);
-		tool.pauseButton = WidgetButton(t, "Pause", 500f, 100f, 160f, 40f);
+		tool.exploreButton = Button<UIButton>(Part<Image>(t, "Explore", 300f, 100f, 160f, 40f));
+		tool.pauseButton = Button<UIButton>(Part<Image>(t, "Pause", 500f, 100f, 160f, 40f));
 		tool.pauseButtonText = WidgetLabel(tool.pauseButton, "");
-		tool.pauseButtonIcon = WidgetBox<Image>(tool.pauseButton.transform, "Icon", 0f, 0f, 40f, 40f);
+		tool.pauseButtonIcon = Part<Image>(tool.pauseButton.transform, "Icon", 0f, 0f, 40f, 40f);
 		tool.pauseButtonIcon.raycastTarget = false;
-		tool.pauseButtonEffect = WidgetBox<Image>(tool.pauseButton.transform, "Effect", 0f, 0f, 160f, 40f);
+		tool.pauseButtonEffect = Part<Image>(tool.pauseButton.transform, "Effect", 0f, 0f, 160f, 40f);
 		tool.pauseButtonEffect.raycastTarget = false;
 		tool.playingSprite = WidgetSprite("playing");
 		tool.pauseSprite = WidgetSprite("pause");
-		tool.closeButton = WidgetButton(t, "Close", 700f, 100f, 160f, 40f);
-		tool.resetButton = WidgetButton(t, "Reset", 900f, 100f, 160f, 40f);
-		tool.hideButton = WidgetButton(t, "Hide Cursor", 1100f, 100f, 160f, 40f);
-		tool.resolutionText = WidgetBox<Text>(t, "Resolution Label", 1300f, 940f, 240f, 30f);
+		tool.closeButton = Button<UIButton>(Part<Image>(t, "Close", 700f, 100f, 160f, 40f));
+		tool.resetButton = Button<UIButton>(Part<Image>(t, "Reset", 900f, 100f, 160f, 40f));
+		tool.hideButton = Button<UIButton>(Part<Image>(t, "Hide Cursor", 1100f, 100f, 160f, 40f));
+		tool.resolutionText = Part<Text>(t, "Resolution Label", 1300f, 940f, 240f, 30f);
 		tool.resolutionText.text = "Resolution";
 		// the combo box last, so that its list lies over the rest; items 24 pixels high below it
 		tool.resolutionComboBox = WidgetComboBox(t, "Resolution", 1300f, 900f, 240f, 30f);
@@ -133,17 +115,17 @@ public partial class Scene
 		commonDialog = Child<UICommonDialog>(uiGame.transform, "Common Dialog");
 		Transform d = commonDialog.transform;
 		((RectTransform)d).sizeDelta = new Vector2(600f, 200f);
-		commonDialog.messageText = WidgetBox<Text>(d, "Message", 20f, 80f, 560f, 100f);
-		commonDialog.yesButton = WidgetButton(d, "Yes", 20f, 20f, 160f, 40f);
+		commonDialog.messageText = Part<Text>(d, "Message", 20f, 80f, 560f, 100f);
+		commonDialog.yesButton = Button<UIButton>(Part<Image>(d, "Yes", 20f, 20f, 160f, 40f));
 		commonDialog.yesButtonText = WidgetLabel(commonDialog.yesButton, "");
-		commonDialog.closeButton = WidgetButton(d, "Close", 420f, 20f, 160f, 40f);
+		commonDialog.closeButton = Button<UIButton>(Part<Image>(d, "Close", 420f, 20f, 160f, 40f));
 
 		messageBox = Child<UIMessageBox>(uiGame.transform, "Message Box");
 		Transform m = messageBox.transform;
 		((RectTransform)m).sizeDelta = new Vector2(600f, 300f);
-		messageBox.titleText = WidgetBox<Text>(m, "Title", 20f, 250f, 560f, 30f);
-		messageBox.messageText = WidgetBox<Text>(m, "Message", 20f, 80f, 560f, 160f);
-		messageBox.button1 = WidgetButton(m, "Button", 220f, 20f, 160f, 40f);
+		messageBox.titleText = Part<Text>(m, "Title", 20f, 250f, 560f, 30f);
+		messageBox.messageText = Part<Text>(m, "Message", 20f, 80f, 560f, 160f);
+		messageBox.button1 = Button<UIButton>(Part<Image>(m, "Button", 220f, 20f, 160f, 40f));
 		messageBox.button1Text = WidgetLabel(messageBox.button1, "");
 
 		// the game opens the tool from its menu or hotkey

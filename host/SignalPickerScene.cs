@@ -13,21 +13,10 @@ public partial class Scene
 
 	public void BuildSignalPickers()
 	{
-		// a part of the panel: its top-left corner at (x, y) below the parent's top-left corner
-		T Part<T>(Transform parent, string name, float x, float y, float w, float h) where T : Component
+		// a button of the panel with its data: its top-left corner at (x, y) below the parent's top-left corner
+		UIButton PickerButton(Transform parent, string name, int data, float x, float y)
 		{
-			T part = Child<T>(parent, name);
-			RectTransform rt = (RectTransform)part.transform;
-			rt.anchorMin = rt.anchorMax = rt.pivot = new Vector2(0f, 1f);
-			rt.sizeDelta = new Vector2(w, h);
-			rt.anchoredPosition = new Vector2(x, -y);
-			return part;
-		}
-		UIButton Button(Transform parent, string name, int data, float x, float y)
-		{
-			GameObject go = Part<Image>(parent, name, x, y, 150f, 40f).gameObject;
-			go.AddComponent<Button>();
-			UIButton button = go.AddComponent<UIButton>();
+			UIButton button = Button<UIButton>(Part<Image>(parent, name, x, -y, 150f, 40f, TopLeft));
 			button.data = data;
 			return button;
 		}
@@ -35,17 +24,14 @@ public partial class Scene
 		{
 			RectTransform rt = (RectTransform)window.transform;
 			Stretch(rt);
-			RectTransform picker = Child<Image>(rt, "picker").rectTransform;
-			picker.anchorMin = picker.anchorMax = picker.pivot = Vector2.zero;
-			picker.sizeDelta = new Vector2(1060f, 622f);
-			return picker;
+			return Part<Image>(rt, "picker", 0f, 0f, 1060f, 622f).rectTransform;
 		}
 		RawImage Icons(RectTransform picker, int gridSize, int padding, out Material mat, out EventTrigger trigger, out Image sel)
 		{
-			RawImage icons = Part<RawImage>(picker, "icons", 200f, 60f, 14 * gridSize + 2 * padding, 10 * gridSize + 2 * padding);
+			RawImage icons = Part<RawImage>(picker, "icons", 200f, -60f, 14 * gridSize + 2 * padding, 10 * gridSize + 2 * padding, TopLeft);
 			icons.material = mat = new Material(Shader.Find("UI/Icon Grid"));
 			trigger = icons.gameObject.AddComponent<EventTrigger>();
-			sel = Part<Image>(icons.transform, "sel", padding, padding, gridSize, gridSize);
+			sel = Part<Image>(icons.transform, "sel", padding, -padding, gridSize, gridSize, TopLeft);
 			sel.raycastTarget = false;
 			return icons;
 		}
@@ -55,7 +41,7 @@ public partial class Scene
 		UIButton[] types = new UIButton[8];
 		for (int i = 0; i < 8; i++)
 		{
-			types[i] = Button(sp.pickerTrans, "type " + (i + 1), i, 20f, 60f + i * 50f);
+			types[i] = PickerButton(sp.pickerTrans, "type " + (i + 1), i, 20f, 60f + i * 50f);
 		}
 		(sp.typeButton1, sp.typeButton2, sp.typeButton3, sp.typeButton4) = (types[0], types[1], types[2], types[3]);
 		(sp.typeButton5, sp.typeButton6, sp.typeButton7, sp.typeButton8) = (types[4], types[5], types[6], types[7]);
@@ -67,13 +53,13 @@ public partial class Scene
 		UIButton[] tabButtons = new UIButton[8];
 		for (int i = 0; i < 8; i++)
 		{
-			tabButtons[i] = Button(tp.pickerTrans, tabs[i] + " tab", i + 1, 20f, 60f + i * 50f);
+			tabButtons[i] = PickerButton(tp.pickerTrans, tabs[i] + " tab", i + 1, 20f, 60f + i * 50f);
 		}
 		(tp.signalTabBtn, tp.veinTabBtn, tp.itemTabBtn, tp.buildingTabBtn) = (tabButtons[0], tabButtons[1], tabButtons[2], tabButtons[3]);
 		(tp.recipeTabBtn, tp.techTabBtn, tp.upgradeTab1Btn, tp.upgradeTab2Btn) = (tabButtons[4], tabButtons[5], tabButtons[6], tabButtons[7]);
-		tp.displayUnlockBtn = Button(tp.pickerTrans, "display unlock", 1, 200f, 10f);
-		tp.pinBtn = Button(tp.pickerTrans, "pin", 1, 400f, 10f);
-		tp.checkbox = Part<Image>(tp.pinBtn.transform, "checkbox", 4f, 12f, 16f, 16f);
+		tp.displayUnlockBtn = PickerButton(tp.pickerTrans, "display unlock", 1, 200f, 10f);
+		tp.pinBtn = PickerButton(tp.pickerTrans, "pin", 1, 400f, 10f);
+		tp.checkbox = Part<Image>(tp.pinBtn.transform, "checkbox", 4f, -12f, 16f, 16f, TopLeft);
 		tp.checkbox.raycastTarget = false;
 		tp.checkboxOn = Sprite.Create(new Texture2D(16, 16), new Rect(0f, 0f, 16f, 16f), new Vector2(0.5f, 0.5f));
 		tp.checkboxOff = Sprite.Create(new Texture2D(16, 16), new Rect(0f, 0f, 16f, 16f), new Vector2(0.5f, 0.5f));

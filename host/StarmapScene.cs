@@ -16,7 +16,7 @@ public partial class Scene
 	public void BuildStarmap()
 	{
 		starmap = Child<UIStarmap>(uiGame.transform, "Starmap");
-		Place(starmap, Vector2.zero, Vector2.zero, Vector2.zero, Vector2.zero).anchorMax = Vector2.one;
+		Place(starmap, Vector2.zero, Vector2.zero, Vector2.zero).anchorMax = Vector2.one;
 		starmap.markerPrefab = BuildMarkerPrefab(starmap.transform);
 		foreach (StarData star in GameMain.data.galaxy.stars)
 		{
@@ -89,40 +89,22 @@ public partial class Scene
 		return GameMain.data.galaxy.stars.SelectMany(x => x.planets).First(x => x.id == id);
 	}
 
-	static RectTransform Place(Component c, Vector2 anchor, Vector2 pivot, Vector2 position, Vector2 size)
-	{
-		RectTransform rt = (RectTransform)c.transform;
-		rt.anchorMin = rt.anchorMax = anchor;
-		rt.pivot = pivot;
-		rt.anchoredPosition = position;
-		rt.sizeDelta = size;
-		return rt;
-	}
-
 	// star labels in a row along the top, the labels of each star's planets in a column below it
 	T Label<T>(string name, int column, int row) where T : Component
 	{
 		T label = Child<T>(starmap.transform, name);
-		Place(label, Vector2.zero, new Vector2(0f, 0.5f), new Vector2(20 + column * 230, 1040 - row * 230), new Vector2(200, 20));
+		Place(label, Vector2.zero, new Vector2(20 + column * 230, 1040 - row * 230), new Vector2(200, 20)).pivot = new Vector2(0f, 0.5f);
 		return label;
 	}
 
 	static Text LabelParts(Component label, out UIButton bubbleBtn, out UIMarkerTipIcons markerIcons, string text)
 	{
-		Text nameText = Child<Text>(label.transform, "Name");
-		Place(nameText, new Vector2(0f, 0.5f), new Vector2(0f, 0.5f), Vector2.zero, new Vector2(200, 20));
+		Text nameText = Part<Text>(label.transform, "Name", 0f, 0f, 200f, 20f, new Vector2(0f, 0.5f));
 		nameText.raycastTarget = false;
 		nameText.text = text;
-		bubbleBtn = Button(label.transform, "Bubble");
+		bubbleBtn = Button<UIButton>(Child<Image>(label.transform, "Bubble"));
 		markerIcons = Child<UIMarkerTipIcons>(label.transform, "Marker Icons");
 		return nameText;
-	}
-
-	static UIButton Button(Transform parent, string name)
-	{
-		Image image = Child<Image>(parent, name);
-		image.gameObject.AddComponent<Button>();
-		return image.gameObject.AddComponent<UIButton>();
 	}
 
 	// a marker: its button (left-middle at the marker's place) holds the thumbnail (icon and word) and the title
@@ -130,15 +112,15 @@ public partial class Scene
 	{
 		UIStarmapMarker marker = Child<UIStarmapMarker>(parent, "Marker Prefab");
 		Vector2 left = new Vector2(0f, 0.5f);
-		marker.nodeRect = Place(marker, left, left, Vector2.zero, new Vector2(20, 20));
-		marker.bgButton = Button(marker.transform, "Button");
-		marker.buttonRT = Place(marker.bgButton, left, left, Vector2.zero, new Vector2(20, 20));
+		marker.nodeRect = Place(marker, left, Vector2.zero, new Vector2(20, 20));
+		marker.bgButton = Button<UIButton>(Child<Image>(marker.transform, "Button"));
+		marker.buttonRT = Place(marker.bgButton, left, Vector2.zero, new Vector2(20, 20));
 		marker.thumbnailIcon = Child<Image>(marker.buttonRT, "Thumbnail");
 		marker.thumbnailIcon.raycastTarget = false;
-		marker.thumbnailRT = Place(marker.thumbnailIcon, left, left, Vector2.zero, new Vector2(20, 20));
+		marker.thumbnailRT = Place(marker.thumbnailIcon, left, Vector2.zero, new Vector2(20, 20));
 		marker.thumbnailWord = Child<Text>(marker.thumbnailRT, "Word");
 		marker.titleText = Child<Text>(marker.buttonRT, "Title");
-		marker.titleTextRT = Place(marker.titleText, left, left, new Vector2(20, 0), new Vector2(UIStarmapMarker.kTitleWrapWidth, 20));
+		marker.titleTextRT = Place(marker.titleText, left, new Vector2(20, 0), new Vector2(UIStarmapMarker.kTitleWrapWidth, 20));
 		foreach (Text text in new[] { marker.thumbnailWord, marker.titleText })
 		{
 			text.raycastTarget = false;
@@ -156,16 +138,12 @@ public partial class Scene
 	void BuildVirtualStarmap()
 	{
 		virtualStarmap = Child<UIVirtualStarmap>(uiGame.transform, "Virtual Starmap");
-		Place(virtualStarmap, Vector2.zero, Vector2.zero, Vector2.zero, Vector2.zero).anchorMax = Vector2.one;
-		GameObject mapGroup = new GameObject("Map Group");
-		mapGroup.transform.SetParent(virtualStarmap.transform, false);
-		virtualStarmap.mapGroup = mapGroup.transform;
-		GameObject textGroup = new GameObject("Text Group", typeof(RectTransform));
-		textGroup.transform.SetParent(virtualStarmap.transform, false);
-		virtualStarmap.textGroup = (RectTransform)textGroup.transform;
+		Place(virtualStarmap, Vector2.zero, Vector2.zero, Vector2.zero).anchorMax = Vector2.one;
+		Transform mapGroup = virtualStarmap.mapGroup = Child<Transform>(virtualStarmap.transform, "Map Group", false);
+		virtualStarmap.textGroup = Child<RectTransform>(virtualStarmap.transform, "Text Group");
 		virtualStarmap.starPointPrefab = Renderer<MeshRenderer>(virtualStarmap.transform, "Star Point");
-		virtualStarmap.starPointSelection = Renderer<MeshRenderer>(mapGroup.transform, "Star Point Selection");
-		virtualStarmap.starPointBirth = Renderer<MeshRenderer>(mapGroup.transform, "Star Point Birth");
+		virtualStarmap.starPointSelection = Renderer<MeshRenderer>(mapGroup, "Star Point Selection");
+		virtualStarmap.starPointBirth = Renderer<MeshRenderer>(mapGroup, "Star Point Birth");
 		virtualStarmap.connLinePrefab = Renderer<LineRenderer>(virtualStarmap.transform, "Conn Line");
 		virtualStarmap.nameTextPrefab = Child<Text>(virtualStarmap.transform, "Name Text");
 		virtualStarmap.nameTextPrefab.raycastTarget = false;
@@ -182,11 +160,9 @@ public partial class Scene
 
 	static T Renderer<T>(Transform parent, string name) where T : Renderer
 	{
-		GameObject go = new GameObject(name);
-		go.transform.SetParent(parent, false);
-		T renderer = go.AddComponent<T>();
+		T renderer = Child<T>(parent, name, false);
 		renderer.sharedMaterial = new Material(Shader.Find("UI/VirtualStarmap")) { name = name };
-		go.SetActive(false);
+		renderer.gameObject.SetActive(false);
 		return renderer;
 	}
 
