@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine.UI.InputField): editable text, focused by selecting it, typed into from Input.inputString.
-// Focusing selects all the text, as the engine does; '\b' or the Backspace key deletes; Return or Enter ends the edit (onEndEdit)
-// and drops the selection. Losing the selection ends the edit too.
+// Focusing selects all the text, as the engine does; Return ends the edit (onEndEdit) and drops the selection. Losing the
+// selection ends the edit too.
 using System;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
@@ -121,10 +121,6 @@ namespace UnityEngine.UI
         void Edit(string typed)
         {
             string edited = allSelected ? "" : value;
-            if (typed.Length == 0 && edited.Length > 0)
-            {
-                edited = edited.Substring(0, edited.Length - 1);
-            }
             allSelected = false;
             SetText(edited + typed, true);
         }
@@ -145,28 +141,14 @@ namespace UnityEngine.UI
             {
                 return;
             }
-            string typed = Input.inputString ?? "";
-            foreach (char c in typed)
+            foreach (char c in Input.inputString)
             {
-                if (c == '\n' || c == '\r')
-                {
-                    EndEdit();
-                    return;
-                }
-                if (c == '\b')
-                {
-                    Edit("");
-                }
-                else if (!char.IsControl(c))
+                if (!char.IsControl(c))
                 {
                     Edit(c.ToString());
                 }
             }
-            if (typed.IndexOf('\b') < 0 && Input.GetKeyDown(KeyCode.Backspace))
-            {
-                Edit("");
-            }
-            if (typed.IndexOfAny(new[] { '\n', '\r' }) < 0 && (Input.GetKeyDown(KeyCode.Return) || Input.GetKeyDown(KeyCode.KeypadEnter)))
+            if (Input.GetKeyDown(KeyCode.Return))
             {
                 EndEdit();
             }

@@ -49,7 +49,7 @@ namespace UnityEngine
 
         public static void SetScroll(float delta) => mouseScrollDelta += new Vector2(0f, delta);
 
-        // The characters typed this frame, as the engine gives them: '\b' for Backspace, '\n' for Return.
+        // The characters typed this frame.
         public static void AddInputString(string typed) => inputString += typed;
 
         public static void EndFrame()
@@ -63,56 +63,13 @@ namespace UnityEngine
 
     public enum KeyCode
     {
-        None = 0,
-        Backspace = 8,
-        Tab = 9,
-        Clear = 12,
-        Return = 13,
-        Pause = 19,
-        Escape = 27,
-        Space = 32,
-        Quote = 39,
-        Plus = 43,
-        Comma = 44,
-        Minus = 45,
-        Period = 46,
-        Slash = 47,
-        Alpha0 = 48, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8, Alpha9,
-        Semicolon = 59,
-        Equals = 61,
-        LeftBracket = 91,
-        Backslash = 92,
-        RightBracket = 93,
-        BackQuote = 96,
-        A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
-        Delete = 127,
-        Keypad0 = 256, Keypad1, Keypad2, Keypad3, Keypad4, Keypad5, Keypad6, Keypad7, Keypad8, Keypad9,
-        KeypadPeriod = 266,
-        KeypadDivide = 267,
-        KeypadMultiply = 268,
-        KeypadMinus = 269,
-        KeypadPlus = 270,
-        KeypadEnter = 271,
-        KeypadEquals = 272,
-        UpArrow = 273,
-        DownArrow = 274,
-        RightArrow = 275,
-        LeftArrow = 276,
-        Insert = 277,
-        Home = 278,
-        End = 279,
-        PageUp = 280,
-        PageDown = 281,
-        F1 = 282, F2, F3, F4, F5, F6, F7, F8, F9, F10, F11, F12,
-        Numlock = 300,
-        CapsLock = 301,
-        ScrollLock = 302,
-        RightShift = 303,
-        LeftShift = 304,
-        RightControl = 305,
-        LeftControl = 306,
-        RightAlt = 307,
-        LeftAlt = 308,
-        Mouse0 = 323, Mouse1, Mouse2, Mouse3, Mouse4, Mouse5, Mouse6,
+        Return,
+        Escape,
+        A,
+        RightControl,
+        LeftControl,
+        RightAlt,
+        LeftAlt,
+        Mouse0, Mouse1, Mouse2,
     }
 }
