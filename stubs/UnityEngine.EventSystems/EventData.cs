@@ -19,11 +19,6 @@ namespace UnityEngine.EventSystems
             Middle = 2
         }
 
-        GameObject press;
-
-        // the object pressed before the current one, for counting double clicks
-        internal GameObject lastPress;
-
         internal GameObject pointerDrag;
 
         // the hovered object and its parents that were sent an enter
@@ -35,30 +30,10 @@ namespace UnityEngine.EventSystems
 
         public GameObject pointerEnter { get; set; }
 
-        public GameObject pointerPress
-        {
-            get { return press; }
-            set
-            {
-                if (press == value)
-                {
-                    return;
-                }
-                lastPress = press;
-                press = value;
-            }
-        }
+        public GameObject pointerPress { get; set; }
 
         public InputButton button { get; set; }
 
         public Vector2 position { get; set; }
-
-        public Vector2 scrollDelta { get; set; }
-
-        public int clickCount { get; set; }
-
-        public float clickTime { get; set; }
-
-        public bool eligibleForClick { get; set; }
     }
 }

@@ -28,15 +28,10 @@ namespace UnityEngine.EventSystems
         void OnPointerUp(PointerEventData eventData);
     }
 
-    // Unity's other handlers, kept internal until the game's code names them.
+    // Unity's drag handler, kept internal until the game's code names it.
     internal interface IDragHandler
     {
         void OnDrag(PointerEventData eventData);
-    }
-
-    internal interface IScrollHandler
-    {
-        void OnScroll(PointerEventData eventData);
     }
 
     internal static class ExecuteEvents

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine (UnityEngine.EventSystems.EventSystem): the selected object, and the mouse's events to the UI under it.
-// Each frame (Update) it reads UnityEngine.Input and sends enter/exit, down/up/click, drag and wheel events.
+// Each frame (Update) it reads UnityEngine.Input and sends enter/exit, down/up/click and drag events.
 using System;
 using System.Collections.Generic;
 using UnityEngine.UI;
@@ -12,9 +12,6 @@ namespace UnityEngine.EventSystems
 
         [NonSerialized]
         GameObject selected;
-
-        [NonSerialized]
-        bool selecting;
 
         // the mouse's left, right and middle buttons
         [NonSerialized]
@@ -47,21 +44,14 @@ namespace UnityEngine.EventSystems
 
         public void SetSelectedGameObject(GameObject selected)
         {
-            if (selecting)
-            {
-                Debug.LogError("Attempting to select " + selected + " while already selecting an object.");
-                return;
-            }
             if (selected == this.selected)
             {
                 return;
             }
-            selecting = true;
             BaseEventData data = new BaseEventData(this);
             ExecuteEvents.Execute<Selectable>(this.selected, data, s => s.OnDeselected());
             this.selected = selected;
             ExecuteEvents.Execute<Selectable>(selected, data, s => s.OnSelected());
-            selecting = false;
         }
 
         void Update()
@@ -85,7 +75,6 @@ namespace UnityEngine.EventSystems
             foreach (PointerEventData data in pointers)
             {
                 data.position = position;
-                data.scrollDelta = Input.mouseScrollDelta;
             }
             HandleEnterExit(pointers[0], hit);
             for (int i = 0; i < 3; i++)
@@ -104,11 +93,6 @@ namespace UnityEngine.EventSystems
                 {
                     Release(data, hit);
                 }
-            }
-            if (Input.mouseScrollDelta != Vector2.zero)
-            {
-                PointerEventData data = pointers[0];
-                ExecuteEvents.ExecuteHierarchy<IScrollHandler>(hit, data, h => h.OnScroll(data));
             }
         }
 
@@ -208,7 +192,6 @@ namespace UnityEngine.EventSystems
 
         void Press(PointerEventData data, GameObject hit)
         {
-            data.eligibleForClick = true;
             // a press outside the selected object's chain drops the selection; a Selectable pressed selects itself
             if (ExecuteEvents.GetEventHandler<Selectable>(hit) != selected)
             {
@@ -219,9 +202,6 @@ namespace UnityEngine.EventSystems
             {
                 pressed = ExecuteEvents.GetEventHandler<IPointerClickHandler>(hit);
             }
-            float time = Time.unscaledTime;
-            data.clickCount = pressed == data.lastPress && time - data.clickTime < 0.3f ? data.clickCount + 1 : 1;
-            data.clickTime = time;
             data.pointerPress = pressed;
             data.pointerDrag = ExecuteEvents.GetEventHandler<IDragHandler>(hit);
         }
@@ -230,11 +210,10 @@ namespace UnityEngine.EventSystems
         {
             ExecuteEvents.Execute<IPointerUpHandler>(data.pointerPress, data, h => h.OnPointerUp(data));
             GameObject clickHandler = ExecuteEvents.GetEventHandler<IPointerClickHandler>(hit);
-            if (data.pointerPress != null && data.pointerPress == clickHandler && data.eligibleForClick)
+            if (data.pointerPress != null && data.pointerPress == clickHandler)
             {
                 ExecuteEvents.Execute<IPointerClickHandler>(data.pointerPress, data, h => h.OnPointerClick(data));
             }
-            data.eligibleForClick = false;
             data.pointerPress = null;
             data.pointerDrag = null;
         }

@@ -7,17 +7,12 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime { get; private set; }
-        public static float time { get; private set; }
-        public static float unscaledTime { get; private set; }
         public static int frameCount { get; private set; }
-        public static float timeScale { get; set; } = 1f;
         public static float fixedDeltaTime { get; set; } = 0.02f;
 
         public static void Advance(float dt)
         {
-            deltaTime = dt * timeScale;
-            unscaledTime += dt;
-            time += deltaTime;
+            deltaTime = dt;
             frameCount++;
         }
     }
