@@ -110,18 +110,14 @@ namespace UnityEngine
             get { return rotation * Vector3.right; }
         }
 
-        public Matrix4x4 localToWorldMatrix
+        // the columns are the world axes and origin as InverseTransformPoint maps them
+        public Matrix4x4 worldToLocalMatrix
         {
             get
             {
-                Matrix4x4 local = Matrix4x4.TRS(localPosition, localRot, localScl);
-                return parentTrans == null ? local : parentTrans.localToWorldMatrix * local;
+                Vector3 origin = InverseTransformPoint(Vector3.zero);
+                return new Matrix4x4(InverseTransformVector(Vector3.right), InverseTransformVector(Vector3.up), InverseTransformVector(Vector3.forward), new Vector4(origin.x, origin.y, origin.z, 1f));
             }
-        }
-
-        public Matrix4x4 worldToLocalMatrix
-        {
-            get { return localToWorldMatrix.inverse; }
         }
 
         public Vector3 TransformPoint(Vector3 point)
@@ -135,6 +131,13 @@ namespace UnityEngine
             Vector3 p = (parentTrans == null ? point : parentTrans.InverseTransformPoint(point)) - localPosition;
             p = Quaternion.Inverse(localRot) * p;
             return new Vector3(p.x / localScl.x, p.y / localScl.y, p.z / localScl.z);
+        }
+
+        // InverseTransformPoint of a direction: the rotations and scales without the positions
+        Vector3 InverseTransformVector(Vector3 vector)
+        {
+            Vector3 v = Quaternion.Inverse(localRot) * (parentTrans == null ? vector : parentTrans.InverseTransformVector(vector));
+            return new Vector3(v.x / localScl.x, v.y / localScl.y, v.z / localScl.z);
         }
 
         public void SetParent(Transform p)
