@@ -65,14 +65,6 @@ namespace UnityEngine
             Keyframe k0 = m_Keys[i - 1];
             Keyframe k1 = m_Keys[i];
             float dt = k1.time - k0.time;
-            if (dt <= 0f)
-            {
-                return k1.value;
-            }
-            if (float.IsInfinity(k0.outTangent) || float.IsInfinity(k1.inTangent))
-            {
-                return k0.value;
-            }
             float s = (time - k0.time) / dt;
             float s2 = s * s;
             float s3 = s2 * s;
