@@ -48,10 +48,10 @@ namespace UnityEngine.UI
             base.OnDisable();
         }
 
-        // the screen point is inside the rect and no CanvasGroup above lets raycasts through
+        // the screen point is inside the rect
         internal bool HitBy(Vector2 screenPoint)
         {
-            return RectTransformUtility.RectangleContainsScreenPoint(rectTransform, screenPoint, null) && !AnyCanvasGroup(g => !g.blocksRaycasts);
+            return RectTransformUtility.RectangleContainsScreenPoint(rectTransform, screenPoint, null);
         }
     }
 

@@ -69,12 +69,6 @@ namespace UnityEngine.UI
             set { Set(value, true); }
         }
 
-        public float normalizedValue
-        {
-            get { return Mathf.Approximately(min, max) ? 0f : Mathf.InverseLerp(min, max, value); }
-            set { this.value = Mathf.Lerp(min, max, value); }
-        }
-
         void Set(float input, bool notify)
         {
             float v = Mathf.Clamp(input, min, max);
@@ -104,7 +98,7 @@ namespace UnityEngine.UI
             Rect r = rt.rect;
             if (r.width > 0f && RectTransformUtility.ScreenPointToLocalPointInRectangle(rt, eventData.position, null, out Vector2 local))
             {
-                normalizedValue = Mathf.Clamp01((local.x - r.x) / r.width);
+                value = Mathf.Lerp(min, max, Mathf.Clamp01((local.x - r.x) / r.width));
             }
         }
 

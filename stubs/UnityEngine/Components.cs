@@ -16,7 +16,6 @@ namespace UnityEngine
         }
 
         public bool interactable { get; set; } = true;
-        public bool blocksRaycasts { get; set; } = true;
     }
 
     // Plays nothing: keeps its clip, its place in the clip and whether it plays.

@@ -88,8 +88,7 @@ namespace UnityEngine
         public void SetBuffer(int nameID, ComputeBuffer value) => Set(nameID, value);
         public void SetBuffer(string name, ComputeBuffer value) => Set(Shader.PropertyToID(name), value);
 
-        public void SetVectorArray(int nameID, Vector4[] values) => Set(nameID, values.Clone());
-        public void SetVectorArray(string name, Vector4[] values) => SetVectorArray(Shader.PropertyToID(name), values);
+        public void SetVectorArray(string name, Vector4[] values) => Set(Shader.PropertyToID(name), values.Clone());
 
         public void EnableKeyword(string keyword) => keywords = keywords.Add(keyword);
         public void DisableKeyword(string keyword) => keywords = keywords.Remove(keyword);

@@ -71,13 +71,11 @@ namespace UnityEngine
             H = h < 0f ? h + 1f : h;
         }
 
-        public static Color HSVToRGB(float H, float S, float V) => HSVToRGB(H, S, V, true);
-
-        public static Color HSVToRGB(float H, float S, float V, bool hdr)
+        public static Color HSVToRGB(float H, float S, float V)
         {
             if (S <= 0f)
             {
-                return Clamp(new Color(V, V, V, 1f), hdr);
+                return new Color(V, V, V, 1f);
             }
             float h = (H - MathF.Floor(H)) * 6f;
             int i = (int)MathF.Floor(h) % 6;
@@ -95,12 +93,7 @@ namespace UnityEngine
                 case 4: c = new Color(t, p, V); break;
                 default: c = new Color(V, p, q); break;
             }
-            return Clamp(c, hdr);
-        }
-
-        private static Color Clamp(Color c, bool hdr)
-        {
-            return hdr ? c : new Color(Mathf.Clamp01(c.r), Mathf.Clamp01(c.g), Mathf.Clamp01(c.b), c.a);
+            return c;
         }
 
         public static Color operator *(Color a, float d) => new Color(a.r * d, a.g * d, a.b * d, a.a * d);
