@@ -34,8 +34,6 @@ namespace UnityEngine.UI
 
         public Text textComponent { get; set; }
 
-        public Graphic placeholder { get; set; }
-
         public string text
         {
             get { return value; }
@@ -62,16 +60,12 @@ namespace UnityEngine.UI
             }
         }
 
-        // the label shows the text; the placeholder shows while it is empty
+        // the label shows the text
         void UpdateLabel()
         {
             if (textComponent != null)
             {
                 textComponent.text = value;
-            }
-            if (placeholder != null)
-            {
-                placeholder.enabled = value.Length == 0;
             }
         }
 

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine (UnityEngine.UI.Text, UnityEngine.TextGenerator, TextGenerationSettings): a label's text, settings and plain measure.
-// Each character is half the font size wide, each line the font size times the line spacing high.
+// Each character is half the font size wide, each line the font size high.
 using System;
 
 namespace UnityEngine
@@ -7,8 +7,6 @@ namespace UnityEngine
     public struct TextGenerationSettings
     {
         public int fontSize;
-
-        public float lineSpacing;
 
         public HorizontalWrapMode horizontalOverflow;
 
@@ -42,7 +40,7 @@ namespace UnityEngine
             {
                 lines += line.Length <= perLine ? 1 : (line.Length + perLine - 1) / perLine;
             }
-            return lines * settings.fontSize * settings.lineSpacing;
+            return lines * settings.fontSize;
         }
     }
 }
@@ -64,8 +62,6 @@ namespace UnityEngine.UI
 
         public int fontSize { get; set; } = 14;
 
-        public float lineSpacing { get; set; } = 1f;
-
         public TextAnchor alignment { get; set; }
 
         public HorizontalWrapMode horizontalOverflow { get; set; }
@@ -82,7 +78,7 @@ namespace UnityEngine.UI
 
         public TextGenerationSettings GetGenerationSettings(Vector2 extents)
         {
-            return new TextGenerationSettings { fontSize = fontSize, lineSpacing = lineSpacing, horizontalOverflow = horizontalOverflow, generationExtents = extents };
+            return new TextGenerationSettings { fontSize = fontSize, horizontalOverflow = horizontalOverflow, generationExtents = extents };
         }
 
         public virtual float preferredWidth
