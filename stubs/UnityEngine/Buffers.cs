@@ -6,7 +6,7 @@ namespace UnityEngine
 {
     public enum ComputeBufferType
     {
-        Default = 0,
+        Default,
     }
 
     public class ComputeBuffer

@@ -7,8 +7,8 @@ namespace UnityEngine
 {
     public enum TextureFormat
     {
-        RGB24 = 3,
-        RGBA32 = 4,
+        RGB24,
+        RGBA32,
     }
 
     public class Texture : Object
