@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine.UI.InputField): editable text, focused by selecting it, typed into from Input.inputString.
-// Focusing selects all the text, as the engine does; '\b' or the Backspace key deletes; Return or Enter ends the edit (onEndEdit)
-// and drops the selection. Losing the selection ends the edit too.
+// Focusing selects all the text, as the engine does; Return ends the edit (onEndEdit) and drops the selection. Losing the
+// selection ends the edit too.
 using System;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
@@ -34,8 +34,6 @@ namespace UnityEngine.UI
 
         public Text textComponent { get; set; }
 
-        public Graphic placeholder { get; set; }
-
         public string text
         {
             get { return value; }
@@ -62,16 +60,12 @@ namespace UnityEngine.UI
             }
         }
 
-        // the label shows the text; the placeholder shows while it is empty
+        // the label shows the text
         void UpdateLabel()
         {
             if (textComponent != null)
             {
                 textComponent.text = value;
-            }
-            if (placeholder != null)
-            {
-                placeholder.enabled = value.Length == 0;
             }
         }
 
@@ -121,10 +115,6 @@ namespace UnityEngine.UI
         void Edit(string typed)
         {
             string edited = allSelected ? "" : value;
-            if (typed.Length == 0 && edited.Length > 0)
-            {
-                edited = edited.Substring(0, edited.Length - 1);
-            }
             allSelected = false;
             SetText(edited + typed, true);
         }
@@ -145,28 +135,14 @@ namespace UnityEngine.UI
             {
                 return;
             }
-            string typed = Input.inputString ?? "";
-            foreach (char c in typed)
+            foreach (char c in Input.inputString)
             {
-                if (c == '\n' || c == '\r')
-                {
-                    EndEdit();
-                    return;
-                }
-                if (c == '\b')
-                {
-                    Edit("");
-                }
-                else if (!char.IsControl(c))
+                if (!char.IsControl(c))
                 {
                     Edit(c.ToString());
                 }
             }
-            if (typed.IndexOf('\b') < 0 && Input.GetKeyDown(KeyCode.Backspace))
-            {
-                Edit("");
-            }
-            if (typed.IndexOfAny(new[] { '\n', '\r' }) < 0 && (Input.GetKeyDown(KeyCode.Return) || Input.GetKeyDown(KeyCode.KeypadEnter)))
+            if (Input.GetKeyDown(KeyCode.Return))
             {
                 EndEdit();
             }

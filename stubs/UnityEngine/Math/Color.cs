@@ -71,13 +71,11 @@ namespace UnityEngine
             H = h < 0f ? h + 1f : h;
         }
 
-        public static Color HSVToRGB(float H, float S, float V) => HSVToRGB(H, S, V, true);
-
-        public static Color HSVToRGB(float H, float S, float V, bool hdr)
+        public static Color HSVToRGB(float H, float S, float V)
         {
             if (S <= 0f)
             {
-                return Clamp(new Color(V, V, V, 1f), hdr);
+                return new Color(V, V, V, 1f);
             }
             float h = (H - MathF.Floor(H)) * 6f;
             int i = (int)MathF.Floor(h) % 6;
@@ -95,12 +93,7 @@ namespace UnityEngine
                 case 4: c = new Color(t, p, V); break;
                 default: c = new Color(V, p, q); break;
             }
-            return Clamp(c, hdr);
-        }
-
-        private static Color Clamp(Color c, bool hdr)
-        {
-            return hdr ? c : new Color(Mathf.Clamp01(c.r), Mathf.Clamp01(c.g), Mathf.Clamp01(c.b), c.a);
+            return c;
         }
 
         public static Color operator *(Color a, float d) => new Color(a.r * d, a.g * d, a.b * d, a.a * d);
@@ -108,9 +101,6 @@ namespace UnityEngine
         public static implicit operator Color(Vector4 v) => new Color(v.x, v.y, v.z, v.w);
 
         public bool Equals(Color other) => r.Equals(other.r) && g.Equals(other.g) && b.Equals(other.b) && a.Equals(other.a);
-        public override bool Equals(object other) => other is Color c && Equals(c);
-        public override int GetHashCode() => HashCode.Combine(r, g, b, a);
-        public override string ToString() => $"RGBA({r:F3}, {g:F3}, {b:F3}, {a:F3})";
     }
 
     public struct Color32 : IEquatable<Color32>
@@ -134,8 +124,6 @@ namespace UnityEngine
         private static byte ToByte(float f) => (byte)MathF.Round(Mathf.Clamp01(f) * 255f);
 
         public bool Equals(Color32 other) => r == other.r && g == other.g && b == other.b && a == other.a;
-        public override bool Equals(object other) => other is Color32 c && Equals(c);
-        public override int GetHashCode() => HashCode.Combine(r, g, b, a);
         public override string ToString() => $"RGBA({r}, {g}, {b}, {a})";
     }
 }
