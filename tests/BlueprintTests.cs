@@ -82,6 +82,15 @@ public class BlueprintTests
 		return scene.uiGame.blueprintBrowser.inspector;
 	}
 
+	// inspected, then opened by a double click: the blueprint is taken for use and the browser closes
+	static UIBlueprintInspector InspectAndUse(Scene scene, string name)
+	{
+		UIBlueprintInspector inspector = Inspect(scene, name);
+		scene.Run("frames 30");
+		Click(scene, Tile(scene, name), 2);
+		return inspector;
+	}
+
 	[Fact]
 	public void TheInspectorShowsEditsSavesAndDeletesABlueprint()
 	{
@@ -111,9 +120,7 @@ public class BlueprintTests
 	{
 		string root = NewLibrary();
 		Scene scene = new Scene();
-		UIBlueprintInspector inspector = Inspect(scene, "Smelter");
-		scene.Run("frames 30");
-		Click(scene, Tile(scene, "Smelter"), 2);
+		UIBlueprintInspector inspector = InspectAndUse(scene, "Smelter");
 		Assert.False(scene.uiGame.blueprintBrowser.isShowing);
 		Assert.Same(inspector.blueprint, GameMain.mainPlayer.controller.currentBlueprintPaste);
 
@@ -136,9 +143,7 @@ public class BlueprintTests
 	{
 		string root = NewLibrary();
 		Scene scene = new Scene();
-		UIBlueprintInspector inspector = Inspect(scene, "Smelter");
-		scene.Run("frames 30");
-		Click(scene, Tile(scene, "Smelter"), 2);
+		UIBlueprintInspector inspector = InspectAndUse(scene, "Smelter");
 		Assert.False(inspector.copyButton.gameObject.activeSelf);
 		scene.Run("copytool on");
 		Assert.True(inspector.copyButton.gameObject.activeSelf);
