@@ -4,9 +4,9 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
-// The starmap (a name label for each star and planet of the galaxy, the marker prefab its planet labels make markers
-// from) and the virtual starmap (its groups and prefabs), with the input lines that stand for the game code around
-// them: renames, a factory's batch build, the galaxy reset.
+// The starmap (the label prefabs it makes its star and planet labels from, the marker prefab its planet labels make
+// markers from) and the virtual starmap (its groups and prefabs), with the input lines that stand for the game code
+// around them: renames, a factory's batch build, the galaxy reset.
 public partial class Scene
 {
 	public UIStarmap starmap;
@@ -18,27 +18,17 @@ public partial class Scene
 		starmap = Child<UIStarmap>(uiGame.transform, "Starmap");
 		Place(starmap, Vector2.zero, Vector2.zero, Vector2.zero).anchorMax = Vector2.one;
 		starmap.markerPrefab = BuildMarkerPrefab(starmap.transform);
-		foreach (StarData star in GameMain.data.galaxy.stars)
-		{
-			UIStarmapStar starLabel = Label<UIStarmapStar>(star.name, star.index, 0);
-			starLabel.star = star;
-			starLabel.starmap = starmap;
-			starLabel.nameText = LabelParts(starLabel, out starLabel.bubbleBtn, out starLabel.markerIcons, star.displayName);
-			foreach (PlanetData planet in star.planets)
-			{
-				UIStarmapPlanet planetLabel = Label<UIStarmapPlanet>(planet.name, star.index, planet.index + 1);
-				planetLabel.planet = planet;
-				planetLabel.starmap = starmap;
-				planetLabel.markerUIPool = new List<UIStarmapMarker>();
-				planetLabel.nameText = LabelParts(planetLabel, out planetLabel.bubbleBtn, out planetLabel.markerIcons, planet.displayName);
-			}
-		}
+		UIStarmapStar starLabel = starmap.starUIPrefab = LabelPrefab<UIStarmapStar>("Star Label");
+		starLabel.nameText = LabelParts(starLabel, out starLabel.bubbleBtn, out starLabel.markerIcons);
+		UIStarmapPlanet planetLabel = starmap.planetUIPrefab = LabelPrefab<UIStarmapPlanet>("Planet Label");
+		planetLabel.markerUIPool = new List<UIStarmapMarker>();
+		planetLabel.nameText = LabelParts(planetLabel, out planetLabel.bubbleBtn, out planetLabel.markerIcons);
 		BuildVirtualStarmap();
 		commands["rename"] = (s, w) =>
 		{
 			StarData star = GameMain.data.galaxy.stars.First(x => x.id == (int)Number(w[1]));
 			star.overrideName = string.Join(" ", w.Skip(2));
-			foreach (UIStarmapStar label in s.starmap.GetComponentsInChildren<UIStarmapStar>(true))
+			foreach (UIStarmapStar label in s.starmap.starUIs)
 			{
 				label.OnStarDisplayNameChange(star.id);
 				Console.WriteLine("star label " + label.star.id + ": " + label.nameText.text);
@@ -48,7 +38,7 @@ public partial class Scene
 		{
 			PlanetData planet = FindPlanet((int)Number(w[1]));
 			planet.overrideName = string.Join(" ", w.Skip(2));
-			foreach (UIStarmapPlanet label in s.starmap.GetComponentsInChildren<UIStarmapPlanet>(true))
+			foreach (UIStarmapPlanet label in s.starmap.planetUIs)
 			{
 				label.OnPlanetDisplayNameChange(planet.astroId);
 				Console.WriteLine("planet label " + label.planet.id + ": " + label.nameText.text);
@@ -59,7 +49,7 @@ public partial class Scene
 		{
 			PlanetData planet = FindPlanet((int)Number(w[1]));
 			GameMain.data.statistics.production.GetOrCreateFactory(planet).markers.Add(new PlanetFactory.Marker { word = w[2], name = string.Join(" ", w.Skip(3)) });
-			foreach (UIStarmapPlanet label in s.starmap.GetComponentsInChildren<UIStarmapPlanet>(true))
+			foreach (UIStarmapPlanet label in s.starmap.planetUIs)
 			{
 				label.OnFactoryBatchBuild(planet.factory);
 			}
@@ -89,19 +79,19 @@ public partial class Scene
 		return GameMain.data.galaxy.stars.SelectMany(x => x.planets).First(x => x.id == id);
 	}
 
-	// star labels in a row along the top, the labels of each star's planets in a column below it
-	T Label<T>(string name, int column, int row) where T : Component
+	// a label prefab (hidden), which the starmap places as the star's or planet's label
+	T LabelPrefab<T>(string name) where T : Component
 	{
 		T label = Child<T>(starmap.transform, name);
-		Place(label, Vector2.zero, new Vector2(20 + column * 230, 1040 - row * 230), new Vector2(200, 20)).pivot = new Vector2(0f, 0.5f);
+		Place(label, Vector2.zero, Vector2.zero, new Vector2(200, 20)).pivot = new Vector2(0f, 0.5f);
+		label.gameObject.SetActive(false);
 		return label;
 	}
 
-	static Text LabelParts(Component label, out UIButton bubbleBtn, out UIMarkerTipIcons markerIcons, string text)
+	static Text LabelParts(Component label, out UIButton bubbleBtn, out UIMarkerTipIcons markerIcons)
 	{
 		Text nameText = Part<Text>(label.transform, "Name", 0f, 0f, 200f, 20f, new Vector2(0f, 0.5f));
 		nameText.raycastTarget = false;
-		nameText.text = text;
 		bubbleBtn = Button<UIButton>(Child<Image>(label.transform, "Bubble"));
 		markerIcons = Child<UIMarkerTipIcons>(label.transform, "Marker Icons");
 		return nameText;

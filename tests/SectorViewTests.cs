@@ -3,11 +3,10 @@ using Xunit;
 
 public class SectorViewTests
 {
-	// seed 1's galaxy (8 stars, star 3 has 4 planets); the player's planet 101 has a factory
+	// seed 1's galaxy (8 stars, star 3 has 4 planets); the player's planet 101 has its factory from the start
 	static Scene Open()
 	{
 		Scene scene = new Scene(1);
-		scene.Run("factory 101 5000");
 		scene.Run("sectorview open");
 		return scene;
 	}
@@ -34,6 +33,8 @@ public class SectorViewTests
 		Assert.Equal(EUISVLayoutStyle.CardStyle, view.cabinet.layoutStyle);
 		Assert.True(view.cabinet.cardLayoutGroup.gameObject.activeSelf);
 		Assert.False(view.cabinet.listLayoutGroup.gameObject.activeSelf);
+		scene.Run("sectorview planet 1");
+		Assert.EndsWith("\n0.0", view.cabinet.cardPlanetEntryPrefab.stat.valueText.text);
 
 		scene.Run("sectorview tab 2");
 		Assert.Equal(EUISVLayoutStyle.ListStyle, view.cabinet.layoutStyle);

@@ -24,9 +24,8 @@ public class StarmapTests
 		scene.Run("starmap");
 		scene.Run("batchbuild 101 Fe Iron mine");
 		scene.Run("batchbuild 101 Cu Copper mine");
-		UIStarmapPlanet[] labels = scene.starmap.GetComponentsInChildren<UIStarmapPlanet>(true);
-		Assert.Empty(labels.First(l => l.planet.id == 102).markerUIPool);
-		UIStarmapMarker[] markers = labels.First(l => l.planet.id == 101).markerUIPool.ToArray();
+		Assert.Empty(scene.starmap.planetUIs.First(l => l.planet.id == 102).markerUIPool);
+		UIStarmapMarker[] markers = scene.starmap.planetUIs.First(l => l.planet.id == 101).markerUIPool.ToArray();
 		Assert.Equal(new[] { "Iron mine", "Copper mine" }, markers.Select(m => m.titleText.text));
 		Assert.Equal(new[] { 0, 1 }, markers.Select(m => scene.starmap.markers.IndexOf(m)));
 
@@ -51,15 +50,18 @@ public class StarmapTests
 	}
 
 	[Fact]
-	public void ARenameReachesOnlyItsOwnLabel()
+	public void AfterANewGameARenameReachesOnlyItsOwnLabelOfTheNewGalaxy()
 	{
 		Scene scene = new Scene();
-		scene.Run("rename 1 Sol");
-		scene.Run("renameplanet 102 Terra");
-		Text StarLabel(int id) => scene.starmap.GetComponentsInChildren<UIStarmapStar>(true).First(l => l.star.id == id).nameText;
-		Text PlanetLabel(int id) => scene.starmap.GetComponentsInChildren<UIStarmapPlanet>(true).First(l => l.planet.id == id).nameText;
-		Assert.Equal(("Sol", "Star 2"), (StarLabel(1).text, StarLabel(2).text));
-		Assert.Equal(("Terra", "Star 1 1"), (PlanetLabel(102).text, PlanetLabel(101).text));
+		scene.Run("newgame 42 3");
+		scene.Run("frames 2");
+		scene.Run("rename 2 Alpha");
+		scene.Run("renameplanet 201 Rocky");
+		Text StarLabel(int id) => scene.starmap.starUIs.First(l => l.star.id == id).nameText;
+		Text PlanetLabel(int id) => scene.starmap.planetUIs.First(l => l.planet.id == id).nameText;
+		Assert.Equal(3, scene.starmap.starUIs.Count);
+		Assert.Equal(("Star 1", "Alpha"), (StarLabel(1).text, StarLabel(2).text));
+		Assert.Equal(("Rocky", "Star 1 1"), (PlanetLabel(201).text, PlanetLabel(101).text));
 	}
 
 	[Fact]

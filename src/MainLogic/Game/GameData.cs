@@ -30,11 +30,13 @@ public class GameData
 		}
 	}
 
+	// a new game: the galaxy of desc, the player on its first star's first planet, which has its factory
 	public void SetForNewGame(GameDesc desc)
 	{
 		gameDesc = desc;
 		galaxy = UniverseGen.CreateGalaxy(desc);
 		mainPlayer = Player.Create(this, galaxy.stars[0].planets[0]);
+		statistics.production.AddFactory(galaxy.stars[0].planets[0], new long[0]);
 		relativePos = galaxy.stars[0].uPosition;
 	}
 
