@@ -139,7 +139,7 @@ public partial class Scene
 		Console.WriteLine("tool " + (tool.active ? "open" : "closed") + ", game " + (GameMain.isFullscreenPaused ? "paused" : "running"));
 		UIComboBox combo = tool.resolutionComboBox;
 		Console.WriteLine("resolutions [" + string.Join(", ", combo.Items) + "], chosen " + combo.itemIndex);
-		Console.WriteLine(string.Join(" | ", tool.cameraYawSliderText.text, tool.cameraPitchSliderText.text, tool.cameraRollSliderText.text, tool.cameraFovXSliderText.text));
+		Console.WriteLine(string.Join(" | ", tool.cameraYawSliderText.text, tool.cameraPitchSliderText.text, tool.cameraRollSliderText.text, tool.cameraFovXSliderText.text, tool.bloomEffectSliderText.text, tool.explosureSliderText.text, tool.contrastSliderText.text));
 		Console.WriteLine("VFScreenshot yaw " + VFScreenshot.selectYaw + " pitch " + VFScreenshot.selectPitch + " roll " + VFScreenshot.selectRoll + " fov " + VFScreenshot.selectFov);
 		if (commonDialog.active)
 		{

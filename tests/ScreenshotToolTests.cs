@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using Rendering;
 using UnityEngine;
 using Xunit;
@@ -43,11 +44,16 @@ public class ScreenshotToolTests
 		Click(scene, combo);
 		Click(scene, combo.listTrans.GetChild(7));
 		Assert.Equal("960 x 540", combo.textComponent.text);
+		Camera.main.backgroundColor = Color.red;
 		Click(scene, scene.screenshotTool.captureButton);
 
 		string file = Assert.Single(Directory.GetFiles(Path.Combine(folder, "Screenshot")));
 		byte[] png = File.ReadAllBytes(file);
 		Assert.Equal((960, 540), (png[16] << 24 | png[17] << 16 | png[18] << 8 | png[19], png[20] << 24 | png[21] << 16 | png[22] << 8 | png[23]));
+		// the PNG holds what the camera rendered: its first pixel (after the row's filter byte) is the background's red
+		byte[] row = new byte[5];
+		new ZLibStream(new MemoryStream(png, 41, png.Length - 41), CompressionMode.Decompress).ReadExactly(row);
+		Assert.Equal(new byte[] { 0, 255, 0, 0, 255 }, row);
 		Assert.True(scene.commonDialog.active);
 		Assert.EndsWith("/" + Path.GetFileName(file) + "\"", scene.commonDialog.messageText.text);
 
@@ -70,6 +76,12 @@ public class ScreenshotToolTests
 		scene.Run("up 0");
 		Assert.Equal(30, VFScreenshot.selectYaw);
 		Assert.EndsWith(":30", tool.cameraYawSliderText.text);
+
+		// exposure runs -3..0 across the slider, and its label shows the value
+		scene.Run(At(tool.explosureSlider));
+		scene.Run("down 0");
+		scene.Run("up 0");
+		Assert.EndsWith(":-1.5", tool.explosureSliderText.text);
 
 		// dragged past its end the FoV slider holds its maximum
 		scene.Run(At(tool.cameraFovXSlider, 0.9f));

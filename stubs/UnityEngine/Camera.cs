@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine.Camera): a camera's settings and its real world/viewport/screen mapping; it renders nothing.
+// Stand-in for the Unity engine (UnityEngine.Camera): a camera's settings and its real world/viewport/screen mapping; it clears its target and renders nothing.
 using System;
 
 namespace UnityEngine
@@ -14,6 +14,7 @@ namespace UnityEngine
         public bool orthographic { get; set; }
         public float orthographicSize { get; set; } = 5f;
         public RenderTexture targetTexture { get; set; }
+        public Color backgroundColor { get; set; }
 
         public int pixelWidth => targetTexture != null ? targetTexture.width : Screen.width;
         public int pixelHeight => targetTexture != null ? targetTexture.height : Screen.height;
@@ -24,9 +25,13 @@ namespace UnityEngine
             get { return (float)pixelWidth / pixelHeight; }
         }
 
-        // Draws nothing: the target keeps what it held.
+        // Clears the target to the background colour and draws nothing.
         public void Render()
         {
+            if (targetTexture != null)
+            {
+                targetTexture.clearColor = backgroundColor;
+            }
         }
 
         private float HalfHeightAt(float z) => orthographic ? orthographicSize : z * MathF.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine.Texture, Texture2D, TextureFormat, RenderTexture, Sprite): textures keep their size and pixels; EncodeToPNG writes a real PNG.
+// Stand-in for the Unity engine (UnityEngine.Texture, Texture2D, TextureFormat, RenderTexture, Sprite): textures keep their size and pixels; ReadPixels copies the active render texture; EncodeToPNG writes a real PNG.
 using System;
 using System.IO;
 using System.IO.Compression;
@@ -38,6 +38,22 @@ namespace UnityEngine
             Texture2D copy = (Texture2D)base.CloneAsset();
             copy.pixels = (Color[])pixels.Clone();
             return copy;
+        }
+
+        // Copies the source rect of the active render texture to (destX, destY); nothing is uploaded anywhere.
+        public void ReadPixels(Rect source, int destX, int destY)
+        {
+            for (int y = 0; y < (int)source.height; y++)
+            {
+                for (int x = 0; x < (int)source.width; x++)
+                {
+                    pixels[(destY + y) * width + destX + x] = RenderTexture.active.clearColor;
+                }
+            }
+        }
+
+        public void Apply()
+        {
         }
 
         // An 8-bit RGBA PNG, rows written top first (Unity's row 0 is the bottom).
@@ -115,9 +131,13 @@ namespace UnityEngine
         }
     }
 
-    // Holds its size; nothing is ever drawn into it.
+    // Holds its size and the colour a camera cleared it to; nothing is ever drawn into it.
     public class RenderTexture : Texture
     {
+        public static RenderTexture active { get; set; }
+
+        internal Color clearColor;
+
         public RenderTexture(int width, int height, int depth)
         {
             this.width = width;

@@ -5,7 +5,7 @@ public static class StringExtension
 {
 	public static float ToFloat(this string s)
 	{
-		float.TryParse(s, out float value);
+		float.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out float value);
 		return value;
 	}
 

@@ -41,7 +41,13 @@ namespace Rendering
 					camera.targetTexture = rt;
 					camera.Render();
 					camera.targetTexture = target;
+					RenderTexture active = RenderTexture.active;
+					RenderTexture.active = rt;
+					texture.ReadPixels(new Rect(0, 0, width, height), 0, 0);
+					texture.Apply();
+					RenderTexture.active = active;
 				}
+				UnityEngine.Object.Destroy(rt);
 				Directory.CreateDirectory(folder);
 				string name = (string.IsNullOrEmpty(prefix) ? "" : prefix + "_") + DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss-fff");
 				string path = Path.Combine(folder, name + ".png");

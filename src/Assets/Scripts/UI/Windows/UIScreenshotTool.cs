@@ -419,10 +419,10 @@ public class UIScreenshotTool : ManualBehaviour
         bloomEffectSliderText.text = bloomEffectSliderText.text.Split(':')[0] + ":" + (int)(bloomEffectSlider.value / 10) / 1000.0;
 
         explosureSlider.value = VFScreenshot.postfx_explosureValue;
-        explosureSliderText.text = explosureSliderText.text.Split(':')[0] + ":" + (int)(explosureSlider.value * 10f) / 10000.0;
+        explosureSliderText.text = explosureSliderText.text.Split(':')[0] + ":" + (int)(explosureSlider.value * 10f) / 10.0;
 
         contrastSlider.value = VFScreenshot.postfx_contrastValue;
-        contrastSliderText.text = contrastSliderText.text.Split(':')[0] + ":" + (int)(contrastSlider.value * 10f) / 10000.0;
+        contrastSliderText.text = contrastSliderText.text.Split(':')[0] + ":" + (int)(contrastSlider.value * 10f) / 10.0;
     }
 
     public void _update_buttons()
@@ -526,16 +526,16 @@ public class UIScreenshotTool : ManualBehaviour
             
             {
                 var last = explosureSliderText.text.Split(':')[1].ToFloat();
-                if (last != (double)((int)(explosureSlider.value * 10f) / 10000.0)) explosureSliderText.text =
-                        explosureSliderText.text.Split(':')[0] + ":" + (int)(explosureSlider.value * 10) / 10000.0;
+                if (last != (double)((int)(explosureSlider.value * 10f) / 10.0)) explosureSliderText.text =
+                        explosureSliderText.text.Split(':')[0] + ":" + (int)(explosureSlider.value * 10) / 10.0;
             }
 
 
             VFScreenshot.postfx_contrastValue = contrastSlider.value;
             {
                 var last = contrastSliderText.text.Split(':')[1].ToFloat();
-                if (last != (double)((int)(contrastSlider.value * 10f) / 10000.0)) contrastSliderText.text =
-                        contrastSliderText.text.Split(':')[0] + ":" + (int)(contrastSlider.value * 10) / 10000.0;
+                if (last != (double)((int)(contrastSlider.value * 10f) / 10.0)) contrastSliderText.text =
+                        contrastSliderText.text.Split(':')[0] + ":" + (int)(contrastSlider.value * 10) / 10.0;
             }
 
 
