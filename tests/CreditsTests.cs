@@ -35,12 +35,12 @@ public class CreditsTests
 			float time = first.time;
 			for (scene.Frame(); first.time > time; scene.Frame())
 			{
-				Assert.Equal(time + 0.02f, first.time, 4);
+				Assert.Equal(time + Time.deltaTime, first.time, 4);
 				Assert.True(Rect(first).anchoredPosition.y < 1080f);
 				Assert.Equal(first.glowDuringShowTime.Evaluate(first.time / first.showTime), first.mat.GetFloat(ShaderPropertyID._Glow));
 				time = first.time;
 			}
-			Assert.Equal(time + 0.02f - 15f, first.time, 4);
+			Assert.Equal(time + Time.deltaTime - 15f, first.time, 4);
 			float passed = Rect(first).anchoredPosition.y + 2160f;
 			Assert.Equal(passed - 1080f + credits.pages[1].time * 73f, Rect(credits.pages[1]).anchoredPosition.y, 2);
 			Assert.Equal("Thanks 9", credits.thanksPages[0].texts[0].text);
@@ -67,7 +67,7 @@ public class CreditsTests
 		Assert.Equal(time, credits.pages[0].time);
 		Click(scene, "960 60");
 		Assert.Equal((2, "pause"), (credits.moveSpeed, credits.pauseBtImage.sprite.name));
-		Assert.Equal(time + 0.04f, credits.pages[0].time, 4);
+		Assert.Equal(time + 2 * Time.deltaTime, credits.pages[0].time, 4);
 		scene.Run("key Escape");
 		Assert.Equal(0, credits.moveSpeed);
 		Click(scene, "100 1000");

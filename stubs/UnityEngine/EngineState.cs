@@ -8,7 +8,6 @@ namespace UnityEngine
     {
         public static float deltaTime { get; private set; }
         public static int frameCount { get; private set; }
-        public static float fixedDeltaTime { get; set; } = 0.02f;
 
         public static void Advance(float dt)
         {
