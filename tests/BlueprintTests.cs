@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -21,7 +22,7 @@ public class BlueprintTests
 	{
 		BlueprintData blueprint = BlueprintData.CreateInstance();
 		blueprint.shortDesc = shortDesc;
-		blueprint.icon0 = itemId;
+		blueprint.icon0 = blueprint.icon4 = itemId;
 		blueprint.data = Enumerable.Range(0, count).SelectMany(i => new[] { itemId, i * 2, 0 }).ToArray();
 		blueprint.groups = new int[count];
 		blueprint.SaveToFile(path);
@@ -56,7 +57,8 @@ public class BlueprintTests
 		Assert.Equal(new[] { "Walls", "Belt", "Smelter" }, browser.fileItems.Take(browser.fileItemCount).Select(item => item.shortName));
 		Assert.Equal("Smelter", Tile(scene, "Smelter").shortText.text);
 		Assert.Equal("Blueprint Layout 0", Tile(scene, "Smelter").bgImage.sprite.name);
-		Assert.True(Tile(scene, "Smelter").iconImage1.enabled);
+		UIBlueprintFileItem smelter = Tile(scene, "Smelter");
+		Assert.Equal((true, false, true), (smelter.iconImage0.enabled, smelter.iconImage1.enabled, smelter.iconImage4.enabled));
 
 		Click(scene, Tile(scene, "Smelter"));
 		Assert.Same(Tile(scene, "Smelter"), browser.selectedItem);
@@ -133,6 +135,7 @@ public class BlueprintTests
 		Click(scene, inspector.pasteButton);
 		Assert.True(scene.uiGame.blueprintCopyTool.active);
 		Assert.Same(inspector.blueprint, GameMain.mainPlayer.controller.blueprintPasteTool.blueprint);
+		Assert.Equal(Path.Combine(root, "Smelter.txt"), BlueprintApplyData.sourceFileName);
 		Click(scene, inspector.pasteButton);
 		Assert.False(scene.uiGame.blueprintCopyTool.active);
 		Directory.Delete(root, true);
@@ -169,6 +172,41 @@ public class BlueprintTests
 		Assert.Equal("two\\nlines", inspector.descTextInput.textComponent.text);
 		scene.Run("bpedit desc " + new string('a', 600));
 		Assert.Equal(600, inspector.blueprint.desc.Length);
+		Directory.Delete(root, true);
+	}
+
+	[Fact]
+	public void ALineBreakInATextKeepsTheRestOfTheHeader()
+	{
+		string path = Path.Combine(Path.GetTempPath(), "bp-test-" + Guid.NewGuid().ToString("N") + ".txt");
+		BlueprintData blueprint = BlueprintData.CreateInstance();
+		(blueprint.desc, blueprint.desc2, blueprint.creatingTime) = ("one\n\ntwo", "Ann\r\nBo", 5);
+		blueprint.SaveToFile(path);
+		blueprint.FromHeader(BlueprintData.ReadHeader(path));
+		Assert.Equal(("one\\n\\ntwo", "Ann\\nBo", 5L), (blueprint.desc, blueprint.desc2, blueprint.creatingTime));
+		File.Delete(path);
+	}
+
+	[Fact]
+	public void TheInspectorsEditsLandOnTheBlueprintAndItsFile()
+	{
+		string root = NewLibrary();
+		Scene scene = new Scene();
+		scene.uiGame.blueprintBrowser.currentExternalFields = new List<UICustomDescEntryData> { new UICustomDescEntryData(7) };
+		UIBlueprintInspector inspector = Inspect(scene, "Smelter");
+		inspector.icon_picking_idx = 1;
+		inspector.OnSignalPickerReturn(2012);
+		Assert.Equal((2012, 0), (inspector.blueprint.icon1, inspector.blueprint.layout));
+		inspector.customVersionTextInput.text = "v2";
+		inspector.customVersionTextInput.onEndEdit.Invoke("v2");
+		scene.Run("bpedit short Iron");
+		Click(scene, inspector.saveChangesButton);
+		BlueprintData saved = BlueprintData.CreateFromFile(Path.Combine(root, "Smelter.txt"));
+		Assert.Equal((2012, "v2"), (saved.icon1, saved.desc3));
+		Assert.Equal(new[] { 7 }, saved.fields);
+
+		inspector.OnItemRemove(2015);
+		Assert.Empty(inspector.blueprint.components);
 		Directory.Delete(root, true);
 	}
 }

@@ -5,7 +5,8 @@ using System.Text;
 using UnityEngine;
 
 // A blueprint: its header (short text, layout, icons, descriptions, creation time; the thumbnail drawn from them) and
-// its data (the buildings). The file is plain text, one `key<TAB>value` a line: the header, a blank line, the data.
+// its data (the buildings). The file is plain text, one `key<TAB>value` a line: the header, a blank line, the data; a
+// line break in a text is written `\n`, as the inspector writes one in a description.
 public class BlueprintData
 {
 	public const string kExtension = ".txt";
@@ -23,6 +24,8 @@ public class BlueprintData
 	public int icon2;
 
 	public int icon3;
+
+	public int icon4;
 
 	public string shortDesc = "";
 
@@ -112,7 +115,7 @@ public class BlueprintData
 	// takes the header's values (the data too, when the text holds it)
 	public void FromHeader(string header)
 	{
-		layout = icon0 = icon1 = icon2 = icon3 = 0;
+		layout = icon0 = icon1 = icon2 = icon3 = icon4 = 0;
 		shortDesc = desc = desc2 = desc3 = "";
 		creatingTime = 0;
 		List<int> buildings = new List<int>();
@@ -125,7 +128,7 @@ public class BlueprintData
 			switch (tab < 0 ? "" : line.Substring(0, tab))
 			{
 				case "layout": layout = ints[0]; break;
-				case "icons": icon0 = ints[0]; icon1 = ints[1]; icon2 = ints[2]; icon3 = ints[3]; break;
+				case "icons": icon0 = ints[0]; icon1 = ints[1]; icon2 = ints[2]; icon3 = ints[3]; icon4 = ints.ElementAtOrDefault(4); break;
 				case "shortDesc": shortDesc = value; break;
 				case "desc": desc = value; break;
 				case "desc2": desc2 = value; break;
@@ -135,6 +138,7 @@ public class BlueprintData
 				case "building": buildings.AddRange(ints.Take(3)); areas.Add(ints[3]); break;
 				case "backMats": hasBackMats = ints[0] != 0; usedBackMats = ints[1]; break;
 				case "bricks": bricks = ints; break;
+				case "fields": fields = ints; break;
 				case "field": AddField(ints[0]).texts[0] = value.Substring(value.IndexOf(' ') + 1); break;
 			}
 		}
@@ -150,15 +154,16 @@ public class BlueprintData
 	{
 		StringBuilder text = new StringBuilder();
 		text.Append("layout\t").Append(layout).Append('\n');
-		text.Append("icons\t").Append(icon0).Append(' ').Append(icon1).Append(' ').Append(icon2).Append(' ').Append(icon3).Append('\n');
-		text.Append("shortDesc\t").Append(shortDesc).Append('\n');
-		text.Append("desc\t").Append(desc).Append('\n');
-		text.Append("desc2\t").Append(desc2).Append('\n');
-		text.Append("desc3\t").Append(desc3).Append('\n');
+		text.Append("icons\t").Append(icon0).Append(' ').Append(icon1).Append(' ').Append(icon2).Append(' ').Append(icon3).Append(' ').Append(icon4).Append('\n');
+		text.Append("shortDesc\t").Append(shortDesc.ReplaceLineEndings("\\n")).Append('\n');
+		text.Append("desc\t").Append(desc.ReplaceLineEndings("\\n")).Append('\n');
+		text.Append("desc2\t").Append(desc2.ReplaceLineEndings("\\n")).Append('\n');
+		text.Append("desc3\t").Append(desc3.ReplaceLineEndings("\\n")).Append('\n');
 		text.Append("creatingTime\t").Append(creatingTime).Append("\n\n");
 		text.Append("cursorTargetArea\t").Append(cursorTargetArea).Append('\n');
 		text.Append("backMats\t").Append(hasBackMats ? 1 : 0).Append(' ').Append(usedBackMats).Append('\n');
 		text.Append("bricks\t").Append(string.Join(" ", bricks)).Append('\n');
+		text.Append("fields\t").Append(string.Join(" ", fields)).Append('\n');
 		foreach (UICustomDescEntryData field in customFields)
 		{
 			text.Append("field\t").Append(field.targetId).Append(' ').Append(field.texts[0]).Append('\n');

@@ -13,7 +13,8 @@ public class ItemProto : Proto
 	public static ItemProto[] set = LoadSet<ItemProto>("Item", (proto, values) =>
 	{
 		proto.iconIndex = int.Parse(values[1]);
-		proto.iconSprite = new Sprite { name = proto.Name };
+		proto.iconSprite = Sprite.Create(new Texture2D(1, 1), new Rect(0f, 0f, 1f, 1f), Vector2.zero);
+		proto.iconSprite.name = proto.Name;
 		if (values[2] == "building")
 		{
 			setBuildingIds.Add(proto.ID);

@@ -15,7 +15,8 @@ public class UIRes
 		Sprite[] sprites = new Sprite[count];
 		for (int i = 0; i < count; i++)
 		{
-			sprites[i] = new Sprite { name = set + " " + i };
+			sprites[i] = Sprite.Create(new Texture2D(1, 1), new Rect(0f, 0f, 1f, 1f), Vector2.zero);
+			sprites[i].name = set + " " + i;
 		}
 		return sprites;
 	}

@@ -49,7 +49,7 @@ public class UIBlueprintFileItem : ManualBehaviour
 
     public int position
     {
-        get { return (int)rectTrans.localPosition.x * 100 + (int)rectTrans.localPosition.y; }
+        get { return (int)rectTrans.localPosition.x + (int)rectTrans.localPosition.y; }
         set { rectTrans.localPosition = new Vector3((value / 100) * 100, (value % 100), 0); }
     }
 
@@ -188,11 +188,11 @@ public class UIBlueprintFileItem : ManualBehaviour
     public void SetIconsLayout(BlueprintData blueprint)
     {
         _tmp_header_bp = blueprint;
-        iconId0 = _tmp_header_bp.layout;
-        iconId1 = _tmp_header_bp.icon0;
-        iconId2 = _tmp_header_bp.icon1;
-        iconId3 = _tmp_header_bp.icon2;
-        iconId4 = _tmp_header_bp.icon3;
+        iconId0 = _tmp_header_bp.icon0;
+        iconId1 = _tmp_header_bp.icon1;
+        iconId2 = _tmp_header_bp.icon2;
+        iconId3 = _tmp_header_bp.icon3;
+        iconId4 = _tmp_header_bp.icon4;
         SetImageIcon(iconImage0, iconId0);
         SetImageIcon(iconImage1, iconId1);
         SetImageIcon(iconImage2, iconId2);

@@ -409,7 +409,7 @@ public partial class UIBlueprintInspector : ManualBehaviour
         }
 
         int zoneIndex = 0;
-        var zoneStr = blueprint.desc3.Substring(blueprint.desc3.LastIndexOf('<') + 1);
+        var zoneStr = blueprint.desc3.Substring(blueprint.desc3.LastIndexOf('<') + 1).Split('>', '.', ',')[0];
         var maxZone = year == null ? 0 : (int)(DSPGame.globalOption.worldRadiusScale + 1e-3);
         shareCodeText.color = new Color(1, 1, 1, maxZone < 16 && int.TryParse(zoneStr, out zoneIndex) && zoneIndex > maxZone ? .2f : 1);
         shareCodeText.text = newPath;
@@ -516,7 +516,7 @@ public partial class UIBlueprintInspector : ManualBehaviour
         }
 
         float num2 = 0f;
-        for (int i = componentCount; i < componentItems.Count; i++)
+        for (int i = componentCount / 4; i < componentItems.Count; i++)
         {
             UIBlueprintComponentItem obj = GetComponentItem(i);
             if (!forceFold && !obj.folded && obj.itemId == kFoundationItemId)
@@ -545,7 +545,7 @@ public partial class UIBlueprintInspector : ManualBehaviour
                     _tmp_dict[key] = a;
                 }
             }
-            for (int i = componentCount; i < componentItems.Count; i++)
+            for (int i = componentCount / 4; i < componentItems.Count; i++)
             {
                 UIBlueprintComponentItem obj = GetComponentItem(i);
                 if (_tmp_dict.ContainsKey(obj.itemId))
@@ -602,13 +602,13 @@ public partial class UIBlueprintInspector : ManualBehaviour
             creationVersionText.text = string.Format("Creation Version".Translate(), _tmp_header_bp.desc2, _tmp_header_bp.desc3);
             creationTimeText.text = GetTimeStr(DSPGame.gameTime - _tmp_header_bp.creatingTime);
 
-            if (BlueprintUtils.ParseExternalFieldFileName(Path.GetFileName(blueprint.filePath), out var steamWorkshopId, out _))
+            if (BlueprintUtils.ParseExternalFieldFileName(Path.GetFileName(fullPath), out var steamWorkshopId, out _))
             {
-                creationVersionText.text = string.Format("Creation Version".Translate(), blueprint.desc2 ,steamWorkshopId);
+                creationVersionText.text = string.Format("Creation Version".Translate(), _tmp_header_bp.desc2 ,steamWorkshopId);
             }
-            else if (!string.IsNullOrEmpty(blueprint.desc2))
+            else if (!string.IsNullOrEmpty(_tmp_header_bp.desc2))
             {
-                creationVersionText.text = string.Format("Creation Version".Translate(), blueprint.desc2, blueprint.desc3);
+                creationVersionText.text = string.Format("Creation Version".Translate(), _tmp_header_bp.desc2, _tmp_header_bp.desc3);
             }
             else
             {
@@ -650,7 +650,7 @@ public partial class UIBlueprintInspector : ManualBehaviour
         int icon1 = BlueprintBrowser.summaryIcons[icon * 5 + 1] <= 0 ? _tmp_header_bp.icon1 : BlueprintBrowser.summaryIcons[icon * 5 + 1];
         int icon2 = BlueprintBrowser.summaryIcons[icon * 5 + 2] <= 0 ? _tmp_header_bp.icon2 : BlueprintBrowser.summaryIcons[icon * 5 + 2];
         int icon3 = BlueprintBrowser.summaryIcons[icon * 5 + 3] <= 0 ? _tmp_header_bp.icon3 : BlueprintBrowser.summaryIcons[icon * 5 + 3];
-        int icon4 = BlueprintBrowser.summaryIcons[icon * 5 + 4] <= 0 ? 0 : BlueprintBrowser.summaryIcons[icon * 5 + 4];
+        int icon4 = BlueprintBrowser.summaryIcons[icon * 5 + 4] <= 0 ? _tmp_header_bp.icon4 : BlueprintBrowser.summaryIcons[icon * 5 + 4];
         SetImageIcon(thumbIconImage0, icon0);
         SetImageIcon(thumbIconImage1, icon1);
         SetImageIcon(thumbIconImage2, icon2);
@@ -861,27 +861,27 @@ public partial class UIBlueprintInspector : ManualBehaviour
         switch (icon_picking_idx)
         {
             case 0:
-                blueprint.layout = BlueprintBrowser.summaryIcons[blueprint.layout * 5];
+                blueprint.icon0 = signalId;
                 SetIconsLayout();
                 thumbImage.sprite = UIBlueprintBrowser.CreateThumbnail(blueprint);
                 break;
             case 1:
-                blueprint.layout = BlueprintBrowser.summaryIcons[blueprint.layout * 5 + 1];
+                blueprint.icon1 = signalId;
                 SetIconsLayout();
                 thumbImage.sprite = UIBlueprintBrowser.CreateThumbnail(blueprint);
                 break;
             case 2:
-                blueprint.layout = BlueprintBrowser.summaryIcons[blueprint.layout * 5 + 2];
+                blueprint.icon2 = signalId;
                 SetIconsLayout();
                 thumbImage.sprite = UIBlueprintBrowser.CreateThumbnail(blueprint);
                 break;
             case 3:
-                blueprint.layout = BlueprintBrowser.summaryIcons[blueprint.layout * 5 + 3];
+                blueprint.icon3 = signalId;
                 SetIconsLayout();
                 thumbImage.sprite = UIBlueprintBrowser.CreateThumbnail(blueprint);
                 break;
             case 4:
-                blueprint.layout = BlueprintBrowser.summaryIcons[blueprint.layout * 5 + 4];
+                blueprint.icon4 = signalId;
                 SetIconsLayout();
                 thumbImage.sprite = UIBlueprintBrowser.CreateThumbnail(blueprint);
                 break;
@@ -896,7 +896,7 @@ public partial class UIBlueprintInspector : ManualBehaviour
     {
         if (itemId > 0)
         {
-            blueprint.components = blueprint.components.Where((val, idx) => idx % 4 != 0 || val != itemId).ToArray();
+            blueprint.components = blueprint.components.Where((val, idx) => blueprint.components[idx - idx % 4] != itemId).ToArray();
         }
         Refresh(forModify: true, refreshComponent: false, refreshCode: true);
     }
@@ -966,7 +966,7 @@ public partial class UIBlueprintInspector : ManualBehaviour
                     Debug.LogWarning("current blueprint have problem, can't load to paste");
                     return;
                 }
-                if (uiGame.blueprintCopyTool.BeginPaste() && flag)
+                if (uiGame.blueprintCopyTool.BeginPaste() && !flag)
                 {
                     // 如果游戏默认剪贴板切换为蓝图模式下，如果有规划蓝图的 区域逻辑则必须清除掉。
                     if (!browser.isShowing && PlanetModelingManager.isPlanetCursor)
@@ -1066,7 +1066,7 @@ public partial class UIBlueprintInspector : ManualBehaviour
                     Debug.LogWarning("current blueprint have problem, can't load to paste only facility");
                     return;
                 }
-                if (uiGame.blueprintCopyTool.BeginPaste() && flag)
+                if (uiGame.blueprintCopyTool.BeginPaste() && !flag)
                 {
                     browser.OnCopyClick();
                     BlueprintApplyData.Clear();
@@ -1115,6 +1115,7 @@ public partial class UIBlueprintInspector : ManualBehaviour
         blueprint.desc2 = author;
         blueprint.desc3 = customVersion;
         blueprint.desc = desc;
+        blueprint.fields = tempBP.fields;
 
         out_files.Clear();
         string fullPath = uiGame.blueprintBrowser.SaveCurrentBluePrintInternal(ref out_files, text);
@@ -1206,6 +1207,7 @@ public partial class UIBlueprintInspector : ManualBehaviour
 
     public void OnCustomVersionTextEndEdit(string str)
     {
+        blueprint.desc3 = str;
     }
 
     public void OnCustomFieldEndEdit(string str)

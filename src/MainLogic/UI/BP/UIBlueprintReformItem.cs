@@ -17,7 +17,7 @@ public partial class UIBlueprintReformItem : ManualBehaviour
 
     public int position
     {
-        get { return (int)rectTrans.localPosition.x * 100 + (int)rectTrans.localPosition.y; }
+        get { return (int)rectTrans.localPosition.x / 35 * 100 + (int)rectTrans.localPosition.y / 35; }
         set { rectTrans.localPosition = new Vector3((value / 100) * 35, (value % 100) * 35, 0); }
     }
 
