@@ -33,6 +33,10 @@ public class MultithreadingSettingsTests
 		ScreenshotToolTests.Click(scene, w.MT.listTrans.GetChild(2));
 		Assert.StartsWith(w.MT.Items[1] + ":" + ("MTS-SD-Desc" + strategies.GetValue(1)).Translate(), w.MTDesc.text);
 
+		ScreenshotToolTests.Click(scene, w.PW);
+		ScreenshotToolTests.Click(scene, w.PW.listTrans.GetChild(3));
+		Assert.Equal(w.PW.Items[2] + ":" + "PW-Desc2".Translate(), w.PWDesc.text);
+
 		ScreenshotToolTests.Click(scene, w.WTMaskPanelBtn);
 		Assert.True(w.affinityMaskBlocksPanel.gameObject.activeInHierarchy);
 		Assert.Same(w.WTMaskTrans, w.affinityMaskBlocksPanel.trans.parent);
@@ -62,6 +66,7 @@ public class MultithreadingSettingsTests
 	{
 		GameOption before = new GameOption { MT_BlockAffinityMask = 0x4, WT_BlockAffinityMask = 0x3 };
 		Scene scene = Open(before);
+		scene.Run("frames 20");
 		ScreenshotToolTests.Click(scene, scene.multithreadingWindow.autoSettingBtn);
 		Assert.NotEqual(before, GameOption.instance);
 
@@ -70,5 +75,9 @@ public class MultithreadingSettingsTests
 		Assert.Equal(before, GameOption.applied);
 		Assert.False(scene.multithreadingWindow.active);
 		Assert.False(scene.optionWindow.gameObject.activeSelf);
+
+		// opened again, the window fades in again
+		scene.Run("multithreading");
+		Assert.True(scene.multithreadingWindow.windowGroup.alpha < 1f);
 	}
 }

@@ -240,11 +240,11 @@ public class UIMultithreadingAdvancedSettingWindow : ManualBehaviour
 	{
 		((Component)this).gameObject.SetActive(true);
 		this.affinityMaskBlocksPanel.OnOpen();
+		this.cpuTopology = CpuTopology.GetCurrentSystemCpuTopology();
+		this.isHybrid = this.cpuTopology.isHybridArch;
 		this.InitComboxBox();
 		this.InitComboBoxParameters();
-		this.cpuTopology = CpuTopology.GetCurrentSystemCpuTopology();
 		this.TempOptionToUI(ref GameOption.instance);
-		this.isHybrid = this.cpuTopology.isHybridArch;
 		((Component)this.MTSmallMaskText).gameObject.SetActive(this.isHybrid);
 		((Component)this.MTBigMaskText).gameObject.SetActive(this.isHybrid);
 		((Component)this.WTSmallMaskText).gameObject.SetActive(this.isHybrid);
@@ -255,6 +255,7 @@ public class UIMultithreadingAdvancedSettingWindow : ManualBehaviour
 		((Component)this.threadSettingGroup).transform.localScale = Vector3.one * 0.96f;
 		this.threadSettingGroup.alpha = 0f;
 		direction = 1f;
+		fadeFactor = 0f;
 		fadeTime = 0f;
 		OnSettingsChange();
 	}
@@ -467,8 +468,8 @@ public class UIMultithreadingAdvancedSettingWindow : ManualBehaviour
 		string text4 = this.FW.Items[itemIndex];
 		this.MTDesc.text = (text + ":" + ("MTS-SD-Desc" + mainThreadStrategy).Translate() + "\n");
 		this.WTDesc.text = (text2 + ":" + ("WTS-SD-Desc" + workerThreadStrategy).Translate() + "\n");
-		this.PWDesc.text = (text3 + ":" + ("PW-Desc" + GameMain.data.history.phaseWaiting).Translate());
-		this.FWDesc.text = (text4 + ":" + ("FW-Desc" + GameMain.data.history.frameWaiting).Translate());
+		this.PWDesc.text = (text3 + ":" + ("PW-Desc" + this.PW.itemIndex).Translate());
+		this.FWDesc.text = (text4 + ":" + ("FW-Desc" + this.FW.itemIndex).Translate());
 	}
 
 	public void RefreshLayout(ref GameOption option)
