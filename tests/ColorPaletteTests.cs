@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class ColorPaletteTests
@@ -37,5 +38,23 @@ public class ColorPaletteTests
 		Assert.False(UIColorPalettePanel.isOpened);
 		Assert.False(panel.gameObject.activeSelf);
 		Assert.Same(panel, UIColorPalettePanel.Show(Color.blue, Vector2.zero, false, null, resps.Add));
+	}
+
+	// a pooled panel shown again with the pre-tick flag (no button held) shows its new colour; drags reuse its
+	// material copies
+	[Fact]
+	public void APanelShownAgainShowsItsColourAndKeepsItsMaterials()
+	{
+		Scene scene = new Scene();
+		scene.Frame();
+		UIColorPalettePanel panel = UIColorPalettePanel.Show(Color.red, Vector2.zero, false, null, o => { });
+		panel.Close();
+		Assert.Same(panel, UIColorPalettePanel.Show(Color.blue, Vector2.zero, true, null, o => { }));
+		Assert.Equal(("240", "#0000FF"), (panel.HInputField.text, panel.hexaDecInputField.text));
+		Material[] mats = { panel.hueCircleBar.material, panel.paletteBar.material, panel.paletteRectTrans.GetComponent<Image>().material };
+		scene.Run("move 1510 690");
+		scene.Run("down 0");
+		scene.Run("up 0");
+		Assert.Equal(mats, new[] { panel.hueCircleBar.material, panel.paletteBar.material, panel.paletteRectTrans.GetComponent<Image>().material });
 	}
 }

@@ -67,6 +67,28 @@ public class SignalPickerTests
 		Assert.Equal(0, picked[1]);
 	}
 
+	// a picker reopened after a pick and closed by a second popup returns none
+	[Fact]
+	public void APickerClosedWithoutAPickReturnsNone()
+	{
+		Scene scene = new Scene();
+		scene.Frame();
+		List<int> picked = new List<int>();
+		UISignalPicker.Popup(new Vector2(960, 540), picked.Add);
+		PressCell(scene, UISignalPicker.kGridSize, UISignalPicker.kPadding, 2, 1);
+		UISignalPicker.Popup(new Vector2(960, 540), picked.Add);
+		UISignalPicker.Popup(new Vector2(960, 540), picked.Add);
+		Assert.Equal(new[] { SignalProto.set[16].ID, 0 }, picked);
+
+		picked.Clear();
+		UISignalTagPicker.Popup(new Vector2(960, 540), picked.Add);
+		Press(scene, scene.signalTagPicker.itemTabBtn);
+		PressCell(scene, UISignalTagPicker.kGridSize, UISignalTagPicker.kPadding, 3, 0);
+		UISignalTagPicker.Popup(new Vector2(960, 540), picked.Add);
+		UISignalTagPicker.Popup(new Vector2(960, 540), picked.Add);
+		Assert.Equal(new[] { ItemProto.set[3].ID, 0 }, picked);
+	}
+
 	[Fact]
 	public void TheTagPickerReturnsTheIdOfTheTabsProto()
 	{

@@ -95,6 +95,7 @@ public partial class UIColor249Picker : ManualBehaviour
 		if (defaultColorIndex >= 0)
 		{
 			UIColor249Picker._instance.defaultIndex = defaultColorIndex;
+			UIColor249Picker._instance.defaultColorBtn.onClick -= UIColor249Picker._instance.OnDefaultColorBtnClick;
 			UIColor249Picker._instance.defaultColorBtn.onClick += UIColor249Picker._instance.OnDefaultColorBtnClick;
 			UIColor249Picker._instance.defaultColorText.color = ((!(Maths.SqrMagnitude(UIColor249Picker._instance.defaultColorImg.color.r - 0.5f, UIColor249Picker._instance.defaultColorImg.color.g - 0.5f, UIColor249Picker._instance.defaultColorImg.color.b - 0.5f) < 0.24749999) || !(UIColor249Picker._instance.defaultColorImg.color.a > 0.1f)) ? Color.black : Color.white);
 			UIColor249Picker._instance.defaultColorImg.sprite = UIColor249Picker._instance.defaultColorSprite;
@@ -220,10 +221,6 @@ public partial class UIColor249Picker : ManualBehaviour
 		eventSystem.SetSelectedGameObject(null);
 		if (selectedIndex != selectingIndex)
 		{
-			if (this.onReturn != null)
-			{
-				this.onReturn(selectingIndex);
-			}
 			if (selectingIndex != recentColors[0].r && (recentColors[1].r != selectingIndex || selectingIndex == -1))
 			{
 				for (int i = 78; i >= 0; i--)
@@ -381,15 +378,15 @@ public partial class UIColor249Picker : ManualBehaviour
 
 	public void OnBoxMouseDown(BaseEventData evtData)
 	{
+		OnBoxMouseEnter(evtData);
 		int column = hoveredPickIndex % 25;
 		int row = 8 - hoveredPickIndex / 25;
 		int halfRow = Maths.RightShift(row, 1);
 		int cellIndex = column + row * (40 - halfRow) - Maths.RightShift(halfRow * (halfRow - 1), 1);
 		selectingIndex = cellIndex - 1;
-		selectedIndex = cellIndex - 1;
 		if (needMappingTo256)
 		{
-			selected256Index = (int)(Mathf.Sqrt(selectedIndex * 256) + 0.5);
+			selected256Index = (int)(Mathf.Sqrt(selectingIndex * 256) + 0.5);
 		}
 		if (this.onReturn != null)
 		{
@@ -413,13 +410,13 @@ public partial class UIColor249Picker : ManualBehaviour
 					Vector2 localPosition = pointerEventData.GetLocalPosition(pickImage.rectTransform);
 					float x = (float)(25.0 * (double)localPosition.x / pickImage.rectTransform.rect.width);
 					float y = (float)(9.0 * (double)(0f - localPosition.y) / pickImage.rectTransform.rect.height);
-					x = (x - 0.5f) / 1f;
+					x = x / 1f;
 					int column = Mathf.FloorToInt(x);
 					if (!(y >= 0f && y < 9f))
 					{
 						y = 0f;
 					}
-					hoveredPickIndex = column + (int)(y + 0.5f) * 25;
+					hoveredPickIndex = column + (int)y * 25;
 				}
 				else if (pointerEventData.pointerEnter == standardImage.gameObject)
 				{
@@ -458,10 +455,9 @@ public partial class UIColor249Picker : ManualBehaviour
 		if (selectedIndex != defaultIndex)
 		{
 			selectingIndex = defaultIndex;
-			selectedIndex = defaultIndex;
 			if (needMappingTo256)
 			{
-				selected256Index = (int)(Mathf.Sqrt(selectedIndex * 256) + 0.5);
+				selected256Index = (int)(Mathf.Sqrt(selectingIndex * 256) + 0.5);
 			}
 			if (this.onReturn != null)
 			{

@@ -144,6 +144,7 @@ public partial class UIColor256Picker : ManualBehaviour
 		{
 			Close();
 		}
+		TestMouseIndex();
 	}
 
 	public void SetMaterialProps()
@@ -192,12 +193,19 @@ public partial class UIColor256Picker : ManualBehaviour
 		}
 	}
 
+	// the hover follows the pointer while it is over the grid, and the highlight shows it
 	public void TestMouseIndex()
 	{
+		if (mouseInBox)
+		{
+			OnBoxMouseEnter(new PointerEventData(eventSystem) { position = Input.mousePosition, pointerEnter = selImage.gameObject });
+		}
+		RefreshMatrial();
 	}
 
 	public void OnBoxMouseDown(BaseEventData evtData)
 	{
+		OnBoxMouseEnter(evtData);
 		if (hoveredIndex >= 0)
 		{
 			selectedIndex = hoveredIndex;

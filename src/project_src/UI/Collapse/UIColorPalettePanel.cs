@@ -198,6 +198,12 @@ public partial class UIColorPalettePanel : MonoBehaviour
 
 	public Color col_tmp;
 
+	public Material hueCircleBarMat;
+
+	public Material paletteImageMat;
+
+	public Material paletteBarMat;
+
 	public const int HUE_MAX_SIZE = 360;
 
 	public const int SATURATION_MAX_SIZE = 100;
@@ -308,10 +314,7 @@ public partial class UIColorPalettePanel : MonoBehaviour
 		{
 			Update();
 		}
-		else
-		{
-			RefreshAll();
-		}
+		RefreshAll();
 	}
 
 	public void Close()
@@ -443,7 +446,7 @@ public partial class UIColorPalettePanel : MonoBehaviour
 	public void HColorBarChangeHSVA()
 	{
 		Vector2 offset = mousePos - HImageMinSPos;
-		UIHSVAColorPanelTest.h = 360f * offset.x / (HImageMaxSPos.x - HImageMinSPos.x);
+		UIHSVAColorPanelTest.h = 360f * Mathf.Clamp01(offset.x / (HImageMaxSPos.x - HImageMinSPos.x));
 		SetUIColors();
 		Resp(obj);
 	}
@@ -451,7 +454,7 @@ public partial class UIColorPalettePanel : MonoBehaviour
 	public void SColorBarChangeHSVA()
 	{
 		Vector2 offset = mousePos - SImageMinSPos;
-		UIHSVAColorPanelTest.saturation = Mathf.RoundToInt(100f * offset.x / (SImageMaxSPos.x - SImageMinSPos.x));
+		UIHSVAColorPanelTest.saturation = Mathf.RoundToInt(100f * Mathf.Clamp01(offset.x / (SImageMaxSPos.x - SImageMinSPos.x)));
 		SetUIColors();
 		Resp(obj);
 	}
@@ -459,7 +462,7 @@ public partial class UIColorPalettePanel : MonoBehaviour
 	public void VColorBarChangeHSVA()
 	{
 		Vector2 offset = mousePos - VImageMinSPos;
-		UIHSVAColorPanelTest.value = Mathf.RoundToInt(100f * offset.x / (VImageMaxSPos.x - VImageMinSPos.x));
+		UIHSVAColorPanelTest.value = Mathf.RoundToInt(100f * Mathf.Clamp01(offset.x / (VImageMaxSPos.x - VImageMinSPos.x)));
 		SetUIColors();
 		Resp(obj);
 	}
@@ -467,7 +470,7 @@ public partial class UIColorPalettePanel : MonoBehaviour
 	public void AColorBarChangeHSVA()
 	{
 		Vector2 offset = mousePos - AImageMinSPos;
-		UIHSVAColorPanelTest.alpha = Mathf.RoundToInt(100f * offset.x / (AImageMaxSPos.x - AImageMinSPos.x));
+		UIHSVAColorPanelTest.alpha = Mathf.RoundToInt(100f * Mathf.Clamp01(offset.x / (AImageMaxSPos.x - AImageMinSPos.x)));
 		SetUIColors();
 		Resp(obj);
 	}
@@ -524,7 +527,11 @@ public partial class UIColorPalettePanel : MonoBehaviour
 	{
 		hueCircleBarRectTrans.position = worldCam.ScreenToWorldPoint(new Vector3((float)UIHSVAColorPanelTest.h / 360f * (float)hueCircleRectTrans.rect.height + worldCam.WorldToScreenPoint(hueCircleRectTrans.TransformPoint(hueCircleRectTrans.rect.center)).x, worldCam.WorldToScreenPoint(hueCircleRectTrans.TransformPoint(hueCircleRectTrans.rect.center)).y, 10f));
 		hueCircleBarRectTrans.rotation = Quaternion.Euler(0f, 0f, 0f - (float)UIHSVAColorPanelTest.h);
-		hueCircleBar.material = Instantiate(UIHSVAColorPanelTest.hueImageMat);
+		if (hueCircleBarMat == null)
+		{
+			hueCircleBarMat = Instantiate(UIHSVAColorPanelTest.hueImageMat);
+		}
+		hueCircleBar.material = hueCircleBarMat;
 		hueCircleBar.material.SetInt(ShaderPropertyID._R, (int)(color.r * 255f));
 		hueCircleBar.material.SetInt(ShaderPropertyID._G, (int)(color.g * 255f));
 		hueCircleBar.material.SetInt(ShaderPropertyID._B, (int)(color.b * 255f));
@@ -536,7 +543,11 @@ public partial class UIColorPalettePanel : MonoBehaviour
 		paletteRectTrans.rotation = Quaternion.Euler(0f, 0f, z);
 		paletteRectTrans.position = paletteFixedTrans.position;
 		Image paletteImage = paletteRectTrans.GetComponent<Image>();
-		paletteImage.material = Instantiate(UIHSVAColorPanelTest.paletteMat);
+		if (paletteImageMat == null)
+		{
+			paletteImageMat = Instantiate(UIHSVAColorPanelTest.paletteMat);
+		}
+		paletteImage.material = paletteImageMat;
 		paletteImage.material.SetInt(ShaderPropertyID._R, (int)(color.r * 255f));
 		paletteImage.material.SetInt(ShaderPropertyID._G, (int)(color.g * 255f));
 		paletteImage.material.SetInt(ShaderPropertyID._B, (int)(color.b * 255f));
@@ -551,7 +562,11 @@ public partial class UIColorPalettePanel : MonoBehaviour
 		Vector3 intersection = UIMath.FindLineIntersection(worldPoint, rightSidePoint, leftSidePoint, paletteTopSPos);
 		paletteBarRectTrans.position = worldCam.ScreenToWorldPoint(new Vector3(intersection.x, intersection.y, 10f));
 		paletteBarRectTrans.rotation = paletteRectTrans.rotation;
-		paletteBar.material = Instantiate(UIHSVAColorPanelTest.paletteBarMat);
+		if (paletteBarMat == null)
+		{
+			paletteBarMat = Instantiate(UIHSVAColorPanelTest.paletteBarMat);
+		}
+		paletteBar.material = paletteBarMat;
 		paletteBar.material.SetInt(ShaderPropertyID._R, (int)(color.r * 255f));
 		paletteBar.material.SetInt(ShaderPropertyID._G, (int)(color.g * 255f));
 		paletteBar.material.SetInt(ShaderPropertyID._B, (int)(color.b * 255f));

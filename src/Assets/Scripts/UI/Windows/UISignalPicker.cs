@@ -144,7 +144,8 @@ public class UISignalPicker : ManualBehaviour
 
     public override void _OnFree()
     {
-        
+        indexBuffer?.Release();
+        indexBuffer = null;
     }
 
     public override void _OnRegEvent()
@@ -173,6 +174,7 @@ public class UISignalPicker : ManualBehaviour
 
     public override void _OnOpen()
     {
+        selectedSignal = 0;
         SetBufferData();
         SetMaterialProps();
         RefreshIcons();

@@ -178,7 +178,8 @@ public class UISignalTagPicker : ManualBehaviour
 
     public override void _OnFree()
     {
-        
+        indexBuffer?.Release();
+        indexBuffer = null;
     }
 
     public override void _OnRegEvent()
@@ -213,6 +214,7 @@ public class UISignalTagPicker : ManualBehaviour
 
     public override void _OnOpen()
     {
+        selectedSignal = 0;
         SetBufferData();
         SetMaterialProps();
         RefreshIcons();
