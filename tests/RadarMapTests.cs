@@ -74,9 +74,20 @@ public class RadarMapTests
 		star = GameMain.data.galaxy.stars[6];
 		Assert.Equal(EStarType.NeutronStar, star.type);
 		scene.Run("radarmap 7");
+		Assert.Equal(star.planetCount, Orbits(scene).Count);
 		Assert.NotSame(kept, body.sharedMaterial);
 		Assert.Equal(StarmapConfig.NStar.area.size * (float)scene.radarMap.scaleRatio, body.transform.localScale.x, 5);
 		Assert.Equal(star.color * (2f * 1.6f - 0.6f), body.sharedMaterial.GetColor("_TintColor"));
+	}
+
+	[Fact]
+	public void OnTheFirstOpenPlanetsOnTheCamerasSideAreOnTheFirstRenderingLayer()
+	{
+		Scene scene = new Scene(1);
+		scene.Frame();
+		scene.radarMap.planetOrbitPrefab.transform.localPosition = Vector3.up;
+		scene.Run("radarmap");
+		Assert.All(Orbits(scene), o => Assert.Equal(1u, o.planetBodyRenderer.renderingLayerMask));
 	}
 
 	[Fact]

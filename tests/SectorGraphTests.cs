@@ -33,6 +33,11 @@ public class SectorGraphTests
 		scene.Run("move 1100 560");
 		scene.Run(Fans);
 		Assert.Equal(2, graph.hoveredFanIndex);
+		// the shared hover fills the texts and puts the tip at the fan's middle (Copper: 0.6..1), 220 out
+		Assert.Equal(("Copper", "40.0"), (graph.mainText.text, graph.subText.text));
+		Vector3 tip = graph.hoverTipTrans.localPosition;
+		Assert.Equal(220f * Mathf.Cos(1.6f * Mathf.PI), tip.x, 2);
+		Assert.Equal(220f * Mathf.Sin(1.6f * Mathf.PI), tip.y, 2);
 		scene.Run("move 820 500");
 		scene.Run("sector");
 		Assert.Equal(1, graph.hoveredFanIndex);

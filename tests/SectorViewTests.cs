@@ -23,7 +23,9 @@ public class SectorViewTests
 			UISV_StarEntry entry = content.GetChild(i).GetComponent<UISV_StarEntry>();
 			Assert.Same(GameMain.data.galaxy.stars[i], entry.star);
 			Assert.Equal("Star " + (i + 1), entry.nameText.text);
+			Assert.Equal(new Vector2(0f, -200f * i), entry.rectTrans.anchoredPosition);
 		}
+		Assert.True(((RectTransform)content).sizeDelta.y > 0f);
 		Assert.True(view.hierarchy.gameObject.activeSelf);
 		Assert.False(view.cabinet.gameObject.activeSelf);
 
@@ -61,7 +63,7 @@ public class SectorViewTests
 		Assert.Equal(new Vector2(395f, -465f), card.rectTrans.anchoredPosition);
 		Assert.Equal("Star 3 3", card.nameText.text);
 		Assert.Equal($"{planet.type}-{planet.estimatedVeinAmount}-{planet.veinTypes.Count}种-开发程度 (targeting)", card.infoText.text);
-		Assert.EndsWith("604.0k", card.stat.valueText.text);
+		Assert.Equal($"x{planet.veinTypes.Count}\n604.0k", card.stat.valueText.text);
 		scene.Run("sectorview planet 2");
 		Assert.Equal(new Vector2(790f, 0f), card.rectTrans.anchoredPosition);
 
@@ -78,6 +80,7 @@ public class SectorViewTests
 		StarData star = GameMain.data.galaxy.stars[2];
 		scene.Run("sectorview filter 302 2");
 		Assert.Equal(2, filter.GetPlanetState(star.planets[1]));
+		Assert.Equal(2, filter.GetAstroState(302));
 		Assert.Equal(0, filter.GetStarState(star));
 		Assert.Equal(0, filter.GetPlanetState(star.planets[0]));
 		filter.SetUnifiedState(1);
@@ -85,6 +88,29 @@ public class SectorViewTests
 		Assert.Equal(2, filter.GetPlanetState(star.planets[1]));
 		filter.SetStarState(star, 0);
 		Assert.Equal(0, filter.GetStarState(star));
+	}
+
+	[Fact]
+	public void AStarEntrysPlanetAreaTakesTheRowsOfItsStyleAndItsDistanceIsFromThePlayer()
+	{
+		Scene scene = Open();
+		UISV_Cabinet cabinet = scene.sectorView.cabinet;
+		UISV_StarEntry entry = scene.sectorView.hierarchy.starEntries[2];
+		entry.cardPlanetEntryPrefab = cabinet.cardPlanetEntryPrefab;
+		entry.listPlanetEntryPrefab = cabinet.listPlanetEntryPrefab;
+		entry.cardLayoutGroup = entry.listLayoutGroup = entry.rectTrans;
+		// star 3's 4 planets: 2 rows of 3 cards, 4 list rows
+		foreach ((EUISVLayoutStyle style, int rows) in new[] { (EUISVLayoutStyle.CardStyle, 2), (EUISVLayoutStyle.ListStyle, 4), (EUISVLayoutStyle.CardStyle, 2) })
+		{
+			entry.layoutStyle = style;
+			entry.UpdatePlanetEntriesIfNecessary();
+			Assert.Equal(rows, entry.planetEntriesHeight);
+		}
+
+		GameMain.data.galacticTransport.stationPool = new StationComponent[101];
+		GameMain.data.galacticTransport.stationPool[100] = new StationComponent { stationMarker = new StationMarker() };
+		scene.sectorView.hierarchy.UpdateStarDists();
+		Assert.Equal(VectorLF3.Distance(GameMain.data.mainPlayer.uPosition, entry.star.uPosition), entry.overall.distance);
 	}
 
 	[Fact]

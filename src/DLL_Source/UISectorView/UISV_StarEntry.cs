@@ -78,7 +78,8 @@ public class UISV_StarEntry : ManualBehaviour
         this.rectTrans.anchoredPosition = new Vector2(0f, this.position);
     }
 
-    // makes the entries of the star's planets in its layout style when it has none in that style yet
+    // sizes the star's planet area to the rows of its layout style, and makes the entries of the star's planets in
+    // that style when it has none in that style yet
     public void UpdatePlanetEntriesIfNecessary()
     {
         ref UISV_PlanetEntry[] entries = ref this.diskPlanetEntries;
@@ -96,6 +97,8 @@ public class UISV_StarEntry : ManualBehaviour
             prefab = this.listPlanetEntryPrefab;
             group = this.listLayoutGroup;
         }
+        int columns = this.layoutStyle == EUISVLayoutStyle.CardStyle ? this.sectorView.planetCardColumnCount : 1;
+        this.planetEntriesHeight = (this.star.planetCount + columns - 1) / columns;
         if (entries != null)
         {
             return;
@@ -112,7 +115,5 @@ public class UISV_StarEntry : ManualBehaviour
             entry.CalculatePosition();
             entry.ApplyUIPosition();
         }
-        int columns = this.layoutStyle == EUISVLayoutStyle.CardStyle ? this.sectorView.planetCardColumnCount : 1;
-        this.planetEntriesHeight = (entries.Length + columns - 1) / columns;
     }
 }

@@ -76,6 +76,10 @@ public class UIRadarMap3DControl : ManualBehaviour
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override void _OnClose()
 	{
+		if (planetOrbits != null)
+			foreach (var orbit in planetOrbits)
+				Destroy(orbit.gameObject);
+		planetOrbits = null;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -110,6 +114,7 @@ public class UIRadarMap3DControl : ManualBehaviour
 				var star = solars[i].starData;
 				planetarySystemTrans.localPosition = ((star.position - GameMain.data.mainPlayer.starData.position) *
 					(float)scaleRatio).ToVector3();
+				DetermineCamera();
 				FormPlanetarySystem(star);
 			}
 	}

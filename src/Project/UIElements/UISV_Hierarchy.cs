@@ -127,6 +127,7 @@ public class UISV_Hierarchy : ManualBehaviour
 			se.hierarchyOrdinalOrder = vec.y - vec.x;
 			se.CalculatePosition();
 			se.ApplyUIPosition();
+			vec.y += se.height;
 		}
 		contentTrans.SetSizeDeltaY(vec.y - vec.x - sectorView.planetEntryHeight);
 	}
@@ -158,7 +159,7 @@ public class UISV_Hierarchy : ManualBehaviour
 		foreach (var se in starEntries)
 		{
 			var s = se.star;
-			se.overall.distance = VectorLF3.Distance(GameMain.data.mainPlayer.uPosition, s.uPosition * 2400000);
+			se.overall.distance = VectorLF3.Distance(GameMain.data.mainPlayer.uPosition, s.uPosition);
 			se.overall.ltdistance = VectorLF3.Distance(new VectorLF3(Math.Floor(s.uPosition.x/2400000)*2400000, 0, Math.Floor(s.uPosition.z/2400000)*2400000), ltpspos);
 		}
 	}

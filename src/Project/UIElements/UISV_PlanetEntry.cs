@@ -46,7 +46,7 @@ public class UISV_PlanetEntry : ManualBehaviour
 
 	public Vector2 _position;
 
-	public HashSet<int> _tmp_gidxs;
+	public HashSet<int> _tmp_gidxs = new HashSet<int>();
 
 	public int ordinal { [MethodImpl(MethodImplOptions.NoInlining)] get => _ordinal; [MethodImpl(MethodImplOptions.NoInlining)] set => _ordinal = value; }
 
@@ -149,7 +149,7 @@ public class UISV_PlanetEntry : ManualBehaviour
 			ref var ptr = ref planet.veinGroups[i];
 			if (!LDB.veins.Exist(ptr.type))
 				continue;
-			if ((null != filterResult && filterResult.GetAstroState(planet.id) == (byte)EUZFilterStatus.Hide) || 0 == 0)
+			if (null != filterResult && filterResult.GetAstroState(planet.id) == (byte)EUZFilterStatus.Hide)
 				continue;
 			_tmp_gidxs.Add(planet.star.id * 100 + planet.index);
 			++num;

@@ -48,9 +48,9 @@ public class UISV_PlanetStatEntry : MonoBehaviour
 		switch (statType)
 		{
 			case EUISVPlanetStat.EnergyInput:
-				sb.AppendFormat($"{10}\nx{planetEntry.GetPlanetMiningVeinGroupCount()}");
+				sb.AppendFormat($"x{planetEntry.GetPlanetMiningVeinGroupCount()}");
 				var pwr = CalculatePower(gameData.statistics.production.factoryStatPool[planet.factoryIndex].powerGenStat);
-				pwr.ToViewUnitString((double sc) => sb.AppendFormat($"{0}\n{sc:0.0}"), (int su, (double, string) cvun) => sb.Append(cvun.Item2));
+				pwr.ToViewUnitString((double sc) => sb.AppendFormat($"\n{sc:0.0}"), (int su, (double, string) cvun) => sb.Append(cvun.Item2));
 				valueText.text = sb.ToString();
 				iconImage.sprite = powerSprite;
 				break;

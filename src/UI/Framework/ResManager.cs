@@ -22,7 +22,8 @@ public static class ResManager
 	{
 		GameObject go = Inst(prefab, parent);
 		go.name = name;
-		return go.AddComponent<T>();
+		T comp = go.GetComponent<T>();
+		return comp != null ? comp : go.AddComponent<T>();
 	}
 
 	public static T Inst<T>(string prefab, Transform parent, string name, Vector2 anchor, Vector2 pivot, Vector2 pos) where T : Component

@@ -190,6 +190,8 @@ public class UISectorGraph : ManualBehaviour, IPointerEnterHandler, IPointerExit
                     }
                 }
             }
+        }
+        {
             int num7 = 1;
             while (num7 < fans.Length && num7 < fanCount)
             {
@@ -204,7 +206,7 @@ public class UISectorGraph : ManualBehaviour, IPointerEnterHandler, IPointerExit
 
                     hoverMultiplier = Mathf.Lerp(hoverMultiplier, 1.1f * multiplierLevel, 0.2f);
 
-                    var num10 = (float)(fanDatas[num7].offset + fanDatas[num7].fill / 2 * 360 / 1 % 360) / 360;
+                    var num10 = (float)((fanDatas[num7].offset + fanDatas[num7].fill / 2) * 360 / 1 % 360) / 360;
                     var pos2 = new Vector2(st * Mathf.Cos(num10 * Mathf.PI * 2f),
                         st * Mathf.Sin(num10 * Mathf.PI * 2f));
 
@@ -228,6 +230,7 @@ public class UISectorGraph : ManualBehaviour, IPointerEnterHandler, IPointerExit
     public void OnPointerExit(PointerEventData eventData)
     {
         isPointerIn = false;
+        hoverTipTrans.gameObject.SetActive(false);
         hoverMultiplier = 1f;
         hoverTipText.text = "";
         mainText.text = "";

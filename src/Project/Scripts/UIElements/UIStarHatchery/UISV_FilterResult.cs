@@ -45,7 +45,7 @@ public class UISV_FilterResult
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public void SetPlanetState(PlanetData planet, int state)
 	{
-		galaxyAstros[planet.starData.id + planet.id] = (byte)state;
+		galaxyAstros[planet.id] = (byte)state;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -69,7 +69,7 @@ public class UISV_FilterResult
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public int GetPlanetState(PlanetData planet)
 	{
-		var state = galaxyAstros[planet.starData.id + planet.id];
+		var state = galaxyAstros[planet.id];
 		if (state == byte.MaxValue)
 			state = unifiedState;
 		return state;
