@@ -33,10 +33,10 @@ public partial class Scene
 		guideEntry = Child<UIRadarMapGuideEntry>(uiGame.transform, "Radar Map Guide Entry");
 		guideEntry.rectTrans = (RectTransform)guideEntry.transform;
 		guideEntry.markIcon = Child<Image>(guideEntry.transform, "Mark");
-		guideEntry.arrowSprite = new Sprite { name = "arrow" };
-		guideEntry.baseSprite = new Sprite { name = "base" };
-		guideEntry.hiveSprite = new Sprite { name = "hive" };
-		guideEntry.tinderSprite = new Sprite { name = "tinder" };
+		guideEntry.arrowSprite = WidgetSprite("arrow");
+		guideEntry.baseSprite = WidgetSprite("base");
+		guideEntry.hiveSprite = WidgetSprite("hive");
+		guideEntry.tinderSprite = WidgetSprite("tinder");
 		guideEntry.mapCam = radarMap.cam;
 
 		GameObject zone = new GameObject("Scroll Zone", typeof(RectTransform));

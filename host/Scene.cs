@@ -125,6 +125,14 @@ public partial class Scene
 		return field as T ?? image.gameObject.AddComponent<T>();
 	}
 
+	// a blank sprite named name
+	public static Sprite WidgetSprite(string name)
+	{
+		Sprite sprite = Sprite.Create(new Texture2D(16, 16), new Rect(0f, 0f, 16f, 16f), new Vector2(0.5f, 0.5f));
+		sprite.name = name;
+		return sprite;
+	}
+
 	// last built first: windows closing on the way out still find the event system
 	public void Unload()
 	{

@@ -55,13 +55,6 @@ public partial class Scene
 		return slider;
 	}
 
-	static Sprite WidgetSprite(string name)
-	{
-		Sprite sprite = UnityEngine.Sprite.Create(new Texture2D(16, 16), new Rect(0f, 0f, 16f, 16f), new Vector2(0.5f, 0.5f));
-		sprite.name = name;
-		return sprite;
-	}
-
 	public void BuildScreenshotTool()
 	{
 		Transform offset = Root("Camera Offset").transform;

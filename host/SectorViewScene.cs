@@ -42,7 +42,7 @@ public partial class Scene
 		stat.rectTrans = (RectTransform)stat.transform;
 		stat.valueText = Child<Text>(stat.transform, "Value");
 		stat.iconImage = Child<Image>(stat.transform, "Icon");
-		stat.powerSprite = new Sprite { name = "power" };
+		stat.powerSprite = WidgetSprite("power");
 		return entry;
 	}
 

@@ -147,6 +147,10 @@ namespace UnityEngine
 
     public class Sprite : Object
     {
+        private Sprite()
+        {
+        }
+
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
         {
             return new Sprite();
