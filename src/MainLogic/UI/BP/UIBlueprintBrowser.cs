@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using UnityEngine;
 
-// The blueprint browser (UIBlueprintBrowser.cs holds its tile, UIBlueprintFileItem): one folder of the blueprint
+// The blueprint browser (UIBlueprintFileItem.cs holds its tile): one folder of the blueprint
 // library at a time as tiles (`..` below the library's root, the sub-folders, the blueprint files); a click selects
 // a tile (a blueprint file selected shows in the inspector), a double click opens it. It saves, deletes and hands on
 // the blueprint inspected.
