@@ -18,7 +18,7 @@ public static class BlueprintUtils
 	}
 
 	// loads a blueprint into the player's paste tool; false when it has no building or more than the limit
-	public static bool LoadBlueprintToozll(Player player, bool onlyFacility, BlueprintData blueprint)
+	public static bool LoadBlueprintToPasteTool(Player player, bool onlyFacility, BlueprintData blueprint)
 	{
 		if (blueprint.buildingCount <= 0 || blueprint.buildingCount > blueprint.maxBuildCount)
 		{

@@ -960,8 +960,7 @@ public partial class UIBlueprintInspector : ManualBehaviour
                         }
                     }
                 }
-                bool flag2 = !BlueprintUtils.LoadBlueprintToozll(player, false, blueprint);
-                if (flag2)
+                if (!BlueprintUtils.LoadBlueprintToPasteTool(player, false, blueprint))
                 {
                     Debug.LogWarning("current blueprint have problem, can't load to paste");
                     return;
@@ -1060,8 +1059,7 @@ public partial class UIBlueprintInspector : ManualBehaviour
                     Debug.LogWarning("not set res package");
                     return;
                 }
-                bool flag2 = !BlueprintUtils.LoadBlueprintToozll(player, true, blueprint);
-                if (flag2)
+                if (!BlueprintUtils.LoadBlueprintToPasteTool(player, true, blueprint))
                 {
                     Debug.LogWarning("current blueprint have problem, can't load to paste only facility");
                     return;
