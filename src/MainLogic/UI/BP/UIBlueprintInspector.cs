@@ -918,8 +918,8 @@ public partial class UIBlueprintInspector : ManualBehaviour
     {
         if (!uiGame.blueprintCopyTool.active)
         {
-            bool flag = savePathErrorTip.activeSelf || shortTextErrorTip.activeSelf || descTextErrorTip.activeSelf;
-            if (!flag)
+            bool blocked = savePathErrorTip.activeSelf || shortTextErrorTip.activeSelf || descTextErrorTip.activeSelf;
+            if (!blocked)
             {
                 if (!browser.isLayoutSettingOpen)
                 {
@@ -930,32 +930,32 @@ public partial class UIBlueprintInspector : ManualBehaviour
                 for (int i = 0; i < componentCount / 4; i++)
                 {
                     int key = blueprint.components[i * 4];
-                    int num = blueprint.components[i * 4 + 1];
-                    int num2 = blueprint.components[i * 4 + 2];
-                    num -= blueprint.components[i * 4 + 3];
-                    if (num2 > 0 && num < num2 && num2 > 5)
+                    int allCount = blueprint.components[i * 4 + 1];
+                    int needCount = blueprint.components[i * 4 + 2];
+                    allCount -= blueprint.components[i * 4 + 3];
+                    if (needCount > 0 && allCount < needCount && needCount > 5)
                     {
-                        flag = true;
+                        blocked = true;
                         break;
                     }
                     if (_tmp_dict.ContainsKey(key))
                     {
-                        _tmp_dict[key] += num2 - num;
+                        _tmp_dict[key] += needCount - allCount;
                     }
                     else
                     {
-                        _tmp_dict[key] = num2 - num;
+                        _tmp_dict[key] = needCount - allCount;
                     }
                 }
                 for (int j = 0; j <= 9; j++)
                 {
-                    var num3 = ItemProto.factoryBuildMats[j];
-                    if (num3 != kFoundationItemId && _tmp_dict.ContainsKey(num3))
+                    var itemId = ItemProto.factoryBuildMats[j];
+                    if (itemId != kFoundationItemId && _tmp_dict.ContainsKey(itemId))
                     {
-                        int num4 = player.package.GetItemCount(num3) - _tmp_dict[num3];
-                        if (num4 < 0)
+                        int left = player.package.GetItemCount(itemId) - _tmp_dict[itemId];
+                        if (left < 0)
                         {
-                            uiGame.ShowMessageBox("缺少物品提示标题".Translate(), "缺少物品提示内容".Translate() + LDB.ItemName(num3) + " x" + (-num4), null, null);
+                            uiGame.ShowMessageBox("缺少物品提示标题".Translate(), "缺少物品提示内容".Translate() + LDB.ItemName(itemId) + " x" + (-left), null, null);
                             return;
                         }
                     }
@@ -965,7 +965,7 @@ public partial class UIBlueprintInspector : ManualBehaviour
                     Debug.LogWarning("current blueprint have problem, can't load to paste");
                     return;
                 }
-                if (uiGame.blueprintCopyTool.BeginPaste() && !flag)
+                if (uiGame.blueprintCopyTool.BeginPaste() && !blocked)
                 {
                     // 如果游戏默认剪贴板切换为蓝图模式下，如果有规划蓝图的 区域逻辑则必须清除掉。
                     if (!browser.isShowing && PlanetModelingManager.isPlanetCursor)
@@ -1011,8 +1011,8 @@ public partial class UIBlueprintInspector : ManualBehaviour
     {
         if (!uiGame.blueprintCopyTool.active)
         {
-            bool flag = savePathErrorTip.activeSelf || shortTextErrorTip.activeSelf || descTextErrorTip.activeSelf;
-            if (!flag)
+            bool blocked = savePathErrorTip.activeSelf || shortTextErrorTip.activeSelf || descTextErrorTip.activeSelf;
+            if (!blocked)
             {
                 if (!browser.isLayoutSettingOpen)
                 {
@@ -1023,32 +1023,32 @@ public partial class UIBlueprintInspector : ManualBehaviour
                 for (int i = 0; i < componentCount / 4; i++)
                 {
                     int key = blueprint.components[i * 4];
-                    int num = blueprint.components[i * 4 + 1];
-                    int num2 = blueprint.components[i * 4 + 2];
-                    num -= blueprint.components[i * 4 + 3];
-                    if (num2 > 0 && num < num2 && num2 > 5)
+                    int allCount = blueprint.components[i * 4 + 1];
+                    int needCount = blueprint.components[i * 4 + 2];
+                    allCount -= blueprint.components[i * 4 + 3];
+                    if (needCount > 0 && allCount < needCount && needCount > 5)
                     {
-                        flag = true;
+                        blocked = true;
                         break;
                     }
                     if (_tmp_dict.ContainsKey(key))
                     {
-                        _tmp_dict[key] += num2 - num;
+                        _tmp_dict[key] += needCount - allCount;
                     }
                     else
                     {
-                        _tmp_dict[key] = num2 - num;
+                        _tmp_dict[key] = needCount - allCount;
                     }
                 }
                 for (int j = 0; j <= 9; j++)
                 {
-                    var num3 = ItemProto.factoryBuildMats[j];
-                    if (num3 != kFoundationItemId && _tmp_dict.ContainsKey(num3))
+                    var itemId = ItemProto.factoryBuildMats[j];
+                    if (itemId != kFoundationItemId && _tmp_dict.ContainsKey(itemId))
                     {
-                        int num4 = player.package.GetItemCount(num3) - _tmp_dict[num3];
-                        if (num4 < 0)
+                        int left = player.package.GetItemCount(itemId) - _tmp_dict[itemId];
+                        if (left < 0)
                         {
-                            uiGame.ShowMessageBox("缺少物品提示标题".Translate(), "缺少物品提示内容".Translate() + LDB.ItemName(num3) + " x" + (-num4), null, null);
+                            uiGame.ShowMessageBox("缺少物品提示标题".Translate(), "缺少物品提示内容".Translate() + LDB.ItemName(itemId) + " x" + (-left), null, null);
                             return;
                         }
                     }
@@ -1064,7 +1064,7 @@ public partial class UIBlueprintInspector : ManualBehaviour
                     Debug.LogWarning("current blueprint have problem, can't load to paste only facility");
                     return;
                 }
-                if (uiGame.blueprintCopyTool.BeginPaste() && !flag)
+                if (uiGame.blueprintCopyTool.BeginPaste() && !blocked)
                 {
                     browser.OnCopyClick();
                     BlueprintApplyData.Clear();
