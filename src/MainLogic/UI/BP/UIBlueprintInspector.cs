@@ -239,9 +239,9 @@ public partial class UIBlueprintInspector : ManualBehaviour
 
         for (int j = 0; j < SignalProto.setMask.Length; j++)
         {
-            UIResCountIcon uIResCountIcon = UnityEngine.Object.Instantiate<UIResCountIcon>(UIItemup.signalResPrefab, contentTrans, false);
-            uIResCountIcon.OnPointerDownAction = OnSignalPickerReturn;
-            uIResCountIcon.gameObject.SetActive(false);
+            UIResCountIcon icon = UnityEngine.Object.Instantiate<UIResCountIcon>(UIItemup.signalResPrefab, contentTrans, false);
+            icon.OnPointerDownAction = OnSignalPickerReturn;
+            icon.gameObject.SetActive(false);
         }
 
         iconNeededSprite = UIRes.instance.iconSpecialSprites[3];
@@ -473,7 +473,7 @@ public partial class UIBlueprintInspector : ManualBehaviour
         ClearComponentItems(fieldEntryActiveCount);
 
         int grey = 0;
-        float num = 0f;
+        float expandedHeight = 0f;
         for (int i = 0; i < componentCount; i += 4)
         {
             UIBlueprintComponentItem obj = SetComponentItem(i / 4, blueprint.components[i], blueprint.components[i + 1]);
@@ -492,7 +492,7 @@ public partial class UIBlueprintInspector : ManualBehaviour
                 else
                 {
                     //正常
-                    num += obj.expHeight;
+                    expandedHeight += obj.expHeight;
                 }
             }
         }
@@ -508,24 +508,24 @@ public partial class UIBlueprintInspector : ManualBehaviour
                     {
                         //灰色折叠,再有则取消
                         obj.SetRecipeFolding(false);
-                        num += obj.expHeight;
+                        expandedHeight += obj.expHeight;
                     }
                     reFolding = true;
                 }
             }
         }
 
-        float num2 = 0f;
+        float foldedHeight = 0f;
         for (int i = componentCount / 4; i < componentItems.Count; i++)
         {
             UIBlueprintComponentItem obj = GetComponentItem(i);
             if (!forceFold && !obj.folded && obj.itemId == kFoundationItemId)
             {
                 obj.SetRecipeFolding(true);
-                num2 += obj.expHeight;
+                foldedHeight += obj.expHeight;
             }
         }
-        if (num + num2 == 0f)
+        if (expandedHeight + foldedHeight == 0f)
         {
             _tmp_dict.Clear();
             for (int i = 0; i < componentCount; i += 4)
@@ -535,14 +535,14 @@ public partial class UIBlueprintInspector : ManualBehaviour
                 int needCount = blueprint.components[i + 2];
                 allCount -= blueprint.components[i + 3];
 
-                int a = needCount - allCount;
+                int missing = needCount - allCount;
                 if (_tmp_dict.ContainsKey(key))
                 {
-                    _tmp_dict[key] += a;
+                    _tmp_dict[key] += missing;
                 }
                 else
                 {
-                    _tmp_dict[key] = a;
+                    _tmp_dict[key] = missing;
                 }
             }
             for (int i = componentCount / 4; i < componentItems.Count; i++)
@@ -550,23 +550,22 @@ public partial class UIBlueprintInspector : ManualBehaviour
                 UIBlueprintComponentItem obj = GetComponentItem(i);
                 if (_tmp_dict.ContainsKey(obj.itemId))
                 {
-                    int num4 = obj.needCount - _tmp_dict[obj.itemId];
-                    if (num4 < 1)
+                    int left = obj.needCount - _tmp_dict[obj.itemId];
+                    if (left < 1)
                     {
                         _tmp_dict[obj.itemId] = 0;
                         obj.SetRecipeFolding(true);
-                        num2 += obj.expHeight;
+                        foldedHeight += obj.expHeight;
                     }
                 }
             }
         }
         if (componentItems.Count > 0)
         {
-            componentItems[Math.Max(0, componentItems.Count - ((num + num2 > 0f) ? 1 : 2))].expHeight += 45f;
+            componentItems[Math.Max(0, componentItems.Count - ((expandedHeight + foldedHeight > 0f) ? 1 : 2))].expHeight += 45f;
         }
 
-        int num5 = BlueprintUtils.CalculateBuildingCount(blueprint.data) - ((blueprint.hasBackMats && blueprint.usedBackMats >= 0) ? 2 : 0);
-        blueprint.buildingCount = num5;
+        blueprint.buildingCount = BlueprintUtils.CalculateBuildingCount(blueprint.data) - ((blueprint.hasBackMats && blueprint.usedBackMats >= 0) ? 2 : 0);
         buildingCountText.color = (blueprint.buildingCount > blueprint.maxBuildCount) ? buildingCountExceedColor : buildingCountNormalColor;
         buildingCountText.text = string.Format("Layout Settings Building Count".Translate(), blueprint.buildingCount, blueprint.maxBuildCount);
 
@@ -580,18 +579,18 @@ public partial class UIBlueprintInspector : ManualBehaviour
         {
             undecalReform.SetDisplay(21, blueprint.bricks[21]);
         }
-        int num7 = (blueprint.bricks[20] < 0) ? 1 : 0;
-        int num8 = (blueprint.bricks[21] < 0) ? 1 : 0;
-        reformCountText.color = ((num7 != num8) ? buildingCountExceedColor : buildingCountNormalColor);
-        reformCountText.text = string.Format("Layout Settings ModelPacking".Translate(), num7, num8);
+        int decals = (blueprint.bricks[20] < 0) ? 1 : 0;
+        int undecals = (blueprint.bricks[21] < 0) ? 1 : 0;
+        reformCountText.color = ((decals != undecals) ? buildingCountExceedColor : buildingCountNormalColor);
+        reformCountText.text = string.Format("Layout Settings ModelPacking".Translate(), decals, undecals);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void LoadExistHeadInfo(string fullPath)
     {
         _tmp_header_bp.FromHeader(BlueprintData.ReadHeader(fullPath));
-        string text = Path.GetFileNameWithoutExtension(fullPath);
-        if (_tmp_header_bp.shortDesc == text)
+        string fileName = Path.GetFileNameWithoutExtension(fullPath);
+        if (_tmp_header_bp.shortDesc == fileName)
         {
             if (_tmp_header_bp.thumbnail)
             {
@@ -1083,7 +1082,7 @@ public partial class UIBlueprintInspector : ManualBehaviour
 
     public void OnSaveChangesClick()
     {
-        string text = newPath;
+        string savePath = newPath;
         int layout = thumbLayoutCombo.itemIndex;
         string shortDesc = shortTextInput.text;
         string author = authorTextInput.text;
@@ -1116,7 +1115,7 @@ public partial class UIBlueprintInspector : ManualBehaviour
         blueprint.fields = tempBP.fields;
 
         out_files.Clear();
-        string fullPath = uiGame.blueprintBrowser.SaveCurrentBluePrintInternal(ref out_files, text);
+        string fullPath = uiGame.blueprintBrowser.SaveCurrentBluePrintInternal(ref out_files, savePath);
         SetBlueprint(blueprint, fullPath);
     }
 
@@ -1180,8 +1179,8 @@ public partial class UIBlueprintInspector : ManualBehaviour
         bool isMax = count >= kMaxFieldCount;
         if (!isMax)
         {
-            int obPx = count * 5 - count / 20;
-            byte* buffer = stackalloc byte[obPx];
+            int bufferSize = count * 5 - count / 20;
+            byte* buffer = stackalloc byte[bufferSize];
             CalculateBlueprintFieldCount(blueprint, buffer, out int offset);
             int nonceFieldIndex = -1;
             BlueprintUtils.GenerateNonceField(buffer, offset, out nonceFieldIndex, out bool isFull);
