@@ -454,7 +454,7 @@ public partial class UIBlueprintInspector : ManualBehaviour
                 fieldEntryActiveCount++;
             }
         }
-        copyBtnTrans.localPosition = new Vector3(0f, 0f - ((kFieldItemHeight + 5f) * (float)fieldEntryActiveCount), 0f);
+        copyBtnTrans.localPosition = new Vector3(0f, 0f - ((kFieldItemHeight + 5f) * fieldEntryActiveCount), 0f);
 
         if (customfieldcount == 0)
         {
@@ -1160,7 +1160,7 @@ public partial class UIBlueprintInspector : ManualBehaviour
     public void OnLanguageChanged()
     {
         browser.RefreshAll();
-        if ((bool)settingPanel && settingPanel.active)
+        if (settingPanel && settingPanel.active)
         {
             settingPanel.OnLanguageChanged();
         }
