@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
-// The signal picker (J4) and the signal/tag picker (J5): each a full-screen window whose picker panel (1060x622, placed
+// The signal picker and the signal/tag picker: each a full-screen window whose picker panel (1060x622, placed
 // by Popup so that its centre is at the given point) holds the type/tab buttons on the left and the 14x10 icon grid.
 public partial class Scene
 {
