@@ -85,16 +85,16 @@ public class UISignalPicker : ManualBehaviour
 
     public static void Popup(Vector2 pos, Action<int> _onReturn)
     {
-        if(ManualBehaviour.TryGetSingleton(out UISignalPicker tmp))
+        if(ManualBehaviour.TryGetSingleton(out UISignalPicker picker))
         {
-            if (tmp.active)
+            if (picker.active)
             {
                 Close();
                 return;
             }
-            tmp.onReturn = _onReturn;
-            tmp.pickerTrans.anchoredPosition = new Vector2(pos.x - 530f, pos.y - 311f);
-            tmp._Open();
+            picker.onReturn = _onReturn;
+            picker.pickerTrans.anchoredPosition = new Vector2(pos.x - 530f, pos.y - 311f);
+            picker._Open();
             VFAudio.Create("epiphany-popup", null, Vector3.zero, true);
         }
             
@@ -102,11 +102,11 @@ public class UISignalPicker : ManualBehaviour
 
     public static void Close()
     {
-        if(ManualBehaviour.TryGetSingleton(out UISignalPicker tmp))
+        if(ManualBehaviour.TryGetSingleton(out UISignalPicker picker))
         {
-            if (tmp.active)
+            if (picker.active)
             {
-                tmp._Close();
+                picker._Close();
                 VFAudio.Create("click-1", null, Vector3.zero, true);
             }
         }
@@ -116,9 +116,9 @@ public class UISignalPicker : ManualBehaviour
     {
         get
         {
-            if (ManualBehaviour.TryGetSingleton(out UISignalPicker tmp))
+            if (ManualBehaviour.TryGetSingleton(out UISignalPicker picker))
             {
-               return tmp._active;
+               return picker._active;
             }
             else return false;
         }

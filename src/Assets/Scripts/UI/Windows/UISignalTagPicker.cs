@@ -104,7 +104,7 @@ public class UISignalTagPicker : ManualBehaviour
 
     public Action<int> onReturn;
 
-    public static RectTransform _PickerTrans { get => ManualBehaviour.TryGetSingleton(out UISignalTagPicker tmp) ? tmp.pickerTrans : null; }
+    public static RectTransform _PickerTrans { get => ManualBehaviour.TryGetSingleton(out UISignalTagPicker picker) ? picker.pickerTrans : null; }
 
     [SerializeField]
     public float showItemTipsDelay;
@@ -120,16 +120,16 @@ public class UISignalTagPicker : ManualBehaviour
 
     public static void Popup(Vector2 pos, Action<int> _onReturn)
     {
-        if(ManualBehaviour.TryGetSingleton(out UISignalTagPicker tmp))
+        if(ManualBehaviour.TryGetSingleton(out UISignalTagPicker picker))
         {
-            if (tmp.active)
+            if (picker.active)
             {
                 Close();
                 return;
             }
-            tmp.onReturn = _onReturn;
-            tmp.pickerTrans.anchoredPosition = new Vector2(pos.x - 530f, pos.y - 311f);
-            tmp._Open();
+            picker.onReturn = _onReturn;
+            picker.pickerTrans.anchoredPosition = new Vector2(pos.x - 530f, pos.y - 311f);
+            picker._Open();
             VFAudio.Create("popup-general", null, Vector3.zero, false);
         }
             
@@ -137,11 +137,11 @@ public class UISignalTagPicker : ManualBehaviour
 
     public static void Close()
     {
-        if(ManualBehaviour.TryGetSingleton(out UISignalTagPicker tmp))
+        if(ManualBehaviour.TryGetSingleton(out UISignalTagPicker picker))
         {
-            if (tmp.active)
+            if (picker.active)
             {
-                tmp._Close();
+                picker._Close();
             }
         }
     }
@@ -150,9 +150,9 @@ public class UISignalTagPicker : ManualBehaviour
     {
         get
         {
-            if (ManualBehaviour.TryGetSingleton(out UISignalTagPicker tmp))
+            if (ManualBehaviour.TryGetSingleton(out UISignalTagPicker picker))
             {
-               return tmp._active;
+               return picker._active;
             }
             else return false;
         }
@@ -420,16 +420,16 @@ public class UISignalTagPicker : ManualBehaviour
         SetBufferData();
     }
 
-    public void OnDisplayUnlockBtnClick(int obj)
+    public void OnDisplayUnlockBtnClick(int data)
     {
-        showUnlock = obj == 1;
+        showUnlock = data == 1;
         VFAudio.Create("popup-message-1", null, Vector3.zero, true);
     }
 
-    public void OnPinBtnClick(int obj)
+    public void OnPinBtnClick(int data)
     {
-        autoClose = obj == 0;
-        checkbox.sprite = obj == 0 ? checkboxOn : checkboxOff;
+        autoClose = data == 0;
+        checkbox.sprite = data == 0 ? checkboxOn : checkboxOff;
         VFAudio.Create("popup-message-1", null, Vector3.zero, true);
     }
 
