@@ -220,7 +220,7 @@ public class UISignalPicker : ManualBehaviour
                 if (signalArray == null) signalArray = new int[rowCount * colCount];
 
                 signalArray[i * colCount + j] = 0;
-                indexArray[i * colCount + j] = (uint)65535;
+                indexArray[i * colCount + j] = 65535;
                 if (sig < SignalProto.set.Length)
                 {
                     signalArray[i * colCount + j] = sig;
@@ -335,7 +335,6 @@ public class UISignalPicker : ManualBehaviour
 
     public void OnBoxMouseExit(BaseEventData evtData)
     {
-        PointerEventData pointerEventData = (PointerEventData)evtData;
         mouseInBox = false;
     }
 }

@@ -300,7 +300,7 @@ public class UISignalTagPicker : ManualBehaviour
                 if (signalArray == null) signalArray = new int[rowCount * colCount];
 
                 signalArray[i * colCount + j] = 0;
-                indexArray[i * colCount + j] = (uint)65535;
+                indexArray[i * colCount + j] = 65535;
                 switch (currentType)
                 {
                     // 0: none
@@ -445,7 +445,7 @@ public class UISignalTagPicker : ManualBehaviour
                     Destroy(screenItemTip.gameObject);
                 }
             }
-            if (mouseInTime >= (showItemTipsDelay - 0) && selectedSignal == 0)
+            if (mouseInTime >= showItemTipsDelay && selectedSignal == 0)
             {
                 screenItemTip = UISimpleGeneralTip.FastSignalTip(screenItemTipSetting, signalArray[hoveredIndex], tipTarget == 0);
             }
@@ -511,7 +511,6 @@ public class UISignalTagPicker : ManualBehaviour
 
     public void OnBoxMouseExit(BaseEventData evtData)
     {
-        PointerEventData pointerEventData = (PointerEventData)evtData;
         mouseInBox = false;
     }
 }
