@@ -109,9 +109,7 @@ public partial class UIColor249Picker : ManualBehaviour
 		}
 		UIColor249Picker._instance.onReturn = _onReturn;
 		UIColor249Picker._instance.Open();
-		RectTransform panelTrans = UIColor249Picker._instance.rectTrans;
-		Vector2 anchoredPos = (UIColor249Picker._instance.pickerTrans.anchoredPosition = pos);
-		panelTrans.anchoredPosition = anchoredPos;
+		UIColor249Picker._instance.rectTrans.anchoredPosition = UIColor249Picker._instance.pickerTrans.anchoredPosition = pos;
 	}
 
 	public static void Close()
@@ -236,7 +234,7 @@ public partial class UIColor249Picker : ManualBehaviour
 		{
 			if (needMappingTo256)
 			{
-				selectingIndex = (int)((float)(selected256Index * selected256Index) / 256f + 0.5f);
+				selectingIndex = (int)(selected256Index * selected256Index / 256f + 0.5f);
 				if (this.onReturn != null)
 				{
 					this.onReturn(selectingIndex);
@@ -302,8 +300,8 @@ public partial class UIColor249Picker : ManualBehaviour
 			pickColors = new Color[225];
 			for (int i = 0; i < 225; i++)
 			{
-				int column = i % 25;
-				int row = i / 25;
+				int column = i % colCount;
+				int row = i / colCount;
 				pickColors[i].r = i;
 				pickColors[i].g = column + (row << 11);
 			}
@@ -379,8 +377,8 @@ public partial class UIColor249Picker : ManualBehaviour
 	public void OnBoxMouseDown(BaseEventData evtData)
 	{
 		OnBoxMouseEnter(evtData);
-		int column = hoveredPickIndex % 25;
-		int row = 8 - hoveredPickIndex / 25;
+		int column = hoveredPickIndex % colCount;
+		int row = 8 - hoveredPickIndex / colCount;
 		int halfRow = Maths.RightShift(row, 1);
 		int cellIndex = column + row * (40 - halfRow) - Maths.RightShift(halfRow * (halfRow - 1), 1);
 		selectingIndex = cellIndex - 1;
@@ -408,28 +406,27 @@ public partial class UIColor249Picker : ManualBehaviour
 				if (pointerEventData.pointerEnter == pickImage.gameObject)
 				{
 					Vector2 localPosition = pointerEventData.GetLocalPosition(pickImage.rectTransform);
-					float x = (float)(25.0 * (double)localPosition.x / pickImage.rectTransform.rect.width);
-					float y = (float)(9.0 * (double)(0f - localPosition.y) / pickImage.rectTransform.rect.height);
-					x = x / 1f;
+					float x = (float)(25.0 * localPosition.x / pickImage.rectTransform.rect.width);
+					float y = (float)(9.0 * (0f - localPosition.y) / pickImage.rectTransform.rect.height);
 					int column = Mathf.FloorToInt(x);
-					if (!(y >= 0f && y < 9f))
+					if (!(y >= 0f && y < rowCount))
 					{
 						y = 0f;
 					}
-					hoveredPickIndex = column + (int)y * 25;
+					hoveredPickIndex = column + (int)y * colCount;
 				}
 				else if (pointerEventData.pointerEnter == standardImage.gameObject)
 				{
 					Vector2 standardPosition = pointerEventData.GetLocalPosition(standardImage.rectTransform);
-					float standardX = (float)(4.0 * (double)standardPosition.x / standardImage.rectTransform.rect.width);
+					float standardX = (float)(4.0 * standardPosition.x / standardImage.rectTransform.rect.width);
 					hoveredStandardIndex = Mathf.FloorToInt(standardX);
 				}
 				else if (pointerEventData.pointerEnter == recentImage.gameObject)
 				{
 					Vector2 recentPosition = pointerEventData.GetLocalPosition(recentImage.rectTransform);
-					float recentX = (float)(40.0 * (double)recentPosition.x / recentImage.rectTransform.rect.width);
-					float recentY = (float)(2.0 * (double)(0f - recentPosition.y) / recentImage.rectTransform.rect.height);
-					recentX = (recentX - 0.5f) / 1f;
+					float recentX = (float)(40.0 * recentPosition.x / recentImage.rectTransform.rect.width);
+					float recentY = (float)(2.0 * (0f - recentPosition.y) / recentImage.rectTransform.rect.height);
+					recentX -= 0.5f;
 					int recentColumn = Mathf.FloorToInt(recentX);
 					if (!(recentY >= 0f && recentY < 2f))
 					{

@@ -42,9 +42,7 @@ public partial class UIColor256Picker : ManualBehaviour
 		UIColor256Picker._instance.selectedIndex = -1;
 		UIColor256Picker._instance.onReturn = _onReturn;
 		UIColor256Picker._instance.Open();
-		RectTransform panelTrans = UIColor256Picker._instance.rectTrans;
-		Vector2 anchoredPos = (UIColor256Picker._instance.pickerTrans.anchoredPosition = pos);
-		panelTrans.anchoredPosition = anchoredPos;
+		UIColor256Picker._instance.rectTrans.anchoredPosition = UIColor256Picker._instance.pickerTrans.anchoredPosition = pos;
 	}
 
 	public static void Close()
@@ -155,10 +153,10 @@ public partial class UIColor256Picker : ManualBehaviour
 			Vector4[] cellPositions = new Vector4[256];
 			for (int i = 0; i < 256; i++)
 			{
-				int column = i % 16;
-				int row = i / 16;
-				float x = (float)(column * 20f + 2.0);
-				float y = (float)(row * 20f + 2.0);
+				int column = i % colCount;
+				int row = i / colCount;
+				float x = column * kGridSize + kPadding;
+				float y = row * kGridSize + kPadding;
 				cellPositions[i] = new Vector4(x / 342f - 0.5f, (0f - y) / 342f + 0.5f, -10f, 0f);
 			}
 			colorBuffer = new ComputeBuffer(cellPositions.Length, 16);
@@ -172,8 +170,8 @@ public partial class UIColor256Picker : ManualBehaviour
 	{
 		if (colorPanelMat != null)
 		{
-			int selectedRow = 16 - selectedIndex / 16 - 1;
-			int selectedColumn = selectedIndex % 16;
+			int selectedRow = rowCount - selectedIndex / colCount - 1;
+			int selectedColumn = selectedIndex % colCount;
 			if (selectedIndex < 0)
 			{
 				selectedRow = -1;
@@ -181,8 +179,8 @@ public partial class UIColor256Picker : ManualBehaviour
 			}
 			colorPanelMat.SetInt(ShaderPropertyID._HighLightIDX, selectedColumn + 1);
 			colorPanelMat.SetInt(ShaderPropertyID._HighLightIDY, selectedRow + 1);
-			int hoveredRow = 16 - hoveredIndex / 16 - 1;
-			int hoveredColumn = hoveredIndex % 16;
+			int hoveredRow = rowCount - hoveredIndex / colCount - 1;
+			int hoveredColumn = hoveredIndex % colCount;
 			if (hoveredIndex < 0)
 			{
 				hoveredRow = -1;
@@ -225,13 +223,13 @@ public partial class UIColor256Picker : ManualBehaviour
 			if (pointerEventData != null && pointerEventData.pointerEnter == selImage.gameObject)
 			{
 				Vector2 localPosition = pointerEventData.GetLocalPosition(selImage.rectTransform);
-				int column = (int)(localPosition.x / 20f);
-				int row = (int)((0f - localPosition.y) / 20f);
-				bool inColumns = column < 16 && column >= 0;
-				bool inRows = row < 16 && row >= 0;
+				int column = (int)(localPosition.x / kGridSize);
+				int row = (int)((0f - localPosition.y) / kGridSize);
+				bool inColumns = column < colCount && column >= 0;
+				bool inRows = row < rowCount && row >= 0;
 				if (inColumns && inRows)
 				{
-					hoveredIndex = column + row * 16;
+					hoveredIndex = column + row * colCount;
 				}
 				else
 				{
