@@ -374,7 +374,7 @@ public partial class UIColorPalettePanel : MonoBehaviour
 		}
 		else if (Input.GetMouseButtonDown(0))
 		{
-			if (UIMath.PointInEllipse(mousePos, hCircleSPos, 512f, 512f))
+			if (UIMath.PointInEllipse(mousePos, hCircleSPos, HUE_CIRCLE_RADIUS, HUE_CIRCLE_RADIUS))
 			{
 				hueCircleOnClick = true;
 				HueCircleBarChangeHSVA();
@@ -509,7 +509,7 @@ public partial class UIColorPalettePanel : MonoBehaviour
 		int alphaPercent = hsva_tmp.w;
 		Color.RGBToHSV(new Color32(UIHSVAColorPanelTest.h3, UIHSVAColorPanelTest.s3, UIHSVAColorPanelTest.v3, UIHSVAColorPanelTest.a3), out hue, out saturation, out value);
 		int hueDegrees = UIHSVAColorPanelTest.h4 + Mathf.RoundToInt((saturation - Mathf.Lerp(0f, hsva_tmp.x, hsva_tmp.w / 100f) / 100f) * 360f);
-		Color hueColor = Color.HSVToRGB((float)hueDegrees / 360f, 1f, 1f);
+		Color hueColor = Color.HSVToRGB(hueDegrees / 360f, 1f, 1f);
 		MoveHueCircleBarFromHSVA();
 		RotatePaletteFromHSVA();
 		MovePaletteBarFromHSVA();
@@ -519,14 +519,14 @@ public partial class UIColorPalettePanel : MonoBehaviour
 		MoveAColorBarFromHSVA();
 		SHueImage.color = hueColor;
 		SValueImage.color = hueColor;
-		VHueImage.color = new Color((float)valuePercent / 100f, (float)valuePercent / 100f, (float)valuePercent / 100f, 1f);
-		AHueImage.color = new Color((float)alphaPercent / 100f, (float)alphaPercent / 100f, (float)alphaPercent / 100f, 1f);
+		VHueImage.color = new Color(valuePercent / 100f, valuePercent / 100f, valuePercent / 100f, 1f);
+		AHueImage.color = new Color(alphaPercent / 100f, alphaPercent / 100f, alphaPercent / 100f, 1f);
 	}
 
 	public void MoveHueCircleBarFromHSVA()
 	{
-		hueCircleBarRectTrans.position = worldCam.ScreenToWorldPoint(new Vector3((float)UIHSVAColorPanelTest.h / 360f * (float)hueCircleRectTrans.rect.height + worldCam.WorldToScreenPoint(hueCircleRectTrans.TransformPoint(hueCircleRectTrans.rect.center)).x, worldCam.WorldToScreenPoint(hueCircleRectTrans.TransformPoint(hueCircleRectTrans.rect.center)).y, 10f));
-		hueCircleBarRectTrans.rotation = Quaternion.Euler(0f, 0f, 0f - (float)UIHSVAColorPanelTest.h);
+		hueCircleBarRectTrans.position = worldCam.ScreenToWorldPoint(new Vector3(UIHSVAColorPanelTest.h / 360f * hueCircleRectTrans.rect.height + worldCam.WorldToScreenPoint(hueCircleRectTrans.TransformPoint(hueCircleRectTrans.rect.center)).x, worldCam.WorldToScreenPoint(hueCircleRectTrans.TransformPoint(hueCircleRectTrans.rect.center)).y, 10f));
+		hueCircleBarRectTrans.rotation = Quaternion.Euler(0f, 0f, 0f - UIHSVAColorPanelTest.h);
 		if (hueCircleBarMat == null)
 		{
 			hueCircleBarMat = Instantiate(UIHSVAColorPanelTest.hueImageMat);
@@ -539,7 +539,7 @@ public partial class UIColorPalettePanel : MonoBehaviour
 
 	public void RotatePaletteFromHSVA()
 	{
-		float z = ((float)UIHSVAColorPanelTest.h - 360f) / 360f * 360f;
+		float z = (UIHSVAColorPanelTest.h - 360f) / 360f * 360f;
 		paletteRectTrans.rotation = Quaternion.Euler(0f, 0f, z);
 		paletteRectTrans.position = paletteFixedTrans.position;
 		Image paletteImage = paletteRectTrans.GetComponent<Image>();
@@ -555,9 +555,9 @@ public partial class UIColorPalettePanel : MonoBehaviour
 
 	public void MovePaletteBarFromHSVA()
 	{
-		Vector2 leftSidePoint = Vector2.Lerp(paletteTopSPos, paletteBottomSPos, (float)UIHSVAColorPanelTest.saturation / 100f);
-		Vector2 rightSidePoint = Vector2.Lerp(paletteRightSPos, paletteTopSPos, (float)UIHSVAColorPanelTest.saturation / 100f);
-		Vector2 point = Vector2.Lerp(paletteRectTrans.TransformPoint(paletteRectTrans.rect.center - new Vector2(0f, paletteRectTrans.rect.height * 0.96875f)), rightSidePoint, (float)UIHSVAColorPanelTest.value / 100f);
+		Vector2 leftSidePoint = Vector2.Lerp(paletteTopSPos, paletteBottomSPos, UIHSVAColorPanelTest.saturation / 100f);
+		Vector2 rightSidePoint = Vector2.Lerp(paletteRightSPos, paletteTopSPos, UIHSVAColorPanelTest.saturation / 100f);
+		Vector2 point = Vector2.Lerp(paletteRectTrans.TransformPoint(paletteRectTrans.rect.center - new Vector2(0f, paletteRectTrans.rect.height * 0.96875f)), rightSidePoint, UIHSVAColorPanelTest.value / 100f);
 		Vector2 worldPoint = worldCam.ScreenToWorldPoint(new Vector3(point.x, leftSidePoint.y, 10f));
 		Vector3 intersection = UIMath.FindLineIntersection(worldPoint, rightSidePoint, leftSidePoint, paletteTopSPos);
 		paletteBarRectTrans.position = worldCam.ScreenToWorldPoint(new Vector3(intersection.x, intersection.y, 10f));
@@ -574,25 +574,25 @@ public partial class UIColorPalettePanel : MonoBehaviour
 
 	public void MoveHColorBarFromHSVA()
 	{
-		Vector3 position = worldCam.ScreenToWorldPoint(new Vector3(Mathf.Lerp(HImageMinSPos.x, HImageMaxSPos.x, (float)UIHSVAColorPanelTest.h / 360f), Mathf.Lerp(HImageMaxSPos.y, HImageMinSPos.y, 0.5f), 10f));
+		Vector3 position = worldCam.ScreenToWorldPoint(new Vector3(Mathf.Lerp(HImageMinSPos.x, HImageMaxSPos.x, UIHSVAColorPanelTest.h / 360f), Mathf.Lerp(HImageMaxSPos.y, HImageMinSPos.y, 0.5f), 10f));
 		HBarRectTrans.position = position;
 	}
 
 	public void MoveSColorBarFromHSVA()
 	{
-		Vector3 position = worldCam.ScreenToWorldPoint(new Vector3(Mathf.Lerp(SImageMinSPos.x, SImageMaxSPos.x, (float)UIHSVAColorPanelTest.saturation / 100f), Mathf.Lerp(SImageMaxSPos.y, SImageMinSPos.y, 0.5f), 10f));
+		Vector3 position = worldCam.ScreenToWorldPoint(new Vector3(Mathf.Lerp(SImageMinSPos.x, SImageMaxSPos.x, UIHSVAColorPanelTest.saturation / 100f), Mathf.Lerp(SImageMaxSPos.y, SImageMinSPos.y, 0.5f), 10f));
 		SBarRectTrans.position = position;
 	}
 
 	public void MoveVColorBarFromHSVA()
 	{
-		Vector3 position = worldCam.ScreenToWorldPoint(new Vector3(Mathf.Lerp(VImageMinSPos.x, VImageMaxSPos.x, (float)UIHSVAColorPanelTest.value / 100f), Mathf.Lerp(VImageMaxSPos.y, VImageMinSPos.y, 0.5f), 10f));
+		Vector3 position = worldCam.ScreenToWorldPoint(new Vector3(Mathf.Lerp(VImageMinSPos.x, VImageMaxSPos.x, UIHSVAColorPanelTest.value / 100f), Mathf.Lerp(VImageMaxSPos.y, VImageMinSPos.y, 0.5f), 10f));
 		VBarRectTrans.position = position;
 	}
 
 	public void MoveAColorBarFromHSVA()
 	{
-		Vector3 position = worldCam.ScreenToWorldPoint(new Vector3(Mathf.Lerp(AImageMinSPos.x, AImageMaxSPos.x, (float)UIHSVAColorPanelTest.alpha / 100f), Mathf.Lerp(AImageMaxSPos.y, AImageMinSPos.y, 0.5f), 10f));
+		Vector3 position = worldCam.ScreenToWorldPoint(new Vector3(Mathf.Lerp(AImageMinSPos.x, AImageMaxSPos.x, UIHSVAColorPanelTest.alpha / 100f), Mathf.Lerp(AImageMaxSPos.y, AImageMinSPos.y, 0.5f), 10f));
 		ABarRectTrans.position = position;
 	}
 }
