@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-// The radar map's 3D control (J18) with its camera, render texture, globe, player dot, planetary system, star body and
+// The radar map's 3D control with its camera, render texture, globe, player dot, planetary system, star body and
 // planet orbit prefab; a radar map guide entry; a scroll zone. Input lines: `radarmap [STAR]` opens the control on the
 // player's star (or puts the player at star STAR first), `guide TYPE X Y Z` sets the guide entry, `scrollzone on|off`.
 public partial class Scene

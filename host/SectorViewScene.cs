@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-// The sector view (J17), loaded in code under the game UI; the objects its prefabs would hold are set as the scene
+// The sector view, loaded in code under the game UI; the objects its prefabs would hold are set as the scene
 // would. Input lines: `factory ID POWER...` starts a factory on planet ID (the game's factory system), `sectorview ...`
 // opens the view, sets its tab, places and refreshes a planet entry, sets a filter state.
 public partial class Scene
