@@ -64,10 +64,9 @@ public partial class Scene
 	// the star map lays the galaxy out, then the radar map's 3D control opens on the player's star (star STAR when given)
 	void OpenRadarMap(int star)
 	{
-		GalaxyData galaxy = GameMain.data.galaxy;
 		if (star > 0)
 		{
-			GameMain.data.mainPlayer.starData = galaxy.stars[star - 1];
+			GameMain.data.mainPlayer.starData = GameMain.data.galaxy.stars[star - 1];
 		}
 		uiGame.uiGalaxyStarMap.LayOutGalaxy();
 		radarMap._Close();

@@ -30,15 +30,14 @@ public partial class Scene
 		current = this;
 		eventSystem = Root("EventSystem").AddComponent<EventSystem>();
 		gameMain = Root("GameMain").AddComponent<GameMain>();
-		Loader.TryLoadGame(new GameDesc { galaxySeed = seed }, EGameDataType.Normal, null, out GameLoader loader);
+		Loader.TryLoadGame(new GameDesc { galaxySeed = seed }, EGameDataType.Normal, null, out _);
 		Frame();
 		GameObject canvas = Root("UI Root");
 		RectTransform canvasTrans = canvas.AddComponent<RectTransform>();
 		canvasTrans.sizeDelta = new Vector2(Screen.width, Screen.height);
 		canvasTrans.position = new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
 		uiGame = Child<UIGame>(canvasTrans, "Game UI");
-		RectTransform gameTrans = (RectTransform)uiGame.transform;
-		Stretch(gameTrans);
+		Stretch((RectTransform)uiGame.transform);
 		uiRoot = canvas.AddComponent<UIRoot>();
 		uiRoot.uiGame = uiGame;
 		// windows: each is built under uiGame by its own Build method (host/*Scene.cs)
@@ -189,7 +188,7 @@ public partial class Scene
 				Input.AddInputString(line.Trim().Substring(5));
 				break;
 			case "newgame":
-				Loader.TryLoadGame(new GameDesc { galaxySeed = (int)Number(words[1]), starCount = words.Length > 2 ? (int)Number(words[2]) : 8 }, EGameDataType.Normal, null, out GameLoader loader);
+				Loader.TryLoadGame(new GameDesc { galaxySeed = (int)Number(words[1]), starCount = words.Length > 2 ? (int)Number(words[2]) : 8 }, EGameDataType.Normal, null, out _);
 				break;
 			case "frames":
 				Frames((int)Number(words[1]) - 1);

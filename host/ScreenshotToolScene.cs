@@ -18,8 +18,7 @@ public partial class Scene
 	static Text WidgetLabel(Component parent, string text)
 	{
 		Text label = Child<Text>(parent.transform, "Text");
-		RectTransform rt = label.rectTransform;
-		Stretch(rt);
+		Stretch(label.rectTransform);
 		label.text = text;
 		label.raycastTarget = false;
 		return label;
@@ -68,8 +67,7 @@ public partial class Scene
 		uiRoot.overlayCanvas = uiRoot.gameObject;
 
 		UIScreenshotTool tool = screenshotTool = Child<UIScreenshotTool>(uiGame.transform, "Screenshot Tool");
-		RectTransform toolTrans = (RectTransform)tool.transform;
-		Stretch(toolTrans);
+		Stretch((RectTransform)tool.transform);
 		Transform t = tool.transform;
 		tool.canvasGroup = tool.gameObject.AddComponent<CanvasGroup>();
 		// sliders: 720 pixels wide from x = 100, so a press at x gives min + (x - 100) / 720 * (max - min)

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 
 // The game's string table: Translate() gives a key's text in the current language, or the key itself where the
 // table has none. The table ships as Resources/Translations.txt, one `key<TAB>text` a line.
@@ -13,8 +12,7 @@ public static class Localization
 		if (table == null)
 		{
 			table = new Dictionary<string, string>();
-			Assembly assembly = typeof(Localization).Assembly;
-			using (StreamReader reader = new StreamReader(assembly.GetManifestResourceStream("Translations.txt")))
+			using (StreamReader reader = new StreamReader(typeof(Localization).Assembly.GetManifestResourceStream("Translations.txt")))
 			{
 				string line;
 				while ((line = reader.ReadLine()) != null)
