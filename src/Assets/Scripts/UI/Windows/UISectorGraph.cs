@@ -141,17 +141,17 @@ public class UISectorGraph : ManualBehaviour, IPointerEnterHandler, IPointerExit
             hoveredFanIndex = coreFanIndex;
             for (int j = 0; j < fanCount; j++)
             {
-                float num3 = (float)(fanDatas[j].offset*360 / 1 % 360) / 360;
+                float rotation = (float)(fanDatas[j].offset*360 / 1 % 360) / 360;
                 float fill = (float)(fanDatas[j].fill*360 / 1 % 360) / 360;
-                if (value < num3 + fill / 2 - 1f)
+                if (value < rotation + fill / 2 - 1f)
                 {
                     value += 1f;
                 }
-                if (value >= num3 - 1f && value < num3 + fill / 2 - 1f)
+                if (value >= rotation - 1f && value < rotation + fill / 2 - 1f)
                 {
                     value += 2f;
                 }
-                if (value >= num3 - fill / 2 && value < num3 + fill / 2)
+                if (value >= rotation - fill / 2 && value < rotation + fill / 2)
                 {
                     if (fanDatas[j].level <= 1)
                     {
@@ -192,31 +192,31 @@ public class UISectorGraph : ManualBehaviour, IPointerEnterHandler, IPointerExit
             }
         }
         {
-            int num7 = 1;
-            while (num7 < fans.Length && num7 < fanCount)
+            int index = 1;
+            while (index < fans.Length && index < fanCount)
             {
-                if((shareHoverGraph == null && fans[num7].hovering) || (shareHoverGraph != null && num7 == shareHoverGraph.hoveredFanIndex ))
+                if((shareHoverGraph == null && fans[index].hovering) || (shareHoverGraph != null && index == shareHoverGraph.hoveredFanIndex ))
                 {
-                    var fanData = fanDatas[num7];
+                    var fanData = fanDatas[index];
                     mainText.text = fanData.name;
                     subText.text = fanData.value.ToString("#,##0.0#");
 
-                    var st = rectTrans.rect.width * 0.5f * 1.1f * rectTrans.localScale.x * (1f / rectTrans.localScale.x);
-                    var multiplierLevel = (double)(fanDatas[num7].fill*360 / 1 % 360) / 360 > 0.49 ? 0.8f : 1f;
+                    var tipRadius = rectTrans.rect.width * 0.5f * 1.1f * rectTrans.localScale.x * (1f / rectTrans.localScale.x);
+                    var multiplierLevel = (fanDatas[index].fill*360 / 1 % 360) / 360 > 0.49 ? 0.8f : 1f;
 
                     hoverMultiplier = Mathf.Lerp(hoverMultiplier, 1.1f * multiplierLevel, 0.2f);
 
-                    var num10 = (float)((fanDatas[num7].offset + fanDatas[num7].fill / 2) * 360 / 1 % 360) / 360;
-                    var pos2 = new Vector2(st * Mathf.Cos(num10 * Mathf.PI * 2f),
-                        st * Mathf.Sin(num10 * Mathf.PI * 2f));
+                    var middle = (float)((fanDatas[index].offset + fanDatas[index].fill / 2) * 360 / 1 % 360) / 360;
+                    var tipPos = new Vector2(tipRadius * Mathf.Cos(middle * Mathf.PI * 2f),
+                        tipRadius * Mathf.Sin(middle * Mathf.PI * 2f));
 
-                    hoverTipTrans.localPosition = new Vector3(pos2.x, pos2.y, 0f);
+                    hoverTipTrans.localPosition = new Vector3(tipPos.x, tipPos.y, 0f);
                     hoverTipTrans.sizeDelta = new Vector2(220f, 60f) / Mathf.Pow(rectTrans.localScale.x, 0.5f);
                     
-                    fans[num7].hasPointerEnterExit = false;
+                    fans[index].hasPointerEnterExit = false;
                     break;
                 }
-                num7++;
+                index++;
             }
         }
     }
