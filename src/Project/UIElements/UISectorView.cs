@@ -73,13 +73,12 @@ public class UISectorView : ManualBehaviour
         go.SetActive(false);
 		var view = go.AddComponent<UISectorView>();
         view.Init(UIManager.singleton);
-		var layer = view.rectTrans = go.AddComponent<RectTransform>();
-		layer.SetParent(parent);
-		layer.SetAnchorSmart(TextAnchor.LowerLeft);
-		layer.SetPivot(TextAnchor.LowerLeft);
+		var trans = view.rectTrans = go.AddComponent<RectTransform>();
+		trans.SetParent(parent);
+		trans.SetAnchorSmart(TextAnchor.LowerLeft);
+		trans.SetPivot(TextAnchor.LowerLeft);
 		go.SetAnchoredPosition(new(768, 72));
 		go.SetSizeDelta(1500, -140);
-		var trans = layer;
 		// Content Background
 		view.scrollView = ResManager.Inst(UZScrollView.ScrollView,
 			trans,
@@ -97,28 +96,28 @@ public class UISectorView : ManualBehaviour
 			var ttl = ResManager.Inst<UISV_TabLine>("HorizontalTabLine", bg.transform,
 				"Top tab line", new(0, 1), new(0, 0), new(0, 0));
             ttl.Init(UIManager.singleton);
-			var tavb = ResManager.Inst<VerticalLayoutGroup>("table-group-vertical", bg.transform,
+			var tabs = ResManager.Inst<VerticalLayoutGroup>("table-group-vertical", bg.transform,
 				"Tabs", new(0, 1), new(0, 1), new(0, 0));
-			var tslt = ResManager.Inst<LayoutElement>("Blank", tavb.transform,
+			var upper = ResManager.Inst<LayoutElement>("Blank", tabs.transform,
 				"Upper");
-			tslt.SetSize(0, 0);
-			tslt.flexibleHeight = 1;
+			upper.SetSize(0, 0);
+			upper.flexibleHeight = 1;
 			for (var i = 0; i < 5; i++)
 			{
-				var vsa = ResManager.Inst<UI_VerticalSubTab>("VerticalSubTab", tavb.transform);
-				vsa.GetComponent<RectTransform>().localScale = Vector3.one;
-                ((IBehaviourInit)vsa).Init(UIManager.singleton);
-				vsa.order = i;
+				var subTab = ResManager.Inst<UI_VerticalSubTab>("VerticalSubTab", tabs.transform);
+				subTab.GetComponent<RectTransform>().localScale = Vector3.one;
+                ((IBehaviourInit)subTab).Init(UIManager.singleton);
+				subTab.order = i;
 			}
-			var tslb = ResManager.Inst<LayoutElement>("Blank", tavb.transform,
+			var lower = ResManager.Inst<LayoutElement>("Blank", tabs.transform,
 				"Lower");
-			tslb.SetSize(0, 0);
-			tslb.flexibleHeight = 1;
-			var htlb = ResManager.Inst<LayoutElement>("Blank", bg.transform,
+			lower.SetSize(0, 0);
+			lower.flexibleHeight = 1;
+			var blank = ResManager.Inst<LayoutElement>("Blank", bg.transform,
 				"Blank");
-			htlb.SetSize(0, 0);
-			htlb.SetLeft(70, true);
-			htlb.flexibleWidth = 1;
+			blank.SetSize(0, 0);
+			blank.SetLeft(70, true);
+			blank.flexibleWidth = 1;
 		}
 
 		var viewGroup = view.viewGroupTrans = ResManager.Inst(UZTableView.TableGroup, trans, "views-group", new(0.5f, 0.5f), new(0, 0));
@@ -140,8 +139,8 @@ public class UISectorView : ManualBehaviour
 		planetCardWidth = 380;
 		planetCardHeight = 450;
 		planetCardMargin = 15;
-		starEntryHeight = 200;
-		planetEntryHeight = 250;
+		starEntryHeight = STAR_ENTRY_HEIGHT;
+		planetEntryHeight = PLANET_AREA_HEIGHT;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
