@@ -136,8 +136,7 @@ public class UISV_Hierarchy : ManualBehaviour
 	public void UpdateListedEntriesVisibilities(bool forceUpdate) {
 		foreach (var se in starEntries)
 		{
-			bool b = true;
-			se.gameObject.SetActive(b);
+			se.gameObject.SetActive(true);
 		}
 	}
 
@@ -155,12 +154,12 @@ public class UISV_Hierarchy : ManualBehaviour
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public void UpdateStarDists()
 	{
-		var ltpspos = GameMain.data.galacticTransport.stationPool[GameMain.data.mainPlayer.planetId/100*100].stationMarker.sectorPos;
+		var stationPos = GameMain.data.galacticTransport.stationPool[GameMain.data.mainPlayer.planetId/100*100].stationMarker.sectorPos;
 		foreach (var se in starEntries)
 		{
 			var s = se.star;
 			se.overall.distance = VectorLF3.Distance(GameMain.data.mainPlayer.uPosition, s.uPosition);
-			se.overall.ltdistance = VectorLF3.Distance(new VectorLF3(Math.Floor(s.uPosition.x/2400000)*2400000, 0, Math.Floor(s.uPosition.z/2400000)*2400000), ltpspos);
+			se.overall.ltdistance = VectorLF3.Distance(new VectorLF3(Math.Floor(s.uPosition.x/2400000)*2400000, 0, Math.Floor(s.uPosition.z/2400000)*2400000), stationPos);
 		}
 	}
 

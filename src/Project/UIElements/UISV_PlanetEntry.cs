@@ -62,9 +62,9 @@ public class UISV_PlanetEntry : ManualBehaviour
 			pos = new(pw * (ordinal % sectorView.planetCardColumnCount), -ph * (ordinal / sectorView.planetCardColumnCount));
 			break;
 		default:
-			var rectT = sectorView.cabinet.listPlanetEntryPrefab.rectTrans.sizeDelta.y;
-			var marginRectT = rectT + rectT * 0.4f;
-			pos = new Vector2(0, ordinal * -(marginRectT));
+			var rowHeight = sectorView.cabinet.listPlanetEntryPrefab.rectTrans.sizeDelta.y;
+			var rowStep = rowHeight + rowHeight * 0.4f;
+			pos = new Vector2(0, ordinal * -(rowStep));
 			break;
 		}
 		_position = pos;
@@ -126,34 +126,32 @@ public class UISV_PlanetEntry : ManualBehaviour
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public void Refresh() {
-		var p = planet;
-		nameText.text = p.displayName;
-		infoText.text = $"{Enum.GetName(typeof(EPlanetType), p.type)}-{(p.estimatedVeinAmount).ToString("0.##")}-{p.veinTypes.Count}种-开发程度 (targeting)";
+		nameText.text = planet.displayName;
+		infoText.text = $"{Enum.GetName(typeof(EPlanetType), planet.type)}-{(planet.estimatedVeinAmount).ToString("0.##")}-{planet.veinTypes.Count}种-开发程度 (targeting)";
 		RefreshStat();
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public void RefreshStat() {
-		var p = planet;
 		stat.planetEntry = this;
-		stat.Refresh(gameData, p);
+		stat.Refresh(gameData, planet);
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public int GetPlanetMiningVeinGroupCount()
 	{
 		gameData.ComputePlanetVeinGroups(planet.id);
-		var num = 0;
+		var count = 0;
 		for (var i = 0; i < planet.veinGroups.Length; ++i)
 		{
-			ref var ptr = ref planet.veinGroups[i];
-			if (!LDB.veins.Exist(ptr.type))
+			ref var veinGroup = ref planet.veinGroups[i];
+			if (!LDB.veins.Exist(veinGroup.type))
 				continue;
 			if (null != filterResult && filterResult.GetAstroState(planet.id) == (byte)EUZFilterStatus.Hide)
 				continue;
 			_tmp_gidxs.Add(planet.star.id * 100 + planet.index);
-			++num;
+			++count;
 		}
-		return num;
+		return count;
 	}
 }

@@ -49,8 +49,8 @@ public class UISV_PlanetStatEntry : MonoBehaviour
 		{
 			case EUISVPlanetStat.EnergyInput:
 				sb.AppendFormat($"x{planetEntry.GetPlanetMiningVeinGroupCount()}");
-				var pwr = CalculatePower(gameData.statistics.production.factoryStatPool[planet.factoryIndex].powerGenStat);
-				pwr.ToViewUnitString((double sc) => sb.AppendFormat($"\n{sc:0.0}"), (int su, (double, string) cvun) => sb.Append(cvun.Item2));
+				var power = CalculatePower(gameData.statistics.production.factoryStatPool[planet.factoryIndex].powerGenStat);
+				power.ToViewUnitString((double scaled) => sb.AppendFormat($"\n{scaled:0.0}"), (int unitIndex, (double, string) unit) => sb.Append(unit.Item2));
 				valueText.text = sb.ToString();
 				iconImage.sprite = powerSprite;
 				break;
@@ -60,12 +60,11 @@ public class UISV_PlanetStatEntry : MonoBehaviour
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public long CalculatePower(PowerStat powerStat)
 	{
-		long num = 0;
+		long power = 0;
 		for (var i = 1; i < powerStat.machCursor; i++)
 		{
-			var genGlobalPowerPerTick = powerStat.machPool[i].genGlobalPowerPerTick;
-			num += genGlobalPowerPerTick;
+			power += powerStat.machPool[i].genGlobalPowerPerTick;
 		}
-		return num;
+		return power;
 	}
 }
