@@ -92,7 +92,7 @@ public class UIRadarMap3DControl : ManualBehaviour
 	public void DetermineRatio()
 	{
 		var r = UIGame.instance.uiGalaxyStarMap.hashSystemSolarDatas[1].sceneObject.transform.localScale.x;
-		scaleRatio = (double)r / UIGame.instance.uiGalaxyStarMap.calculatedMinSystemSolarSizeByYRTRatio;
+		scaleRatio = r / UIGame.instance.uiGalaxyStarMap.calculatedMinSystemSolarSizeByYRTRatio;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -130,20 +130,20 @@ public class UIRadarMap3DControl : ManualBehaviour
 			return;
 		}
 		// Form star
-		var dt = star.type;
+		var starType = star.type;
 		starBodyRenderer.gameObject.SetActive(true);
-		var starcfg = dt == EStarType.NeutronStar ? StarmapConfig.NStar :
-			dt == EStarType.GiantStar ? StarmapConfig.GStar :
-			dt == EStarType.WhiteDwarf ? StarmapConfig.WDStar :
+		var starcfg = starType == EStarType.NeutronStar ? StarmapConfig.NStar :
+			starType == EStarType.GiantStar ? StarmapConfig.GStar :
+			starType == EStarType.WhiteDwarf ? StarmapConfig.WDStar :
 			null;
-		if (dt != EStarType.BlackHole)
+		if (starType != EStarType.BlackHole)
 			starmat = starBodyRenderer.sharedMaterial = UnityEngine.Object.Instantiate(starBodyRenderer.sharedMaterial);
 		else
 			starmat = starBodyRenderer.sharedMaterial;
 		var lDelta = StarmapConfig.gs_system_local_delta;
 		starBodyRenderer.transform.localPosition = lDelta*2.36f;
-		var pdataf = star.planets[0];
-		var sspos = pdataf.uPosition*0.00025/40;
+		var firstPlanet = star.planets[0];
+		var sspos = firstPlanet.uPosition*0.00025/40;
 		var ssup = sspos.normalized;
 		var ssrig = Vector3.Cross(Vector3.up, ssup);
 		var ssfor = Vector3.Cross(ssup, ssrig);
@@ -154,10 +154,10 @@ public class UIRadarMap3DControl : ManualBehaviour
 			starBodyRenderer.transform.localScale = starcfg.area.size*(float)scaleRatio*Vector3.one;
 			starmat.SetColor("_TintColor", star.color*(2*starcfg.emitScale.x - starcfg.innerEmitScaleCompensation));
 			for (var i = 0; i < starcfg.matValues.Count; i++) {
-				var mvs = starcfg.matValues[i];
-				if (mvs.propName != null && mvs.value != null) {
-					var value = mvs.value.Evaluate((float)star.radius/(float)(StarmapConfig.gs_system_local_delta_to_unit_ratio));
-					starmat.SetFloat(mvs.propName, value);
+				var matValue = starcfg.matValues[i];
+				if (matValue.propName != null && matValue.value != null) {
+					var value = matValue.value.Evaluate(star.radius/(float)(StarmapConfig.gs_system_local_delta_to_unit_ratio));
+					starmat.SetFloat(matValue.propName, value);
 				}
 			}
 		} else {
@@ -196,19 +196,19 @@ public class UIRadarMap3DControl : ManualBehaviour
 				var delta = (sspos-planetData.uPosition*0.00025/40);
 				var dpos = delta.magnitude;
 				var rot = Quaternion.LookRotation(Vector3.Cross(Vector3.up, -delta), delta);
-				if (dt != EStarType.BlackHole)
+				if (starType != EStarType.BlackHole)
 				{
-					var t = (float)(((double)sspos.magnitude - (double)dpos)/(sspos.magnitude + (double)dpos));
+					var t = (float)((sspos.magnitude - dpos)/(sspos.magnitude + dpos));
 					var tang = Quaternion.RotateTowards(Quaternion.identity, rot, (1 - t) * 90);
 					var ratiosqr = (float)Math.Min(Math.Sqrt(2.0 / dpos / 960.0), 1.0);
-					var cat = 500.0 * 15.314299583436458 / 24.0 / (double)planetData.orbitalPeriod;
-					var scaleFactor = cat*0.00194598572709465*40*(double)scaleRatio;
+					var cat = 500.0 * 15.314299583436458 / 24.0 / planetData.orbitalPeriod;
+					var scaleFactor = cat*0.00194598572709465*40*scaleRatio;
 					body.transform.localScale = Vector3.one*ratiosqr*(float)scaleFactor * 3 / 2;
 					body.transform.localRotation = tang;
 				} else {
 					body.transform.localScale = Vector3.zero;
 				}
-				if ((double)Vector3.Angle(planetarySystemTrans.position - updatedCameraPose.position, body.transform.position - planetarySystemTrans.position)
+				if (Vector3.Angle(planetarySystemTrans.position - updatedCameraPose.position, body.transform.position - planetarySystemTrans.position)
 					< 90.0) body.planetBodyRenderer.renderingLayerMask &= ~1U;
 				else body.planetBodyRenderer.renderingLayerMask = 1U;
 				var themeId = planetData.theme;
