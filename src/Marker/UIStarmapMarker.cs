@@ -59,7 +59,7 @@ public partial class UIStarmapMarker : ManualBehaviour
     [NonSerialized]
     public PlanetData planet;
 
-    public void OnButtonClick(int obj, PointerEventData.InputButton inputButton)
+    public void OnButtonClick(int data, PointerEventData.InputButton inputButton)
     {
         if (inputButton == PointerEventData.InputButton.Left)
         {
@@ -67,10 +67,10 @@ public partial class UIStarmapMarker : ManualBehaviour
             {
                 if (starmap.inspectMarker >= 0)
                 {
-                    UIStarmapMarker uIStarmapMarker = starmap.markers[starmap.inspectMarker];
-                    uIStarmapMarker.titleText.alignment = TextAnchor.MiddleCenter;
-                    uIStarmapMarker.titleText.fontSize = 12;
-                    uIStarmapMarker.titleText.horizontalOverflow = HorizontalWrapMode.Wrap;
+                    UIStarmapMarker inspected = starmap.markers[starmap.inspectMarker];
+                    inspected.titleText.alignment = TextAnchor.MiddleCenter;
+                    inspected.titleText.fontSize = 12;
+                    inspected.titleText.horizontalOverflow = HorizontalWrapMode.Wrap;
                 }
 
                 starmap.inspectMarker = markerId;

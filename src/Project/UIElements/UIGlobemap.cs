@@ -28,7 +28,7 @@ public class UIGlobemap : ManualBehaviour
     public Vector3 teleportTargetPos;
     public bool hasTeleported;
 
-    public bool modeReady => this.fade > 0.999f && (double)this.modeEnterTime > 0.800000011920929;
+    public bool modeReady => this.fade > 0.999f && this.modeEnterTime > 0.8f;
 
     public float th;
     public bool ignoreTeleport;
