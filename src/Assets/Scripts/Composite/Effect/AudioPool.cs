@@ -41,7 +41,7 @@ public class AudioPool : MonoBehaviour
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void PutAudio(AudioSource c) { }
 
-    private static AudioPool cm;
+    private static AudioPool _instance;
     public AudioSource audioPrefab;
     public AudioSource[] audioPool;
     public int audioCapacity;

@@ -41,7 +41,7 @@ public class AudioPoolLF : MonoBehaviour
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void PutAudio(AudioSource c) { }
 
-    private static AudioPoolLF cn;
+    private static AudioPoolLF _instance;
     public AudioSource audioPrefab;
     public AudioSource[] audioPool;
     public int audioCapacity;

@@ -7,7 +7,7 @@ public class BGMController : MonoBehaviour
 {
     public int[] combatBGM_EnterHistory;
     public int[] combatBGM_PlayingHistory;
-    private static BGMController co;
+    private static BGMController _instance;
     public AudioSource[] musics;
     public AudioSource advisorVoiceSource;
     public BGM_CombatController combatController;

@@ -25,8 +25,8 @@ public class BGM_CombatTrack : MonoBehaviour
     public float silentTolerance;
     public float fade;
     public float direction;
-    private static Action<BGM_CombatTrack> cp;
-    private static Action<BGM_CombatTrack> cq;
+    private static Action<BGM_CombatTrack> _onTrackEnabled;
+    private static Action<BGM_CombatTrack> _onTrackDisabled;
     public float warpCdTime;
 
     public AudioSource playingAudio
