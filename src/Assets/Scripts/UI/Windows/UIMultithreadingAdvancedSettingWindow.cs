@@ -238,21 +238,21 @@ public class UIMultithreadingAdvancedSettingWindow : ManualBehaviour
 
 	public override void _OnOpen()
 	{
-		((Component)this).gameObject.SetActive(true);
+		base.gameObject.SetActive(true);
 		this.affinityMaskBlocksPanel.OnOpen();
 		this.cpuTopology = CpuTopology.GetCurrentSystemCpuTopology();
 		this.isHybrid = this.cpuTopology.isHybridArch;
 		this.InitComboxBox();
 		this.InitComboBoxParameters();
 		this.TempOptionToUI(ref GameOption.instance);
-		((Component)this.MTSmallMaskText).gameObject.SetActive(this.isHybrid);
-		((Component)this.MTBigMaskText).gameObject.SetActive(this.isHybrid);
-		((Component)this.WTSmallMaskText).gameObject.SetActive(this.isHybrid);
-		((Component)this.WTBigMaskText).gameObject.SetActive(this.isHybrid);
+		this.MTSmallMaskText.gameObject.SetActive(this.isHybrid);
+		this.MTBigMaskText.gameObject.SetActive(this.isHybrid);
+		this.WTSmallMaskText.gameObject.SetActive(this.isHybrid);
+		this.WTBigMaskText.gameObject.SetActive(this.isHybrid);
 		this.RefreshLayout(ref GameOption.instance);
-		((Component)this.windowGroup).transform.localScale = Vector3.one * 0.96f;
+		this.windowGroup.transform.localScale = Vector3.one * 0.96f;
 		this.windowGroup.alpha = 0f;
-		((Component)this.threadSettingGroup).transform.localScale = Vector3.one * 0.96f;
+		this.threadSettingGroup.transform.localScale = Vector3.one * 0.96f;
 		this.threadSettingGroup.alpha = 0f;
 		direction = 1f;
 		fadeFactor = 0f;
@@ -262,7 +262,7 @@ public class UIMultithreadingAdvancedSettingWindow : ManualBehaviour
 
 	public override void _OnClose()
 	{
-		((Component)this).gameObject.SetActive(false);
+		base.gameObject.SetActive(false);
 		this.affinityMaskBlocksPanel.OnClose();
 	}
 
@@ -311,7 +311,7 @@ public class UIMultithreadingAdvancedSettingWindow : ManualBehaviour
 	{
 		GameOption.instance.MT_BlockAffinityMask = this.affinityMaskBlocksPanel.MThreadMask;
 		GameOption.instance.WT_BlockAffinityMask = this.affinityMaskBlocksPanel.WThreadMask;
-		((ManualBehaviour)this.affinityMaskBlocksPanel).UIFree();
+		this.affinityMaskBlocksPanel.UIFree();
 		this.optionWindow.OnApplyClick(0);
 	}
 
@@ -319,7 +319,7 @@ public class UIMultithreadingAdvancedSettingWindow : ManualBehaviour
 	{
 		GameOption.instance.MT_BlockAffinityMask = this.affinityMaskBlocksPanel.MThreadMask;
 		GameOption.instance.WT_BlockAffinityMask = this.affinityMaskBlocksPanel.WThreadMask;
-		((ManualBehaviour)this.affinityMaskBlocksPanel).UIFree();
+		this.affinityMaskBlocksPanel.UIFree();
 		this.mainThreadStrategyArray = null;
 		this.workerThreadStrategyArray = null;
 		this.mainThreadStrategyItems = null;
@@ -341,7 +341,7 @@ public class UIMultithreadingAdvancedSettingWindow : ManualBehaviour
 	public void OnCustomSettingBtnClick(int obj)
 	{
 		this.TempOptionToUI(ref GameOption.instance);
-		((ManualBehaviour)this.affinityMaskBlocksPanel).UIInit();
+		this.affinityMaskBlocksPanel.UIInit();
 		this.affinityMaskBlocksPanel.OnOpen();
 		this.RefreshLayout(ref GameOption.instance);
 	}
@@ -350,7 +350,7 @@ public class UIMultithreadingAdvancedSettingWindow : ManualBehaviour
 	{
 		this.currBlockIsMainThread = true;
 		this.SetAffinityMaskBlockTrans(isMainThread: true);
-		((ManualBehaviour)this.affinityMaskBlocksPanel).UIInit();
+		this.affinityMaskBlocksPanel.UIInit();
 		this.affinityMaskBlocksPanel.OnOpen();
 	}
 
@@ -358,7 +358,7 @@ public class UIMultithreadingAdvancedSettingWindow : ManualBehaviour
 	{
 		this.currBlockIsMainThread = false;
 		this.SetAffinityMaskBlockTrans(isMainThread: false);
-		((ManualBehaviour)this.affinityMaskBlocksPanel).UIInit();
+		this.affinityMaskBlocksPanel.UIInit();
 		this.affinityMaskBlocksPanel.OnOpen();
 	}
 
@@ -366,17 +366,17 @@ public class UIMultithreadingAdvancedSettingWindow : ManualBehaviour
 	{
 		if (input != null)
 		{
-			int num = input.ToInt();
-			if (num < 1)
+			int index = input.ToInt();
+			if (index < 1)
 			{
-				num = 1;
+				index = 1;
 			}
-			if (num > UnityEngine.SystemInfo.processorCount)
+			if (index > UnityEngine.SystemInfo.processorCount)
 			{
-				num = UnityEngine.SystemInfo.processorCount;
+				index = UnityEngine.SystemInfo.processorCount;
 			}
-			this.WTSmallIndexInput.userInputText = num.ToString();
-			this.WTBigIndexInput.userInputText = num.ToString();
+			this.WTSmallIndexInput.userInputText = index.ToString();
+			this.WTBigIndexInput.userInputText = index.ToString();
 		}
 	}
 
@@ -457,31 +457,31 @@ public class UIMultithreadingAdvancedSettingWindow : ManualBehaviour
 	{
 		string[] items = this.MT.Items;
 		int itemIndex = this.MT.itemIndex;
-		string text = items[itemIndex];
+		string mainThreadItem = items[itemIndex];
 		object mainThreadStrategy = (this.isHybrid ? this.mainThreadStrategyHybridArray : this.mainThreadStrategyArray).GetValue(itemIndex);
 		itemIndex = this.WT.itemIndex;
-		string text2 = this.WT.Items[itemIndex];
+		string workerThreadItem = this.WT.Items[itemIndex];
 		object workerThreadStrategy = (this.isHybrid ? this.workerThreadStrategyHybridArray : this.workerThreadStrategyArray).GetValue(itemIndex);
 		itemIndex = this.PW.itemIndex;
-		string text3 = this.PW.Items[itemIndex];
+		string phaseWaitingItem = this.PW.Items[itemIndex];
 		itemIndex = this.FW.itemIndex;
-		string text4 = this.FW.Items[itemIndex];
-		this.MTDesc.text = (text + ":" + ("MTS-SD-Desc" + mainThreadStrategy).Translate() + "\n");
-		this.WTDesc.text = (text2 + ":" + ("WTS-SD-Desc" + workerThreadStrategy).Translate() + "\n");
-		this.PWDesc.text = (text3 + ":" + ("PW-Desc" + this.PW.itemIndex).Translate());
-		this.FWDesc.text = (text4 + ":" + ("FW-Desc" + this.FW.itemIndex).Translate());
+		string frameWaitingItem = this.FW.Items[itemIndex];
+		this.MTDesc.text = (mainThreadItem + ":" + ("MTS-SD-Desc" + mainThreadStrategy).Translate() + "\n");
+		this.WTDesc.text = (workerThreadItem + ":" + ("WTS-SD-Desc" + workerThreadStrategy).Translate() + "\n");
+		this.PWDesc.text = (phaseWaitingItem + ":" + ("PW-Desc" + this.PW.itemIndex).Translate());
+		this.FWDesc.text = (frameWaitingItem + ":" + ("FW-Desc" + this.FW.itemIndex).Translate());
 	}
 
 	public void RefreshLayout(ref GameOption option)
 	{
 		this.StrategyDescUpdate(ref option);
 		this.InputUpdate();
-		((ManualBehaviour)this.affinityMaskBlocksPanel).UIInit();
+		this.affinityMaskBlocksPanel.UIInit();
 	}
 
 	public void FadeUpdate()
 	{
-		float num = 2f;
+		float alphaScale = 2f;
 		if (direction > 0f)
 		{
 			if (fadeFactor < 1f)
@@ -492,10 +492,10 @@ public class UIMultithreadingAdvancedSettingWindow : ManualBehaviour
 			{
 				fadeFactor = 1f;
 			}
-			((Component)windowGroup).transform.localScale = Vector3.one * (0.96f + Elastic(fadeFactor, 1.15f, 0.8f) * (1f - 0.96f));
-			windowGroup.alpha = fadeFactor * num;
-			((Component)threadSettingGroup).transform.localScale = Vector3.one * (0.96f + Elastic(fadeFactor, 1.15f, 0.8f) * (1f - 0.96f));
-			threadSettingGroup.alpha = fadeFactor * num;
+			windowGroup.transform.localScale = Vector3.one * (0.96f + Elastic(fadeFactor, 1.15f, 0.8f) * (1f - 0.96f));
+			windowGroup.alpha = fadeFactor * alphaScale;
+			threadSettingGroup.transform.localScale = Vector3.one * (0.96f + Elastic(fadeFactor, 1.15f, 0.8f) * (1f - 0.96f));
+			threadSettingGroup.alpha = fadeFactor * alphaScale;
 		}
 		else if (direction < 0f)
 		{
@@ -507,54 +507,54 @@ public class UIMultithreadingAdvancedSettingWindow : ManualBehaviour
 			{
 				fadeFactor = 0f;
 			}
-			((Component)windowGroup).transform.localScale = Vector3.one * (0.96f + Elastic(fadeFactor, 1.15f, 0.8f) * (1f - 0.96f));
-			windowGroup.alpha = fadeFactor * num;
-			((Component)threadSettingGroup).transform.localScale = Vector3.one * (0.96f + Elastic(fadeFactor, 1.15f, 0.8f) * (1f - 0.96f));
-			threadSettingGroup.alpha = fadeFactor * num;
+			windowGroup.transform.localScale = Vector3.one * (0.96f + Elastic(fadeFactor, 1.15f, 0.8f) * (1f - 0.96f));
+			windowGroup.alpha = fadeFactor * alphaScale;
+			threadSettingGroup.transform.localScale = Vector3.one * (0.96f + Elastic(fadeFactor, 1.15f, 0.8f) * (1f - 0.96f));
+			threadSettingGroup.alpha = fadeFactor * alphaScale;
 		}
 	}
 
 	public void InputUpdate()
 	{
-		this.WTSmallIndexTrans.sizeDelta = new Vector2((float)GetTextPreferWidth(this.WTSmallIndexInput.userInputText + "W", this.WTSmallIndexInput.textComponent, this.maxInputWidth), this.WTSmallIndexTrans.sizeDelta.y);
-		this.WTBigIndexTrans.sizeDelta = new Vector2((float)GetTextPreferWidth(this.WTBigIndexInput.userInputText + "W", this.WTBigIndexInput.textComponent, this.maxInputWidth), this.WTBigIndexTrans.sizeDelta.y);
+		this.WTSmallIndexTrans.sizeDelta = new Vector2(GetTextPreferWidth(this.WTSmallIndexInput.userInputText + "W", this.WTSmallIndexInput.textComponent, this.maxInputWidth), this.WTSmallIndexTrans.sizeDelta.y);
+		this.WTBigIndexTrans.sizeDelta = new Vector2(GetTextPreferWidth(this.WTBigIndexInput.userInputText + "W", this.WTBigIndexInput.textComponent, this.maxInputWidth), this.WTBigIndexTrans.sizeDelta.y);
 	}
 
 	public void TempOptionToUI(ref GameOption option)
 	{
 		base.enabled = true;
-		Array values = Enum.GetValues(typeof(MThreadStrategy));
-		this.mainThreadStrategyArray = values;
-		Array values2 = Enum.GetValues(typeof(WThreadStrategy));
-		this.workerThreadStrategyArray = values2;
-		Array values3 = Enum.GetValues(typeof(MThreadStrategyHybrid));
-		this.mainThreadStrategyHybridArray = values3;
-		Array values4 = Enum.GetValues(typeof(WThreadStrategyHybrid));
-		this.workerThreadStrategyHybridArray = values4;
-		this.mainThreadStrategyItems = new string[values.Length];
-		this.workerThreadStrategyItems = new string[values2.Length];
-		this.mainThreadStrategyHybridItems = new string[values3.Length];
-		this.workerThreadStrategyHybridItems = new string[values4.Length];
+		Array mainThreadStrategies = Enum.GetValues(typeof(MThreadStrategy));
+		this.mainThreadStrategyArray = mainThreadStrategies;
+		Array workerThreadStrategies = Enum.GetValues(typeof(WThreadStrategy));
+		this.workerThreadStrategyArray = workerThreadStrategies;
+		Array mainThreadHybridStrategies = Enum.GetValues(typeof(MThreadStrategyHybrid));
+		this.mainThreadStrategyHybridArray = mainThreadHybridStrategies;
+		Array workerThreadHybridStrategies = Enum.GetValues(typeof(WThreadStrategyHybrid));
+		this.workerThreadStrategyHybridArray = workerThreadHybridStrategies;
+		this.mainThreadStrategyItems = new string[mainThreadStrategies.Length];
+		this.workerThreadStrategyItems = new string[workerThreadStrategies.Length];
+		this.mainThreadStrategyHybridItems = new string[mainThreadHybridStrategies.Length];
+		this.workerThreadStrategyHybridItems = new string[workerThreadHybridStrategies.Length];
 		this.frameWaitingItems = new string[3] { "FW-NONE".Translate(), "FW-AUTO".Translate(), "FW-ON".Translate() };
 		this.phaseWaitingItems = new string[3] { "PW-NONE".Translate(), "PW-AUTO".Translate(), "PW-ON".Translate() };
-		for (int i = 0; i < values.Length; i++)
+		for (int i = 0; i < mainThreadStrategies.Length; i++)
 		{
-			this.mainThreadStrategyItems[i] = "MT-" + ((MThreadStrategy)values.GetValue(i)).ToString();
+			this.mainThreadStrategyItems[i] = "MT-" + ((MThreadStrategy)mainThreadStrategies.GetValue(i)).ToString();
 			this.mainThreadStrategyItems[i] = this.mainThreadStrategyItems[i].Translate();
 		}
-		for (int j = 0; j < values2.Length; j++)
+		for (int j = 0; j < workerThreadStrategies.Length; j++)
 		{
-			this.workerThreadStrategyItems[j] = "WT-" + ((WThreadStrategy)values2.GetValue(j)).ToString();
+			this.workerThreadStrategyItems[j] = "WT-" + ((WThreadStrategy)workerThreadStrategies.GetValue(j)).ToString();
 			this.workerThreadStrategyItems[j] = this.workerThreadStrategyItems[j].Translate();
 		}
-		for (int k = 0; k < values3.Length; k++)
+		for (int k = 0; k < mainThreadHybridStrategies.Length; k++)
 		{
-			this.mainThreadStrategyHybridItems[k] = "MT-" + ((MThreadStrategyHybrid)values3.GetValue(k)).ToString();
+			this.mainThreadStrategyHybridItems[k] = "MT-" + ((MThreadStrategyHybrid)mainThreadHybridStrategies.GetValue(k)).ToString();
 			this.mainThreadStrategyHybridItems[k] = this.mainThreadStrategyHybridItems[k].Translate();
 		}
-		for (int l = 0; l < values4.Length; l++)
+		for (int l = 0; l < workerThreadHybridStrategies.Length; l++)
 		{
-			this.workerThreadStrategyHybridItems[l] = "WT-" + ((WThreadStrategyHybrid)values4.GetValue(l)).ToString();
+			this.workerThreadStrategyHybridItems[l] = "WT-" + ((WThreadStrategyHybrid)workerThreadHybridStrategies.GetValue(l)).ToString();
 			this.workerThreadStrategyHybridItems[l] = this.workerThreadStrategyHybridItems[l].Translate();
 		}
 		this.MT.Items = (this.isHybrid ? this.mainThreadStrategyHybridItems : this.mainThreadStrategyItems);
@@ -571,36 +571,36 @@ public class UIMultithreadingAdvancedSettingWindow : ManualBehaviour
 		{
 			return;
 		}
-		RectTransform rectTransform = null;
-		float num2 = 0f;
-		Array values = Enum.GetValues(typeof(MThreadStrategy));
-		Array values2 = Enum.GetValues(typeof(WThreadStrategy));
-		Array values3 = Enum.GetValues(typeof(MThreadStrategyHybrid));
-		Array values4 = Enum.GetValues(typeof(WThreadStrategyHybrid));
-		this.mainThreadStrategyItems = new string[values.Length];
-		this.workerThreadStrategyItems = new string[values2.Length];
-		this.mainThreadStrategyHybridItems = new string[values3.Length];
-		this.workerThreadStrategyHybridItems = new string[values4.Length];
+		RectTransform comboBoxTrans = null;
+		float width = 0f;
+		Array mainThreadStrategies = Enum.GetValues(typeof(MThreadStrategy));
+		Array workerThreadStrategies = Enum.GetValues(typeof(WThreadStrategy));
+		Array mainThreadHybridStrategies = Enum.GetValues(typeof(MThreadStrategyHybrid));
+		Array workerThreadHybridStrategies = Enum.GetValues(typeof(WThreadStrategyHybrid));
+		this.mainThreadStrategyItems = new string[mainThreadStrategies.Length];
+		this.workerThreadStrategyItems = new string[workerThreadStrategies.Length];
+		this.mainThreadStrategyHybridItems = new string[mainThreadHybridStrategies.Length];
+		this.workerThreadStrategyHybridItems = new string[workerThreadHybridStrategies.Length];
 		this.frameWaitingItems = new string[3] { "FW-NONE".Translate(), "FW-AUTO".Translate(), "FW-ON".Translate() };
 		this.phaseWaitingItems = new string[3] { "PW-NONE".Translate(), "PW-AUTO".Translate(), "PW-ON".Translate() };
-		for (int i = 0; i < values.Length; i++)
+		for (int i = 0; i < mainThreadStrategies.Length; i++)
 		{
-			this.mainThreadStrategyItems[i] = "MT-" + ((MThreadStrategy)values.GetValue(i)).ToString();
+			this.mainThreadStrategyItems[i] = "MT-" + ((MThreadStrategy)mainThreadStrategies.GetValue(i)).ToString();
 			this.mainThreadStrategyItems[i] = this.mainThreadStrategyItems[i].Translate();
 		}
-		for (int j = 0; j < values2.Length; j++)
+		for (int j = 0; j < workerThreadStrategies.Length; j++)
 		{
-			this.workerThreadStrategyItems[j] = "WT-" + ((WThreadStrategy)values2.GetValue(j)).ToString();
+			this.workerThreadStrategyItems[j] = "WT-" + ((WThreadStrategy)workerThreadStrategies.GetValue(j)).ToString();
 			this.workerThreadStrategyItems[j] = this.workerThreadStrategyItems[j].Translate();
 		}
-		for (int k = 0; k < values3.Length; k++)
+		for (int k = 0; k < mainThreadHybridStrategies.Length; k++)
 		{
-			this.mainThreadStrategyHybridItems[k] = "MT-" + ((MThreadStrategyHybrid)values3.GetValue(k)).ToString();
+			this.mainThreadStrategyHybridItems[k] = "MT-" + ((MThreadStrategyHybrid)mainThreadHybridStrategies.GetValue(k)).ToString();
 			this.mainThreadStrategyHybridItems[k] = this.mainThreadStrategyHybridItems[k].Translate();
 		}
-		for (int l = 0; l < values4.Length; l++)
+		for (int l = 0; l < workerThreadHybridStrategies.Length; l++)
 		{
-			this.workerThreadStrategyHybridItems[l] = "WT-" + ((WThreadStrategyHybrid)values4.GetValue(l)).ToString();
+			this.workerThreadStrategyHybridItems[l] = "WT-" + ((WThreadStrategyHybrid)workerThreadHybridStrategies.GetValue(l)).ToString();
 			this.workerThreadStrategyHybridItems[l] = this.workerThreadStrategyHybridItems[l].Translate();
 		}
 		for (int m = 0; m < 4; m++)
@@ -609,44 +609,44 @@ public class UIMultithreadingAdvancedSettingWindow : ManualBehaviour
 			{
 			case 0:
 				this.MT.Items = (this.isHybrid ? this.mainThreadStrategyHybridItems : this.mainThreadStrategyItems);
-				rectTransform = this.MTComboBoxTrans;
+				comboBoxTrans = this.MTComboBoxTrans;
 				break;
 			case 1:
 				this.WT.Items = (this.isHybrid ? this.workerThreadStrategyHybridItems : this.workerThreadStrategyItems);
-				rectTransform = this.WTComboBoxTrans;
+				comboBoxTrans = this.WTComboBoxTrans;
 				break;
 			case 2:
 				this.FW.Items = this.frameWaitingItems;
-				rectTransform = this.FWComboBoxTrans;
+				comboBoxTrans = this.FWComboBoxTrans;
 				break;
 			case 3:
 				this.PW.Items = this.phaseWaitingItems;
-				rectTransform = this.PWComboBoxTrans;
+				comboBoxTrans = this.PWComboBoxTrans;
 				break;
 			}
-			string[] array = null;
+			string[] items = null;
 			if (m == 1)
 			{
-				array = ((!this.isHybrid) ? this.workerThreadStrategyItems : this.workerThreadStrategyHybridItems);
+				items = ((!this.isHybrid) ? this.workerThreadStrategyItems : this.workerThreadStrategyHybridItems);
 			}
 			if (m == 0)
 			{
-				array = ((!this.isHybrid) ? this.mainThreadStrategyItems : this.mainThreadStrategyHybridItems);
+				items = ((!this.isHybrid) ? this.mainThreadStrategyItems : this.mainThreadStrategyHybridItems);
 			}
 			if (m == 2)
 			{
-				array = this.frameWaitingItems;
+				items = this.frameWaitingItems;
 			}
 			if (m == 3)
 			{
-				array = this.phaseWaitingItems;
+				items = this.phaseWaitingItems;
 			}
-			for (int n = 0; n < array.Length; n++)
+			for (int n = 0; n < items.Length; n++)
 			{
-				num2 = this.GetTextPreferWidth(array[n], this.MT.textComponent, this.maxInputWidth) + 40f;
-				if (rectTransform.sizeDelta.x < num2)
+				width = this.GetTextPreferWidth(items[n], this.MT.textComponent, this.maxInputWidth) + 40f;
+				if (comboBoxTrans.sizeDelta.x < width)
 				{
-					rectTransform.sizeDelta = new Vector2(num2, rectTransform.sizeDelta.y);
+					comboBoxTrans.sizeDelta = new Vector2(width, comboBoxTrans.sizeDelta.y);
 				}
 			}
 		}
@@ -673,11 +673,11 @@ public class UIMultithreadingAdvancedSettingWindow : ManualBehaviour
 	{
 		if (t < peakPosition)
 		{
-			float num = Mathf.Abs(t / peakPosition);
-			return Mathf.Sin(num * (float)Math.PI * (0.2f + 2.5f * num * num * num)) * peakHeight * num;
+			float toPeak = Mathf.Abs(t / peakPosition);
+			return Mathf.Sin(toPeak * (float)Math.PI * (0.2f + 2.5f * toPeak * toPeak * toPeak)) * peakHeight * toPeak;
 		}
-		float num2 = (t - peakPosition) / (1f - peakPosition);
-		return (float)Math.Pow(peakHeight, 2.0) * (num2 * num2 - 1f) + 1f;
+		float afterPeak = (t - peakPosition) / (1f - peakPosition);
+		return (float)Math.Pow(peakHeight, 2.0) * (afterPeak * afterPeak - 1f) + 1f;
 	}
 
 	public void SetAffinityMaskBlockTrans(bool isMainThread)
