@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class UICombatCutscene : ManualBehaviour
@@ -75,15 +74,13 @@ public class UICombatCutscene : ManualBehaviour
 		GameMain.data = null;
 		GameMain.demoDataReady = false;
 		Loader.TryLoadGame(newGameDesc, EGameDataType.Demo, OnGameLoaderComplete, out demoGameLoader);
-		GameStatData statistics = GameMain.statistics;
-		statistics.onLoadComplete = (GameLoader.SimpleResponse)Delegate.Combine(statistics.onLoadComplete, new GameLoader.SimpleResponse(OnGameLoaderComplete));
+		GameMain.statistics.onLoadComplete += OnGameLoaderComplete;
 	}
 
 	public override void _OnClose()
 	{
 		Cursor.visible = hideCursor;
-		GameStatData statistics = GameMain.statistics;
-		statistics.onLoadComplete = (GameLoader.SimpleResponse)Delegate.Remove(statistics.onLoadComplete, new GameLoader.SimpleResponse(OnGameLoaderComplete));
+		GameMain.statistics.onLoadComplete -= OnGameLoaderComplete;
 	}
 
 	public void OnGameLoaderComplete()
@@ -96,8 +93,7 @@ public class UICombatCutscene : ManualBehaviour
 			length = cutsceneDirector.length;
 			endTick = (int)(length * 60f);
 			Cursor.visible = hideCursor;
-			GameStatData statistics = GameMain.statistics;
-			statistics.onLoadComplete = (GameLoader.SimpleResponse)Delegate.Remove(statistics.onLoadComplete, new GameLoader.SimpleResponse(OnGameLoaderComplete));
+			GameMain.statistics.onLoadComplete -= OnGameLoaderComplete;
 			if (willSkip)
 			{
 				Skip();
@@ -136,8 +132,8 @@ public class UICombatCutscene : ManualBehaviour
 		}
 		blackSplash.alpha = blackSplashAlpha;
 		cinematicBar.current = Mathf.Lerp(cinematicBar.current, 1f, Time.deltaTime * 4f);
-		cinematicBar.height = Mathf.RoundToInt(Mathf.Sin(Mathf.InverseLerp(0f, (float)localLogicFrameCount - 0.5f, 30f) * MyConstant.PI) * (float)cinematicBar.current);
-		cinematicBar.normalHeight = Mathf.RoundToInt(Mathf.Sin(Mathf.InverseLerp(0f, (float)localLogicFrameCount - 0.5f, 30f) * MyConstant.PI) * 60f);
+		cinematicBar.height = Mathf.RoundToInt(Mathf.Sin(Mathf.InverseLerp(0f, localLogicFrameCount - 0.5f, 30f) * MyConstant.PI) * cinematicBar.current);
+		cinematicBar.normalHeight = Mathf.RoundToInt(Mathf.Sin(Mathf.InverseLerp(0f, localLogicFrameCount - 0.5f, 30f) * MyConstant.PI) * 60f);
 		if (mainCutsceneStart && !cutsceneDirector.skipped)
 		{
 			if (blackoutTime < 0.25f)
