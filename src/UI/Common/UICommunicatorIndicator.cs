@@ -89,8 +89,7 @@ public class UICommunicatorIndicator : ManualBehaviour
 		}
 		uint arriveFlag = GameData.ARRIVE_FLAG(birthStarId);
 		bool notArrived = history == null || !history.TechUnlocked((int)arriveFlag);
-		VectorLF3 targetUPos = targetPos;
-		VectorLF3 toTarget = targetUPos - player.position;
+		VectorLF3 toTarget = targetPos - player.position;
 		Quaternion lookRot = Quaternion.LookRotation(toTarget);
 		vert[0] = toTarget;
 		scrPos[6].x = 0f;
@@ -114,11 +113,11 @@ public class UICommunicatorIndicator : ManualBehaviour
 		else
 		{
 			hintRect.gameObject.SetActive(value: true);
-			scrPos[0].x -= (float)(vert[0] - vert[3]).magnitude * (float)canvasCamera.scaledPixelWidth / gameData.mainPlayer.controller.cmd.cameraState.fov * offSetMulti;
+			scrPos[0].x -= (float)(vert[0] - vert[3]).magnitude * canvasCamera.scaledPixelWidth / gameData.mainPlayer.controller.cmd.cameraState.fov * offSetMulti;
 			scrPos[1] = canvasCamera.WorldToScreenPoint(vert[1]);
-			scrPos[1].x -= (float)(vert[1] - vert[4]).magnitude * (float)canvasCamera.scaledPixelWidth / gameData.mainPlayer.controller.cmd.cameraState.fov * offSetMulti;
+			scrPos[1].x -= (float)(vert[1] - vert[4]).magnitude * canvasCamera.scaledPixelWidth / gameData.mainPlayer.controller.cmd.cameraState.fov * offSetMulti;
 			scrPos[2] = canvasCamera.WorldToScreenPoint(vert[2]);
-			scrPos[2].x -= (float)(vert[2] - vert[5]).magnitude * (float)canvasCamera.scaledPixelWidth / gameData.mainPlayer.controller.cmd.cameraState.fov * offSetMulti;
+			scrPos[2].x -= (float)(vert[2] - vert[5]).magnitude * canvasCamera.scaledPixelWidth / gameData.mainPlayer.controller.cmd.cameraState.fov * offSetMulti;
 			if (indicatorActive && player.planetPath.notDoneYet && (player.controller.movementState == EMovementState.Run || player.controller.movementState == EMovementState.Sail))
 			{
 				hintRect.gameObject.SetActive(value: false);

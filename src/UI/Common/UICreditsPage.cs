@@ -52,7 +52,7 @@ public class UICreditsPage : MonoBehaviour
 	public void Update()
 	{
 		RectTransform rectTrans = base.transform as RectTransform;
-		time += (float)credits.moveSpeed * Time.deltaTime;
+		time += credits.moveSpeed * Time.deltaTime;
 		float glow = glowDuringShowTime.Evaluate(time / showTime);
 		mat.SetFloat(ShaderPropertyID._Glow, glow);
 		float speed = 73f;
