@@ -484,8 +484,8 @@ public class UIScreenshotTool : ManualBehaviour
             {
                 var last = cameraFovXSliderText.text.Split(':')[1];
                 if (last != cameraFovXSlider.value.ToString()) cameraFovXSliderText.text = "UISSTool_FoVY".Translate() + ": (" +
-                        ((double)cameraFovXSlider.value*0.5*9.0/16.0).ToString("0.0") + ", " +
-                        ((double)cameraFovXSlider.value*0.5).ToString("0.0") + ")";
+                        (cameraFovXSlider.value*0.5*9.0/16.0).ToString("0.0") + ", " +
+                        (cameraFovXSlider.value*0.5).ToString("0.0") + ")";
             }
             {
                 var last = cameraYawSliderText.text.Split(':')[1];
@@ -518,7 +518,7 @@ public class UIScreenshotTool : ManualBehaviour
             VFScreenshot.postfx_bloomEffectValue = bloomEffectSlider.value * 0.0001f;
             {
                 var last = bloomEffectSliderText.text.Split(':')[1].ToFloat();
-                if (last != (float)(int)(bloomEffectSlider.value / 10) / 1000.0) bloomEffectSliderText.text =
+                if (last != (int)(bloomEffectSlider.value / 10) / 1000.0) bloomEffectSliderText.text =
                         bloomEffectSliderText.text.Split(':')[0] + ":" + (int)(bloomEffectSlider.value / 10)/1000.0;
             }
 
@@ -526,7 +526,7 @@ public class UIScreenshotTool : ManualBehaviour
             
             {
                 var last = explosureSliderText.text.Split(':')[1].ToFloat();
-                if (last != (double)((int)(explosureSlider.value * 10f) / 10.0)) explosureSliderText.text =
+                if (last != (int)(explosureSlider.value * 10f) / 10.0) explosureSliderText.text =
                         explosureSliderText.text.Split(':')[0] + ":" + (int)(explosureSlider.value * 10) / 10.0;
             }
 
@@ -534,7 +534,7 @@ public class UIScreenshotTool : ManualBehaviour
             VFScreenshot.postfx_contrastValue = contrastSlider.value;
             {
                 var last = contrastSliderText.text.Split(':')[1].ToFloat();
-                if (last != (double)((int)(contrastSlider.value * 10f) / 10.0)) contrastSliderText.text =
+                if (last != (int)(contrastSlider.value * 10f) / 10.0) contrastSliderText.text =
                         contrastSliderText.text.Split(':')[0] + ":" + (int)(contrastSlider.value * 10) / 10.0;
             }
 
