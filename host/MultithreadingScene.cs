@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 
-// The option window and its multithreading advanced settings window (J9) as the scene holds them: the settings window
+// The option window and its multithreading advanced settings window as the scene holds them: the settings window
 // 1000 by 600 at the screen centre (its bottom-left at 460 240), a row for each of the main-thread, worker-thread,
 // frame-waiting and phase-waiting strategies with its combo box and description, the mask inputs, the worker-thread
 // index inputs, the mask-panel buttons and the affinity-mask blocks panel that opens under a row.

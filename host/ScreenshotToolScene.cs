@@ -3,7 +3,7 @@ using Rendering;
 using UnityEngine;
 using UnityEngine.UI;
 
-// The screenshot tool (J6) as the scene holds it: a full-screen window with its buttons, sliders and their
+// The screenshot tool as the scene holds it: a full-screen window with its buttons, sliders and their
 // `label:value` texts, toggles and the resolution combo box, laid out in screen pixels; the common dialog and the
 // message box it shows; the camera offset that carries the main camera.
 public partial class Scene
